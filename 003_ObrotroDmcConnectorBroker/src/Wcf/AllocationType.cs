@@ -1,0 +1,18 @@
+using System.CodeDom.Compiler;
+using System.Runtime.Serialization;
+
+namespace Obrotro.Dmc.Connector.Broker.Wcf
+{
+	[DataContract(Name = "AllocationType", Namespace = "http://schemas.datacontract.org/2004/07/Obrotro.Broker.Admin.SDK")]
+	[GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
+	public enum AllocationType
+	{
+		[EnumMember]
+		Permanent = 0,
+		[EnumMember]
+		Static = 0,
+		[EnumMember]
+		Random
+
+	}
+}

@@ -1,0 +1,25 @@
+using System.CodeDom.Compiler;
+using System.Runtime.Serialization;
+
+namespace Obrotro.Dmc.Connector.Broker.Wcf
+{
+	[DataContract(Name = "CatalogKind", Namespace = "http://schemas.datacontract.org/2004/07/Obrotro.Broker.Admin.SDK")]
+	[GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
+	public enum CatalogKind
+	{
+		[EnumMember]
+		ThinCloned,
+		[EnumMember]
+		SingleImage,
+		[EnumMember]
+		PowerManaged,
+		[EnumMember]
+		Unmanaged,
+		[EnumMember]
+		Pvs,
+		[EnumMember]
+		Pvd,
+		[EnumMember]
+		PvsPvd
+	}
+}

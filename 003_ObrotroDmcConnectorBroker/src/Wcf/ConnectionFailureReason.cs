@@ -1,0 +1,27 @@
+using System.CodeDom.Compiler;
+using System.Runtime.Serialization;
+
+namespace Obrotro.Dmc.Connector.Broker.Wcf
+{
+	[DataContract(Name = "ConnectionFailureReason", Namespace = "http://schemas.datacontract.org/2004/07/Obrotro.Broker.Admin.SDK")]
+	[GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
+	public enum ConnectionFailureReason
+	{
+		[EnumMember]
+		None,
+		[EnumMember]
+		SessionPreparation,
+		[EnumMember]
+		RegistrationTimeout,
+		[EnumMember]
+		ConnectionTimeout,
+		[EnumMember]
+		Licensing,
+		[EnumMember]
+		Ticketing,
+		[EnumMember]
+		SessionLimitReached,
+		[EnumMember]
+		Other = 100
+	}
+}

@@ -1,0 +1,15 @@
+using System.CodeDom.Compiler;
+using System.Runtime.Serialization;
+
+namespace Obrotro.Dmc.Connector.Broker.Wcf
+{
+	[DataContract(Name = "DesktopKind", Namespace = "http://schemas.datacontract.org/2004/07/Obrotro.Broker.Admin.SDK")]
+	[GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
+	public enum DesktopKind
+	{
+		[EnumMember]
+		Private,
+		[EnumMember]
+		Shared
+	}
+}

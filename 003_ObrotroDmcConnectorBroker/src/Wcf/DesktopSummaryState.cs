@@ -1,0 +1,23 @@
+using System.CodeDom.Compiler;
+using System.Runtime.Serialization;
+
+namespace Obrotro.Dmc.Connector.Broker.Wcf
+{
+	[DataContract(Name = "DesktopSummaryState", Namespace = "http://schemas.datacontract.org/2004/07/Obrotro.Broker.Admin.SDK")]
+	[GeneratedCode("System.Runtime.Serialization", "4.0.0.0")]
+	public enum DesktopSummaryState
+	{
+		[EnumMember]
+		Off,
+		[EnumMember]
+		Unregistered,
+		[EnumMember]
+		Available,
+		[EnumMember]
+		Disconnected,
+		[EnumMember]
+		InUse,
+		[EnumMember]
+		Preparing
+	}
+}

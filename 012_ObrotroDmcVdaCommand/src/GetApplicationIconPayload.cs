@@ -1,0 +1,25 @@
+namespace Obrotro.Dmc.Vda.Command
+{
+    using System.Runtime.Serialization;
+
+    /// <summary>
+    ///     Payload data for GetApplicationIcon command.
+    /// </summary>
+    [DataContract]
+    public class GetApplicationIconPayload
+    {
+        /// <summary>
+        /// Gets or sets an application ID for the target application.
+        /// </summary>
+        /// <value> The identifier of the application. </value>
+        [DataMember]
+        public ulong ApplicationId { get; set; }
+
+        /// <summary>
+        /// Gets or sets a session ID.
+        /// </summary>
+        /// <value> The identifier of the session. </value>
+        [DataMember]
+        public string SessionId { get; set; }
+    }
+}

@@ -1,0 +1,71 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Diagnostics.CodeAnalysis;
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+using Obrotro.Dmc.Common;
+using Obrotro.Dmc.Connector;
+using Obrotro.XenApp.Service;
+
+[DebuggerStepThrough]
+[GeneratedCode("System.ServiceModel", "3.0.0.0")]
+public class FarmTasksClient : ClientBase<IFarmTasks>, ICustomBindingWcfClient, IFarmTasksMockable, IFarmTasks
+{
+    public FarmTasksClient()
+    {
+    }
+
+    public FarmTasksClient(String endpointConfigurationName)
+        : base(endpointConfigurationName)
+    {
+    }
+
+    public FarmTasksClient(String endpointConfigurationName, String remoteAddress)
+        : base(endpointConfigurationName, remoteAddress)
+    {
+    }
+
+    public FarmTasksClient(String endpointConfigurationName, EndpointAddress remoteAddress)
+        : base(endpointConfigurationName, remoteAddress)
+    {
+    }
+
+    public FarmTasksClient(Binding binding, EndpointAddress remoteAddress)
+        : base(binding, remoteAddress)
+    {
+    }
+
+    /// <summary>
+    /// Address
+    /// </summary>
+    public string Address
+    {
+        get { return this.Endpoint.Address.ToString(); }
+        set { this.Endpoint.Address = new EndpointAddress(value); }
+    }
+
+    /// <summary>
+    /// Binding.
+    /// </summary>
+    public Binding Binding
+    {
+        get { return this.Endpoint.Binding; }
+        set { this.Endpoint.Binding = value; }
+    }
+
+    /// <summary>
+    /// Client impersonation level that should be used.
+    /// </summary>
+    public System.Security.Principal.TokenImpersonationLevel AllowedImpersonationLevel
+    {
+        get { return this.ClientCredentials.Windows.AllowedImpersonationLevel; }
+        set { this.ClientCredentials.Windows.AllowedImpersonationLevel = value; }
+    }
+
+    public GetFarmResults GetFarm(GetFarmParams input)
+    {
+        return Channel.GetFarm(input);
+    }
+
+}
