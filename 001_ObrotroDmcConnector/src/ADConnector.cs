@@ -9,7 +9,8 @@ using System.Runtime.InteropServices;
 using System.Globalization;
 
 using Obrotro.Dmc.Common;
-using Microsoft.Practices.Unity;
+using Unity;
+using Utilities = Obrotro.Dmc.Common.Utilities;
 
 namespace Obrotro.Dmc.Connector
 {

@@ -7,17 +7,6 @@ using System.Security.Principal;
 namespace Obrotro.Dmc.Connector
 {
     /// <summary>
-    /// IDirectorySearcher is an interface for System.DirectoryServices.DirectorySearcher. 
-    /// The interface is used to support unit test. 
-    /// </summary>
-    public interface IDirectorySearcher : IDisposable
-    {
-        string Filter { get; set; }
-        ISearchResult FindOne();
-        ISearchResultCollection FindAll();
-    }
-
-    /// <summary>
     /// DirectorySearcherProxy is a wrapper class for a DirectorySearcher object 
     /// which allows for the creation (and subsequent testing) of different LDAP
     /// searches that are relative to a parent search path.
@@ -60,10 +49,6 @@ namespace Obrotro.Dmc.Connector
             return new SearchResultCollectionProxy(wrapped.FindAll());
         }
 
-        /// <summary>
-        /// SizeLimit, Sort and PropertiesToLoad are not on IDirectorySearcher, so code written
-        /// against the interface cannot set them.
-        /// </summary>
         public int SizeLimit
         {
             get

@@ -1,5 +1,7 @@
 using Obrotro.Dmc.Common;
-using Microsoft.Practices.Unity;
+using Unity;
+using Unity.Injection;
+using Utilities = Obrotro.Dmc.Common.Utilities;
 using System;
 using System.Security.Principal;
 
@@ -19,7 +21,7 @@ namespace Obrotro.Dmc.Connector
         /// </summary>
         static ADEntry()
         {
-            Dependencies.Default.RegisterType<ISecurityIdentifier, SecurityIdentifierProxy>(new Microsoft.Practices.Unity.InjectionConstructor());
+            Dependencies.Default.RegisterType<ISecurityIdentifier, SecurityIdentifierProxy>(new InjectionConstructor());
         }
 
         // ADsPath of the entry

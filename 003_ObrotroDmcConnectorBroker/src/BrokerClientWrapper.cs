@@ -5,7 +5,8 @@ using Obrotro.Dmc.Common.Connector;
 using Obrotro.Dmc.Common.Utilities;
 using Obrotro.Dmc.Connector.Broker.Wcf;
 using Obrotro.Dmc.Resources.Connector.Broker;
-using Microsoft.Practices.Unity;
+using Unity;
+using Unity.Injection;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -18,7 +19,7 @@ using System.ServiceModel.Channels;
 using System.Text;
 using CommunicationException = Obrotro.Dmc.Common.CommunicationException;
 
-namespace Obrotro.Dmc.Connector.Broker
+namespace Obrotro.Dmc.Connector.Broker.Wcf
 {
     /// <summary>
     /// A client wrapper class, that provides client access to the underlying broker web service.
@@ -675,9 +676,9 @@ namespace Obrotro.Dmc.Connector.Broker
                         CommandStatus = status
                     };
 
-                    // When the status is not Success, CommandResponse stays unset and the result
+                    // When the status is not Ok, CommandResponse stays unset and the result
                     // is still added. Callers must check CommandStatus before reading the data.
-                    if (status == PluginSynchronousMessageSuccessStatus.Success)
+                    if (status == PluginSynchronousMessageSuccessStatus.Ok)
                     {
                         result.CommandResponse = UnzipBytePayloadFromByte(commandResponse.CommandResponseData);
                     }

@@ -5,6 +5,8 @@ using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Linq;
 using Bkr = Obrotro.Dmc.Connector.Broker.Wcf;
+using BrokerClientWrapper = Obrotro.Dmc.Connector.Broker.Wcf.BrokerClientWrapper;
+using Utilities = Obrotro.Dmc.Common.Utilities;
 
 namespace Obrotro.Dmc.Connector.Broker
 {

@@ -2,7 +2,7 @@ namespace Obrotro.Dmc.Connector.Broker
 {
     using System.Collections.Generic;
     using Obrotro.Dmc.Common;
-    using Microsoft.Practices.Unity;
+    using Unity;
     using System.Security.Principal;
 
     /// <summary>

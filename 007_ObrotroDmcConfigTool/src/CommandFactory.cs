@@ -29,8 +29,8 @@ namespace Obrotro.Dmc.Config.Tool
 
             ICommand command = null;
 
-            // REMOVE and DEFAULT have constants but no case here, so naming them on the command
-            // line ends in "not supported".
+            // DEFAULT has a constant but no case here, so naming it on the command line ends in
+            // "not supported"; the chain appends it itself.
             switch (name)
             {
                 case CommandConstant.UpgradeCommand:
@@ -46,6 +46,11 @@ namespace Obrotro.Dmc.Config.Tool
                 case CommandConstant.XenAppCommand:
 
                     command = new XenAppCommand();
+
+                    break;
+                case CommandConstant.RemoveCommand:
+
+                    command = new RemoveCommand();
 
                     break;
                 case CommandConstant.UninstallCommand:

@@ -145,7 +145,7 @@ namespace Obrotro.Dmc.Config.Tool
         /// <returns>
         /// The <see cref="bool"/>.
         /// </returns>
-        private static bool ValidateFqdn(string fqdn)
+        internal static bool ValidateFqdn(string fqdn)
         {
             // Allows up to 254 characters and labels of 1 to 63 characters, and requires the last
             // label to be letters only, so a bare IPv4 address never matches.

@@ -6,6 +6,8 @@ using Obrotro.Dmc.Common;
 using Obrotro.Dmc.Common.Connector;
 using Obrotro.Dmc.Common.Utilities;
 using Obrotro.Dmc.Connector.HostingUnitService.Wcf;
+using Unity;
+using Unity.Injection;
 using CommunicationException = Obrotro.Dmc.Common.CommunicationException;
 
 namespace Obrotro.Dmc.Connector.HostingUnitService
@@ -23,7 +25,7 @@ namespace Obrotro.Dmc.Connector.HostingUnitService
             // is constructed.
             Dependencies.Default.RegisterType<
                 ISdkHostingUnitServiceMockable,
-                SdkHostingUnitServiceClient>(new Microsoft.Practices.Unity.InjectionConstructor());
+                SdkHostingUnitServiceClient>(new InjectionConstructor());
         }
 
         public HostingUnitServiceConnector(ConnectorAddress address, IUserImpersonator impersonator)

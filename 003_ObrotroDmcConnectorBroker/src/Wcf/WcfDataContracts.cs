@@ -99,7 +99,8 @@ namespace Obrotro.Dmc.Connector.Broker
 	{
 		NotActive,
 		Active,
-        Expired
+        Expired,
+		Unlicensed
 	}
 
 	public enum LicensingGracePeriodReason

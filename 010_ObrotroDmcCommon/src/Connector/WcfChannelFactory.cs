@@ -1,5 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Serialization;
+using System.Xml;
 using System.ServiceModel;
+using System.ServiceModel.Description;
 
 namespace Obrotro.Dmc.Common.Connector
 {
@@ -37,6 +42,7 @@ namespace Obrotro.Dmc.Common.Connector
                     if (this.factory == null)
                     {
                         this.factory = new ChannelFactory<T>(this.EndpointConfigurationName, this.RemoteAddress);
+                        AddKnownTypes(this.factory);
                         this.factory.Open();
                         // On a fault the factory is dropped, so the next call builds a new one.
                         this.factory.Faulted += new EventHandler(this.FactoryFaulted);
@@ -65,6 +71,7 @@ namespace Obrotro.Dmc.Common.Connector
                         // Only the first address used builds the factory; later calls reuse that
                         // factory and pass their own address to CreateChannel.
                         this.factory = new ChannelFactory<T>(this.EndpointConfigurationName, endpointAddress);
+                        AddKnownTypes(this.factory);
                         this.factory.Open();
                         this.factory.Faulted += new EventHandler(this.FactoryFaulted);
                     }
@@ -79,6 +86,43 @@ namespace Obrotro.Dmc.Common.Connector
             return chan;
         }
         
+        /// <summary>
+        /// Mono ignores [ServiceKnownType] on synchronous operations: it hands no known types to the
+        /// serializer. Each data-contract operation gets a serializer behaviour that passes them on.
+        /// </summary>
+        private static void AddKnownTypes(ChannelFactory<T> channelFactory)
+        {
+            foreach (OperationDescription operation in channelFactory.Endpoint.Contract.Operations)
+            {
+                if (operation.Behaviors.Find<XmlSerializerOperationBehavior>() == null)
+                {
+                    operation.Behaviors.Remove<DataContractSerializerOperationBehavior>();
+                    operation.Behaviors.Add(new KnownTypesSerializerBehavior(operation));
+                }
+            }
+        }
+
+        private sealed class KnownTypesSerializerBehavior : DataContractSerializerOperationBehavior
+        {
+            private readonly OperationDescription operation;
+
+            public KnownTypesSerializerBehavior(OperationDescription operation)
+                : base(operation)
+            {
+                this.operation = operation;
+            }
+
+            public override XmlObjectSerializer CreateSerializer(Type type, string name, string ns, IList<Type> knownTypes)
+            {
+                return base.CreateSerializer(type, name, ns, knownTypes.Union(this.operation.KnownTypes).ToList());
+            }
+
+            public override XmlObjectSerializer CreateSerializer(Type type, XmlDictionaryString name, XmlDictionaryString ns, IList<Type> knownTypes)
+            {
+                return base.CreateSerializer(type, name, ns, knownTypes.Union(this.operation.KnownTypes).ToList());
+            }
+        }
+
         private void FactoryFaulted(object sender, EventArgs args)
         {
             var faultedFactory = (ChannelFactory)sender;

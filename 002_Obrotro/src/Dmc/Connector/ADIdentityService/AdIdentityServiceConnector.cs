@@ -7,12 +7,11 @@ using Obrotro.AdIdentity.Sdk;
 using Obrotro.Dmc.Common;
 using Obrotro.Dmc.Common.Connector;
 using Obrotro.Dmc.Common.Utilities;
-using Microsoft.Practices.Unity;
+using Unity;
+using Unity.Injection;
 using AccountDetails = Obrotro.AdIdentity.Sdk.AccountDetails;
 using ADIdentityNamingScheme = Obrotro.AdIdentity.Sdk.ADIdentityNamingScheme;
 using ADIdentityRemoveAccountOption = Obrotro.AdIdentity.Sdk.ADIdentityRemoveAccountOption;
-using AttemptToAddIdentityToMultipleIdentityPoolsException =
-    Obrotro.AdIdentity.Sdk.AttemptToAddIdentityToMultipleIdentityPoolsException;
 using IAdIdentityService =Obrotro.AdIdentity.Sdk.IAdIdentityService;
 using CommunicationException = Obrotro.Dmc.Common.CommunicationException;
 

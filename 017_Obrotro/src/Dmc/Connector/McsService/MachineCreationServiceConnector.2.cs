@@ -7,7 +7,8 @@ namespace Obrotro.Dmc.Connector.McsService
     using Obrotro.Dmc.Common.Connector;
     using Obrotro.Dmc.Common.Utilities;
     using Obrotro.MachineCreation.Sdk;
-    using Microsoft.Practices.Unity;
+    using Unity;
+    using Unity.Injection;
 
     /// <summary>
     /// A synchronous connector that establishes and manages communication with the Machine Creation service, exposing and delegating all it's communication with

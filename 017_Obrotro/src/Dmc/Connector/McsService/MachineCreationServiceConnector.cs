@@ -5,7 +5,7 @@ namespace Obrotro.Dmc.Connector.McsService
 
     using Obrotro.Dmc.Common;
     using Obrotro.MachineCreation.Sdk;
-    using Microsoft.Practices.Unity;
+    using Unity;
 
     /// <summary>
     ///     Machine Creation Service Connector Interface
