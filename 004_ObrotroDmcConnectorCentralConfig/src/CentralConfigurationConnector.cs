@@ -10,7 +10,8 @@ namespace Obrotro.Dmc.Connector.CentralConfiguration
     using Obrotro.Dmc.Common;
     using Obrotro.Dmc.Common.Connector;
     using Obrotro.Dmc.Common.Utilities;
-    using Microsoft.Practices.Unity;
+    using Unity;
+    using Unity.Injection;
     using CommunicationException = Obrotro.Dmc.Common.CommunicationException;
 
     /// <summary>

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using Obrotro.Dmc.Common;
-using Obrotro.Dmc.Connector.CentralConfiguration.Interface;
-using ServiceStatus = Obrotro.Dmc.Connector.CentralConfiguration.Wcf.ServiceStatus;
 
 namespace Obrotro.Dmc.Connector.CentralConfiguration
 {
@@ -12,30 +10,30 @@ namespace Obrotro.Dmc.Connector.CentralConfiguration
     static class Converters
     {
         /// <summary>
-        /// Keys are the WCF enum, because the using alias makes the bare name ServiceStatus refer
-        /// to the Wcf type, so the Interface enum has to be written out in full for the values.
-        /// Each WCF member maps to the Interface member with the same name, except OK, which maps
+        /// Keys are the WCF enum, written Wcf.ServiceStatus, because the bare name ServiceStatus
+        /// refers to the console's enum of this namespace, written out in full for the values.
+        /// Each WCF member maps to the console member with the same name, except OK, which maps
         /// to Ok. When either enum gains a member, add a matching entry here; the shown code gives
         /// no fallback for a WCF value missing from this dictionary.
         /// </summary>
-        public static readonly SdkValueConverter<ServiceStatus, Obrotro.Dmc.Connector.CentralConfiguration.Interface.ServiceStatus> ServiceStatusEnum = new SdkValueConverter <ServiceStatus, Obrotro.Dmc.Connector.CentralConfiguration.Interface.ServiceStatus>
+        public static readonly SdkValueConverter<Wcf.ServiceStatus, Obrotro.Dmc.Connector.CentralConfiguration.ServiceStatus> ServiceStatusEnum = new SdkValueConverter <Wcf.ServiceStatus, Obrotro.Dmc.Connector.CentralConfiguration.ServiceStatus>
         {
-            Mapping = new Dictionary<ServiceStatus, Obrotro.Dmc.Connector.CentralConfiguration.Interface.ServiceStatus>          
+            Mapping = new Dictionary<Wcf.ServiceStatus, Obrotro.Dmc.Connector.CentralConfiguration.ServiceStatus>          
             {
-                { ServiceStatus.Stopped,                   Obrotro.Dmc.Connector.CentralConfiguration.Interface.ServiceStatus.Stopped},
-                { ServiceStatus.DBUnconfigured,            Obrotro.Dmc.Connector.CentralConfiguration.Interface.ServiceStatus.DBUnconfigured},
-                { ServiceStatus.DBRejectedConnection,      Obrotro.Dmc.Connector.CentralConfiguration.Interface.ServiceStatus.DBRejectedConnection},
-                { ServiceStatus.InvalidDBConfigured,       Obrotro.Dmc.Connector.CentralConfiguration.Interface.ServiceStatus.InvalidDBConfigured},
-                { ServiceStatus.DBNotFound,                Obrotro.Dmc.Connector.CentralConfiguration.Interface.ServiceStatus.DBNotFound},
-                { ServiceStatus.DBMissingOptionalFeature,  Obrotro.Dmc.Connector.CentralConfiguration.Interface.ServiceStatus.DBMissingOptionalFeature},
-                { ServiceStatus.DBMissingMandatoryFeature, Obrotro.Dmc.Connector.CentralConfiguration.Interface.ServiceStatus.DBMissingMandatoryFeature},
-                { ServiceStatus.DBNewerVersionThanService, Obrotro.Dmc.Connector.CentralConfiguration.Interface.ServiceStatus.DBNewerVersionThanService},
-                { ServiceStatus.DBOlderVersionThanService, Obrotro.Dmc.Connector.CentralConfiguration.Interface.ServiceStatus.DBOlderVersionThanService},
-                { ServiceStatus.DBVersionChangeInProgress, Obrotro.Dmc.Connector.CentralConfiguration.Interface.ServiceStatus.DBVersionChangeInProgress},
-                { ServiceStatus.OK,                        Obrotro.Dmc.Connector.CentralConfiguration.Interface.ServiceStatus.Ok},
-                { ServiceStatus.PendingFailure,            Obrotro.Dmc.Connector.CentralConfiguration.Interface.ServiceStatus.PendingFailure},
-                { ServiceStatus.Failed,                    Obrotro.Dmc.Connector.CentralConfiguration.Interface.ServiceStatus.Failed},
-                { ServiceStatus.Unknown,                   Obrotro.Dmc.Connector.CentralConfiguration.Interface.ServiceStatus.Unknown}
+                { Wcf.ServiceStatus.Stopped,                   Obrotro.Dmc.Connector.CentralConfiguration.ServiceStatus.Stopped},
+                { Wcf.ServiceStatus.DBUnconfigured,            Obrotro.Dmc.Connector.CentralConfiguration.ServiceStatus.DBUnconfigured},
+                { Wcf.ServiceStatus.DBRejectedConnection,      Obrotro.Dmc.Connector.CentralConfiguration.ServiceStatus.DBRejectedConnection},
+                { Wcf.ServiceStatus.InvalidDBConfigured,       Obrotro.Dmc.Connector.CentralConfiguration.ServiceStatus.InvalidDBConfigured},
+                { Wcf.ServiceStatus.DBNotFound,                Obrotro.Dmc.Connector.CentralConfiguration.ServiceStatus.DBNotFound},
+                { Wcf.ServiceStatus.DBMissingOptionalFeature,  Obrotro.Dmc.Connector.CentralConfiguration.ServiceStatus.DBMissingOptionalFeature},
+                { Wcf.ServiceStatus.DBMissingMandatoryFeature, Obrotro.Dmc.Connector.CentralConfiguration.ServiceStatus.DBMissingMandatoryFeature},
+                { Wcf.ServiceStatus.DBNewerVersionThanService, Obrotro.Dmc.Connector.CentralConfiguration.ServiceStatus.DBNewerVersionThanService},
+                { Wcf.ServiceStatus.DBOlderVersionThanService, Obrotro.Dmc.Connector.CentralConfiguration.ServiceStatus.DBOlderVersionThanService},
+                { Wcf.ServiceStatus.DBVersionChangeInProgress, Obrotro.Dmc.Connector.CentralConfiguration.ServiceStatus.DBVersionChangeInProgress},
+                { Wcf.ServiceStatus.OK,                        Obrotro.Dmc.Connector.CentralConfiguration.ServiceStatus.Ok},
+                { Wcf.ServiceStatus.PendingFailure,            Obrotro.Dmc.Connector.CentralConfiguration.ServiceStatus.PendingFailure},
+                { Wcf.ServiceStatus.Failed,                    Obrotro.Dmc.Connector.CentralConfiguration.ServiceStatus.Failed},
+                { Wcf.ServiceStatus.Unknown,                   Obrotro.Dmc.Connector.CentralConfiguration.ServiceStatus.Unknown}
             }
         };
     }

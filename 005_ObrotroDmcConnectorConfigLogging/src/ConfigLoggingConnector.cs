@@ -6,6 +6,7 @@ using System.Text;
 using Obrotro.Dmc.Common;
 using Obrotro.Dmc.Common.Connector;
 using Obrotro.Dmc.Common.Utilities;
+using Unity;
 using CommunicationException = Obrotro.Dmc.Common.CommunicationException;
 
 namespace Obrotro.Dmc.Connector.ConfigLogging
@@ -54,8 +55,8 @@ namespace Obrotro.Dmc.Connector.ConfigLogging
             // An empty InjectionConstructor makes Unity use the parameterless constructors of
             // these types. The static constructor runs once, before the first instance is built.
             Dependencies.Default.RegisterType<WcfChannelFactory<IConfigLoggingContractMockable>,
-                                     WcfChannelFactory<IConfigLoggingContractMockable>>(new Microsoft.Practices.Unity.InjectionConstructor());
-            Dependencies.Default.RegisterType<IConfigLoggingContractMockable, Wcf.ConfigurationLoggingServiceClient>(new Microsoft.Practices.Unity.InjectionConstructor());
+                                     WcfChannelFactory<IConfigLoggingContractMockable>>(new Unity.Injection.InjectionConstructor());
+            Dependencies.Default.RegisterType<IConfigLoggingContractMockable, Wcf.ConfigurationLoggingServiceClient>(new Unity.Injection.InjectionConstructor());
 
         }
 

@@ -5,7 +5,8 @@ namespace Obrotro.Dmc.Connector.Licensing {
     using Obrotro.Dmc.Common.Connector;
     using Obrotro.Dmc.Common.Utilities;
     using Obrotro.Dmc.Connector.Licensing.Wcf;
-    using Microsoft.Practices.Unity;
+    using Unity;
+    using Unity.Injection;
 
     /// <summary>
     /// Connector that queries a license server for its alerts.

@@ -4,11 +4,10 @@ namespace Obrotro.Dmc.Connector.Licensing {
     using System.ServiceModel.Security;
     using System.Text;
     using Obrotro.Dmc.Common;
-    using Obrotro.Dmc.Common.Configuration.Wcf;
     using Obrotro.Dmc.Common.Connector;
     using Obrotro.Dmc.Common.Utilities;
     using Obrotro.Dmc.Connector.Licensing.Wcf;
-    using Microsoft.Practices.Unity;
+    using Unity;
 
     #region Class SLSUnauthService
     /// <summary>

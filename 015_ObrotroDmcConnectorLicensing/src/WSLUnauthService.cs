@@ -8,6 +8,7 @@ namespace Obrotro.Dmc.Connector.Licensing
     using Obrotro.Dmc.Common.Connector;
     using Obrotro.Dmc.Common.Utilities;
     using Obrotro.Dmc.Connector.Licensing.Wcf;
+    using Unity;
 
     /// <summary>
     /// Retrieves information from Web Service Licensing (WSL)
