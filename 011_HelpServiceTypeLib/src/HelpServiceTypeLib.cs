@@ -57,7 +57,9 @@ namespace HelpServiceTypeLib
 
     /// <summary>
     /// Relay object handed to the event source; each incoming call is forwarded to whichever
-    /// delegate is set, and a call with no delegate set is dropped silently.
+    /// delegate is set, and a call with no delegate set is dropped silently. One helper is created
+    /// for each added handler. It holds only the delegate for the event it was added for, and it
+    /// gets its own Advise call and its own cookie.
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FHidden), ClassInterface(ClassInterfaceType.None)]
     public sealed class DSAFCabinetEvents_SinkHelper : DSAFCabinetEvents

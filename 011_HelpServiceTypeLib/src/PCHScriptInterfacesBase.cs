@@ -496,7 +496,7 @@ namespace HelpServiceTypeLib {
 	/// These incident state values are positional from zero. The trailing Max member counts the
 	/// others and is not itself a state.
 	/// </summary>
-	public enum __MIDL___MIDL_itf_helpservicetypelib_0001_0003_0001
+	public enum IncidentStatusEnum
 	{
 		pchIncidentInvalid,
 		pchIncidentOpen,
@@ -571,6 +571,15 @@ namespace HelpServiceTypeLib {
 		[DispId(0x08020712),MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Abort();
 		#endregion
+
+		#region DSAFCabinetEvents_Event implementation
+		[MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void add_onProgressFiles(DSAFCabinetEvents_onProgressFilesEventHandler NewDelegate);
+		[MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void remove_onProgressFiles(DSAFCabinetEvents_onProgressFilesEventHandler NewDelegate);
+		[MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void add_onProgressBytes(DSAFCabinetEvents_onProgressBytesEventHandler NewDelegate);
+		[MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void remove_onProgressBytes(DSAFCabinetEvents_onProgressBytesEventHandler NewDelegate);
+		[MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void add_onComplete(DSAFCabinetEvents_onCompleteEventHandler NewDelegate);
+		[MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void remove_onComplete(DSAFCabinetEvents_onCompleteEventHandler NewDelegate);
+		#endregion
 	}
 
 	#endregion
@@ -606,6 +615,15 @@ namespace HelpServiceTypeLib {
 		[return: MarshalAs(UnmanagedType.IUnknown)]
 		public virtual extern object History_GetStream();
 
+		#endregion
+
+		#region DSAFDataCollectionEvents_Event implementation
+		[MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void add_onStatusChange(DSAFDataCollectionEvents_onStatusChangeEventHandler NewDelegate);
+		[MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void remove_onStatusChange(DSAFDataCollectionEvents_onStatusChangeEventHandler NewDelegate);
+		[MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void add_onProgress(DSAFDataCollectionEvents_onProgressEventHandler NewDelegate);
+		[MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void remove_onProgress(DSAFDataCollectionEvents_onProgressEventHandler NewDelegate);
+		[MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void add_onComplete(DSAFDataCollectionEvents_onCompleteEventHandler NewDelegate);
+		[MethodImpl(MethodImplOptions.InternalCall)] public virtual extern void remove_onComplete(DSAFDataCollectionEvents_onCompleteEventHandler NewDelegate);
 		#endregion
 	}
 	#endregion

@@ -5,21 +5,6 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// One helper is created for each added handler. It holds only the delegate for the event it was
-/// added for, and it gets its own Advise call and its own cookie.
-/// </summary>
-internal class DSAFCabinetEvents_SinkHelper
-{
-	/// <summary>
-	/// Cookie returned by Advise. It is valid only with the connection point that issued it.
-	/// </summary>
-	public int m_dwCookie;
-	public DSAFCabinetEvents_onProgressFilesEventHandler m_onProgressFilesDelegate;
-	public DSAFCabinetEvents_onProgressBytesEventHandler m_onProgressBytesDelegate;
-	public DSAFCabinetEvents_onCompleteEventHandler m_onCompleteDelegate;
-}
-
-/// <summary>
 /// Event argument classes keep their constructor arguments unchanged, in the same order, in public
 /// fields.
 /// </summary>
@@ -59,18 +44,7 @@ internal class DSAFCabinetEvents_CompleteEventArgs: EventArgs
 	public int m_param0;
 }
 
-internal delegate void DSAFCabinetEvents_onProgressFilesEventHandler(object sender, DSAFCabinetEvents_ProgressFilesEventArgs e);
-internal delegate void DSAFCabinetEvents_onProgressBytesEventHandler(object sender, DSAFCabinetEvents_ProgressBytesEventArgs e);
-internal delegate void DSAFCabinetEvents_onCompleteEventHandler(object sender, DSAFCabinetEvents_CompleteEventArgs e);
 
-
-internal class DSAFDataCollectionEvents_SinkHelper
-{
-	public int m_dwCookie;
-	public DSAFDataCollectionEvents_onStatusChangeEventHandler m_onStatusChangeDelegate;
-	public DSAFDataCollectionEvents_onProgressEventHandler m_onProgressDelegate;
-	public DSAFDataCollectionEvents_onCompleteEventHandler m_onCompleteDelegate;
-}
 
 internal class DSAFDataCollectionEvents_StatusChangeEventArgs: EventArgs
 {
@@ -106,9 +80,6 @@ internal class DSAFDataCollectionEvents_CompleteEventArgs: EventArgs
 	public int m_param0;
 }
 
-internal delegate void DSAFDataCollectionEvents_onStatusChangeEventHandler(object sender, DSAFDataCollectionEvents_StatusChangeEventArgs e);
-internal delegate void DSAFDataCollectionEvents_onProgressEventHandler(object sender, DSAFDataCollectionEvents_ProgressEventArgs e);
-internal delegate void DSAFDataCollectionEvents_onCompleteEventHandler(object sender, DSAFDataCollectionEvents_CompleteEventArgs e);
 
 
 internal sealed class DSAFCabinetEvents_EventProvider: HelpServiceTypeLib.DSAFCabinetEvents_Event, IDisposable

@@ -9,7 +9,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Security;
-using Microsoft.Practices.Unity;
+using Unity;
 using System.Globalization;
 
 namespace Obrotro.Dmc.Connector
@@ -622,6 +622,11 @@ namespace Obrotro.Dmc.Connector
 
         private class NullImpersonator : IUserImpersonator
         {
+            public System.Security.Principal.WindowsIdentity User
+            {
+                get { return System.Security.Principal.WindowsIdentity.GetCurrent(); }
+            }
+
             public IDisposable CreateContext()
             {
                 return new NullImpersonationContext();

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Services.Client;
-using Obrotro.McsSite;
 using Obrotro.Dmc.Common;
+using Obrotro.Monitoring.Repository;
 using Obrotro.Monitoring.Repository.Methods;
 using Obrotro.Dmc.Common.Utilities;
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data.Services.Client;
 using Obrotro.Dmc.Common;
+using Obrotro.Monitoring.Repository;
 using Obrotro.Monitoring.Repository.Enums;
 using Obrotro.Monitoring.Repository.Methods;
 using Obrotro.Dmc.Common.Utilities;

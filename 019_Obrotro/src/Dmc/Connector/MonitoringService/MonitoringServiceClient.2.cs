@@ -6,6 +6,7 @@ namespace Obrotro.Dmc.Connector.MonitoringService
     using System.Linq;
 
     using Obrotro.Dmc.Common.Utilities;
+    using Obrotro.Monitoring.Repository;
     using Obrotro.Monitoring.Repository.Methods;
 
     /// <summary>

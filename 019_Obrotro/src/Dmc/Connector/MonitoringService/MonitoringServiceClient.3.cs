@@ -6,10 +6,12 @@ namespace Obrotro.Dmc.Connector.MonitoringService
     using System.Data.Services.Client;
     using System.Globalization;
     using System.Linq;
+    using System.Linq.Dynamic.Core;
     using System.Net;
     using System.ServiceModel;
 
     using Obrotro.Dmc.Common;
+    using Obrotro.Monitoring.Repository;
     using Obrotro.Monitoring.Repository.Data;
     using Obrotro.Monitoring.Repository.Enums;
     using Obrotro.Monitoring.Repository.Methods;
@@ -179,10 +181,10 @@ namespace Obrotro.Dmc.Connector.MonitoringService
                 // message is kept only on the inner exception and in the trace log.
                 throw new Common.CommunicationException("Monitoring Service", dsqe);
             }
-            catch (DataServiceTransportException dste)
+            catch (DataServiceClientException dste)
             {
                 this.IsFaulted = true;
-                Log.TraceErr("DataServiceTransportException caught: message is: {0} ", dste.Message);
+                Log.TraceErr("DataServiceClientException caught: message is: {0} ", dste.Message);
                 throw new Common.CommunicationException("Monitoring Service", dste);
             }
             catch (WebException ex)
@@ -267,10 +269,10 @@ namespace Obrotro.Dmc.Connector.MonitoringService
                 Log.TraceErr("DataServiceQueryException caught: message is: {0} ", dsqe.Message);
                 throw new Common.CommunicationException("Monitoring Service", dsqe);
             }
-            catch (DataServiceTransportException dste)
+            catch (DataServiceClientException dste)
             {
                 this.IsFaulted = true;
-                Log.TraceErr("DataServiceTransportException caught: message is: {0} ", dste.Message);
+                Log.TraceErr("DataServiceClientException caught: message is: {0} ", dste.Message);
                 throw new Common.CommunicationException("Monitoring Service", dste);
             }
             catch (WebException ex)
@@ -323,92 +325,6 @@ namespace Obrotro.Dmc.Connector.MonitoringService
         }
 
         /// <summary>
-        /// Gets all delivery groups
-        /// </summary>
-        /// <returns>Collection of delivery groups</returns>
-        public Collection<Object> GetAllDeliveryGroups()
-        {
-            Collection<object> deliveryGroups = new Collection<object>();
-            this.CallMonitoringServiceData<DatabaseContext>(context =>
-            {
-                var query =
-                    context.DesktopFolders.Select(df => df.DesktopGroup.Id);
-                Log.TraceMsg("Odata query executed : " + query.ToString());
-                foreach (var ordValue in query)
-                {
-                    deliveryGroups.Add(ordValue);
-                }
-
-                Log.TraceMsg("Total number of elements returned : " + deliveryGroups.Count);
-            });
-
-            return deliveryGroups;
-        }
-
-        /// <summary>
-        /// Gets delivery groups hosting a given app id.
-        /// </summary>
-        /// <param name="appId">Application id.</param>
-        /// <returns>Enumerator containing list of Delivery Group Names.</returns>
-        public IEnumerable<Object> GetDeliveryGroupsHostingGivenAppId(string appId)
-        {
-            var deliveryGroups = new List<object>();
-            this.CallMonitoringServiceData<DatabaseContext>(
-                context =>
-                {
-                    var query =
-                        context.DesktopFolders.Where(df => df.ApplicationId == appId).
-                            Select(df => df.DesktopGroup.Id);
-                    Log.TraceMsg("Odata query executed : " + query.ToString());
-                    foreach (var ordValue in query)
-                    {
-                        deliveryGroups.Add(ordValue);
-                    }
-
-                    Log.TraceMsg("Total number of elements returned : " + deliveryGroups.Count);
-                });
-
-            return deliveryGroups;
-        }
-
-        /// <summary>
-        /// Searches hosted applications which match with a Token.
-        /// </summary>
-        /// <param name="token">Matching token.</param>
-        /// <returns>Collection of matching hosted applications.</returns>
-        public IEnumerable<Object> SearchHostedApps(string token)
-        {
-            var hostedApplications = new List<object>();
-            this.CallMonitoringServiceData<DatabaseContext>(
-                context =>
-                {
-                    // @0 is a dynamic LINQ parameter, so the token is passed as a value and not
-                    // joined into the filter text.
-                    var filter = "DisplayName.Contains(@0)";
-                    // The GroupBy takes out duplicate Application and DisplayName pairs. Take(10)
-                    // runs after AsEnumerable, in memory, after the grouped results have been
-                    // fetched.
-                    var query =
-                        context.DesktopFolders.Where(filter, token).
-                            Select(df => new { df.Application, df.DisplayName}).
-                            GroupBy(df => new { df.Application, df.DisplayName },
-                            (group, df) => new { Application = group.Application, DisplayName = group.DisplayName }).
-                                AsEnumerable().
-                            Select(n => new { n.Application, n.DisplayName}).
-                            Take(10);
-                    Log.TraceMsg("Odata query executed : " + query.ToString());
-                    foreach (var ordValue in query)
-                    {
-                        hostedApplications.Add(ordValue);
-                    }
-
-                    Log.TraceMsg("Total number of elements returned : " + hostedApplications.Count);
-                });
-
-            return hostedApplications;
-        }
-
-        /// <summary>
         /// Searches HostedApplicationNames with given ApplicationId.
         /// </summary>
         /// <param name="appId">AppId</param>
@@ -419,11 +335,10 @@ namespace Obrotro.Dmc.Connector.MonitoringService
             this.CallMonitoringServiceData<DatabaseContext>(
                 context =>
                 {
-                    // The app id is bound as @0 and not formatted into the filter.
-                    var filter = "Application.Id == @0";
+                    // The application is looked up by its key; a malformed appId throws here.
                     var query =
-                        context.DesktopFolders.Where(filter, appId).
-                            Select(df => df.DisplayName).
+                        context.Applications.Where(obj => obj.Id == new Guid(appId)).
+                            Select(obj => obj.Name).
                             AsEnumerable().
                             Select(x => x).
                             Take(10);
@@ -442,23 +357,30 @@ namespace Obrotro.Dmc.Connector.MonitoringService
         /// <summary>
         /// Gets all machines hosted in a given DeliveryGroup.
         /// </summary>
-        /// <param name="deliveryGroupId">DeliveryGroup name.</param>
-        /// <returns>List of machine names.</returns>
+        /// <param name="deliveryGroupId">DeliveryGroup id.</param>
+        /// <returns>List of machines.</returns>
         public Collection<Object> GetMachinesInDeliveryGroup(Guid deliveryGroupId)
         {
             Collection<object> machinesInDeliveryGroup = new Collection<object>();
             this.CallMonitoringServiceData<DatabaseContext>(
                 context =>
                 {
-                    // Here the filter is built with string.Format. The Guid's "D" form goes inside
-                    // the quotes, for example Sid == "1b4e28ba-2fa1-11d2-883f-0060b03ecc57".
-                    var filter = string.Format(CultureInfo.InvariantCulture, "Sid == \"{0}\"", deliveryGroupId);
-                    var query =
-                        context.DesktopGroups.Where(filter).
-                            Select(dg => dg.Machines.Select(m => m.Sid)).
-                            First();
-                    // By this point the query has already run. ToString describes the selected Sid
-                    // sequence, not a request.
+                    // Machines of the group in lifecycle state 0 or 1 (active or deleted).
+                    int LifeCycleStateAct = 0;
+                    int LifeCycleStateDel = 1;
+                    IQueryable<Machine> query;
+                    // Before Arthur the model has no machine role to filter on.
+                    if (VersionUtil.IsVersionBelowArthur(Version))
+                    {
+                        query = context.Machines.Where(m => m.DesktopGroup.Id.Equals(deliveryGroupId) &&
+                        (m.LifecycleState == LifeCycleStateAct || m.LifecycleState == LifeCycleStateDel));
+                    }
+                    else
+                    {
+                        query = context.Machines.Where(m => m.DesktopGroup.Id.Equals(deliveryGroupId) && m.MachineRole == 0 &&
+                        (m.LifecycleState == LifeCycleStateAct || m.LifecycleState == LifeCycleStateDel));
+                    }
+
                     Log.TraceMsg("Odata query executed : " + query.ToString());
                     foreach (var ordValue in query)
                     {

@@ -8,7 +8,7 @@ namespace Obrotro.Dmc.Connector.MonitoringService
     using Obrotro.Dmc.Common.Utilities;
     using System.Data.Services.Client;
     using Obrotro.Monitoring.Repository.Data;
-    using Microsoft.Practices.Unity;
+    using Unity;
     using Connector;
 
     /// <summary>

@@ -8,7 +8,7 @@ using Obrotro.Monitoring.BrokerProxy;
 using Obrotro.Monitoring.Repository.Data;
 using Obrotro.Monitoring.Repository.Exceptions;
 using Obrotro.Monitoring.RepositoryProxy;
-using Microsoft.Practices.Unity;
+using Unity;
 using System;
 using System.Collections.ObjectModel;
 using System.Data.Services.Client;

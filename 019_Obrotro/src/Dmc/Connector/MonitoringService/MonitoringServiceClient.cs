@@ -4,6 +4,7 @@ using System.Data.Services.Client;
 using System.Linq;
 using Obrotro.Dmc.Common;
 using Obrotro.Dmc.Common.Utilities;
+using Obrotro.Monitoring.Repository;
 using Obrotro.Monitoring.Repository.Methods;
 
 namespace Obrotro.Dmc.Connector.MonitoringService

@@ -8,9 +8,11 @@ namespace Obrotro.Dmc.Connector.MonitoringService
     using System.Linq;
     using Obrotro.Dmc.Common;
     using Obrotro.Dmc.Common.Utilities;
+    using Obrotro.Monitoring.Repository;
     using Obrotro.Monitoring.Repository.Enums;
     using Obrotro.Monitoring.Repository.Methods;
-    using Microsoft.Practices.Unity;
+    using Unity;
+    using Unity.Injection;
 
     /// <summary>
     /// Connector class to invoke the Monitoring Service calls.
@@ -149,7 +151,7 @@ namespace Obrotro.Dmc.Connector.MonitoringService
         {
             // The bool becomes a SessionSupportCode, and that code, like the failure type, is sent
             // as its integer value through Convert.ToInt32.
-            SessionSupportCode sessionSupportedCode = isVDA ? SessionSupportCode.Supported : SessionSupportCode.Unsupported;
+            SessionSupportCode sessionSupportedCode = isVDA ? SessionSupportCode.SingleSession : SessionSupportCode.MultiSession;
 
             return this.oDataClient.GetMachineFailuresByTypeLatest(intervalInMin, numberOfIntervals, Convert.ToInt32(machineFailureType, CultureInfo.InvariantCulture), Convert.ToInt32(sessionSupportedCode, CultureInfo.InvariantCulture));
         }
@@ -165,7 +167,7 @@ namespace Obrotro.Dmc.Connector.MonitoringService
         /// <returns>Returns the machine failure trend.</returns>
         public DataServiceCollection<TrendItem> GetMachineFailureTrend(bool isVDA, DateTime? startDate, DateTime? endDate, int intervalInMin, MachineFaultStateCode failureType)
         {
-            SessionSupportCode sessionSupportedCode = isVDA ? SessionSupportCode.Supported : SessionSupportCode.Unsupported;
+            SessionSupportCode sessionSupportedCode = isVDA ? SessionSupportCode.SingleSession : SessionSupportCode.MultiSession;
 
             return this.oDataClient.GetMachineFailureTrend(startDate, endDate, 1, Convert.ToInt32(failureType, CultureInfo.InvariantCulture), Convert.ToInt32(sessionSupportedCode, CultureInfo.InvariantCulture));
         }
@@ -180,7 +182,7 @@ namespace Obrotro.Dmc.Connector.MonitoringService
         /// <returns>Returns the machine failure trend.</returns>
         public DataServiceCollection<TrendItem> GetMachineFailureTrendLatest(bool isVDA, int intervalInMin, int numberOfIntervals, MachineFaultStateCode failureType)
         {
-            SessionSupportCode sessionSupportedCode = isVDA ? SessionSupportCode.Supported : SessionSupportCode.Unsupported;
+            SessionSupportCode sessionSupportedCode = isVDA ? SessionSupportCode.SingleSession : SessionSupportCode.MultiSession;
 
             return this.oDataClient.GetMachineFailureTrendLatest(1, numberOfIntervals, Convert.ToInt32(failureType, CultureInfo.InvariantCulture), Convert.ToInt32(sessionSupportedCode, CultureInfo.InvariantCulture));
         }
@@ -196,7 +198,7 @@ namespace Obrotro.Dmc.Connector.MonitoringService
         /// <returns>Returns the machine failure delivery group breakdown.</returns>
         public DataServiceCollection<DesktopGroupBreakdown> GetMachineFailureDeliveryGroupBreakdown(bool isVDA, DateTime? startDate, DateTime? endDate, int intervalInMin, MachineFaultStateCode failureType)
         {
-            SessionSupportCode sessionSupportedCode = isVDA ? SessionSupportCode.Supported : SessionSupportCode.Unsupported;
+            SessionSupportCode sessionSupportedCode = isVDA ? SessionSupportCode.SingleSession : SessionSupportCode.MultiSession;
 
             return this.oDataClient.GetMachineFailureDeliveryGroupBreakdown(startDate, endDate, 1, Convert.ToInt32(failureType, CultureInfo.InvariantCulture), Convert.ToInt32(sessionSupportedCode, CultureInfo.InvariantCulture));
         }
@@ -211,7 +213,7 @@ namespace Obrotro.Dmc.Connector.MonitoringService
         /// <returns>Returns the machine failure delivery group breakdown.</returns>
         public DataServiceCollection<DesktopGroupBreakdown> GetMachineFailureDeliveryGroupBreakdownLatest(bool isVDA, int intervalInMin, int numberOfIntervals, MachineFaultStateCode failureType)
         {
-            SessionSupportCode sessionSupportedCode = isVDA ? SessionSupportCode.Supported : SessionSupportCode.Unsupported;
+            SessionSupportCode sessionSupportedCode = isVDA ? SessionSupportCode.SingleSession : SessionSupportCode.MultiSession;
 
             return this.oDataClient.GetMachineFailureDeliveryGroupBreakdownLatest(1, numberOfIntervals, Convert.ToInt32(failureType, CultureInfo.InvariantCulture), Convert.ToInt32(sessionSupportedCode, CultureInfo.InvariantCulture));
         }

@@ -5,14 +5,14 @@ namespace Obrotro.Monitoring.Repository.Data
     /// <summary>
     /// There are no comments for Obrotro.Monitor.Repository.DatabaseContext in the schema.
     /// </summary>
-    public class DatabaseContext : global::System.Data.Services.Client.DataServiceContext
+    public partial class DatabaseContext : global::System.Data.Services.Client.DataServiceContext
     {
         /// <summary>
         /// Initialize a new DatabaseContext object.
         /// </summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Services.Design", "1.0.0")]
         public DatabaseContext(global::System.Uri serviceRoot) : 
-                base(serviceRoot, global::System.Data.Services.Common.DataServiceProtocolVersion.V2)
+                base(serviceRoot)
         {
             // Both mapping callbacks are installed before any query is built, so every type name
             // sent to or read from the feed passes through them. The two must stay inverse to each
@@ -23,10 +23,9 @@ namespace Obrotro.Monitoring.Repository.Data
             // server namespace, where no client classes exist, and materializing results would
             // fail.
             this.ResolveType = new global::System.Func<string, global::System.Type>(this.ResolveTypeFromName);
-            // The client reads its metadata from the embedded schema and never downloads it from
-            // the service. If the server model changes, the schema strings below have to change
-            // with it, or property and navigation mapping will drift out of step with the feed.
-            this.Format.LoadServiceModel = GeneratedEdmModel.GetInstance;
+            // The framework client maps properties and navigations by the client classes, so the
+            // schema strings below are kept for reference only; if the server model changes, the
+            // client classes have to change with it.
         }
         /// <summary>
         /// Since the namespace configured for this service reference
@@ -38,10 +37,10 @@ namespace Obrotro.Monitoring.Repository.Data
         {
             // This maps a server-qualified name onto the client namespace. For example,
             // "Obrotro.Monitor.Repository.Session" resolves to the Session class under
-            // "MonServiceWCF.Obrotro.Monitoring.Repository.Data". If either namespace string is
+            // "Obrotro.Monitoring.Repository.Data". If either namespace string is
             // edited, ResolveNameFromType and the schema's Namespace attribute must be edited to
             // match.
-            global::System.Type resolvedType = this.DefaultResolveType(typeName, "Obrotro.Monitor.Repository", "MonServiceWCF.Obrotro.Monitoring.Repository.Data");
+            global::System.Type resolvedType = typeName.StartsWith("Obrotro.Monitor.Repository.", global::System.StringComparison.Ordinal) ? this.GetType().Assembly.GetType("Obrotro.Monitoring.Repository.Data" + typeName.Substring("Obrotro.Monitor.Repository".Length)) : null;
             // A null result here means no client type matched the name. It is passed back to the
             // caller unchanged, and the library's own handling decides what happens next.
             if ((resolvedType != null))
@@ -61,7 +60,7 @@ namespace Obrotro.Monitoring.Repository.Data
             // The comparison is ordinal, so it is case-sensitive and exact. A type in any other
             // namespace, including a nested or differently cased one, falls through and returns
             // null.
-            if ((clientType.Namespace.Equals("MonServiceWCF.Obrotro.Monitoring.Repository.Data", global::System.StringComparison.Ordinal) == true))
+            if ((clientType.Namespace.Equals("Obrotro.Monitoring.Repository.Data", global::System.StringComparison.Ordinal) == true))
             {
                 // Only the simple type name is kept and the server namespace is prefixed to it.
                 // For example, Machine becomes "Obrotro.Monitor.Repository.Machine". The client
@@ -586,12 +585,12 @@ namespace Obrotro.Monitoring.Repository.Data
         private abstract class GeneratedEdmModel
         {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Services.Design", "1.0.0")]
-            private static Microsoft.Data.Edm.IEdmModel ParsedModel = LoadModelFromString();
+            private static System.Xml.Linq.XDocument ParsedModel = LoadModelFromString();
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Services.Design", "1.0.0")]
             private const string ModelPart0 = "<edmx:Edmx Version=\"1.0\" xmlns:edmx=\"http://schemas.microsoft.com/ado/2007/06/edmx\"><edmx:DataServ" +
                 "ices m:DataServiceVersion=\"1.0\" m:MaxDataServiceVersion=\"3.0\" xmlns:m=\"http://" +
-                "schemas.microsoft.com/ado/2007/08/dataservices/metadata\"><Schema Namespace=\"Cit" +
-                "rix.Monitor.Repository\" xmlns=\"http://schemas.microsoft.com/ado/2009/11/edm\"><" +
+                "schemas.microsoft.com/ado/2007/08/dataservices/metadata\"><Schema Namespace=\"Obr" +
+                "otro.Monitor.Repository\" xmlns=\"http://schemas.microsoft.com/ado/2009/11/edm\"><" +
                 "EntityType Name=\"ApplicationInstanceSummary\"><Key><PropertyRef Name=\"Id\" /></K" +
                 "ey><Property Name=\"Id\" Type=\"Edm.Int64\" Nullable=\"false\" /><Property Name=\"Su" +
                 "mmaryDate\" Type=\"Edm.DateTime\" Nullable=\"false\" /><Property Name=\"Application" +
@@ -645,8 +644,8 @@ namespace Obrotro.Monitoring.Repository.Data
                 "=\"SessionType\" Type=\"Edm.Int32\" Nullable=\"false\" /><Property Name=\"IsAnonymous\" " +
                 "Type=\"Edm.Boolean\" Nullable=\"false\" /><Property Name=\"CreatedDate\" Type=\"Edm.Date" +
                 "Time\" Nullable=\"false\" /><Property Name=\"ModifiedDate\" Type=\"Edm.DateTime\" Nulla" +
-                "ble=\"false\" /><NavigationProperty Name=\"ApplicationInstances\" Relationship=\"Citr" +
-                "ix.Monitor.Repository.ApplicationInstance_Session_Session_ApplicationInstances\" ToR" +
+                "ble=\"false\" /><NavigationProperty Name=\"ApplicationInstances\" Relationship=\"Obro" +
+                "tro.Monitor.Repository.ApplicationInstance_Session_Session_ApplicationInstances\" ToR" +
                 "ole=\"ApplicationInstance_Session\" FromRole=\"Session_ApplicationInstances\" /><Navig" +
                 "ationProperty Name=\"Connections\" Relationship=\"Obrotro.Monitor.Repository.Session_C" +
                 "onnections_Connection_Session\" ToRole=\"Connection_Session\" FromRole=\"Session_Conn" +
@@ -731,13 +730,13 @@ namespace Obrotro.Monitoring.Repository.Data
                 "Machine_Hypervisor_Hypervisor_Machines\" ToRole=\"Hypervisor_Machines\" FromRole=\"Mach" +
                 "ine_Hypervisor\" /><NavigationProperty Name=\"LoadIndex\" Relationship=\"Obrotro.Monito" +
                 "r.Repository.Machine_LoadIndex_LoadIndex_Machine\" ToRole=\"LoadIndex_Machine\" FromRol" +
-                "e=\"Machine_LoadIndex\" /><NavigationProperty Name=\"MachineFailures\" Relationship=\"C" +
-                "itrix.Monitor.Repository.Machine_MachineFailures_MachineFailureLog_Machine\" ToRole=" +
+                "e=\"Machine_LoadIndex\" /><NavigationProperty Name=\"MachineFailures\" Relationship=\"O" +
+                "brotro.Monitor.Repository.Machine_MachineFailures_MachineFailureLog_Machine\" ToRole=" +
                 "\"MachineFailureLog_Machine\" FromRole=\"Machine_MachineFailures\" /><NavigationProper" +
                 "ty Name=\"MachineHotfixLogs\" Relationship=\"Obrotro.Monitor.Repository.Machine_Machi" +
                 "neHotfixLogs_MachineHotfixLog_Machine\" ToRole=\"MachineHotfixLog_Machine\" FromRole=" +
-                "\"Machine_MachineHotfixLogs\" /><NavigationProperty Name=\"Sessions\" Relationship=\"C" +
-                "itrix.Monitor.Repository.Session_Machine_Machine_Sessions\" ToRole=\"Session_Machine" +
+                "\"Machine_MachineHotfixLogs\" /><NavigationProperty Name=\"Sessions\" Relationship=\"O" +
+                "brotro.Monitor.Repository.Session_Machine_Machine_Sessions\" ToRole=\"Session_Machine" +
                 "\" FromRole=\"Machine_Sessions\" /></EntityType><EntityType Name=\"Catalog\"><Key><Prop" +
                 "ertyRef Name=\"Id\" /></Key><Property Name=\"Id\" Type=\"Edm.Guid\" Nullable=\"false\" />" +
                 "<Property Name=\"Name\" Type=\"Edm.String\" /><Property Name=\"LifecycleState\" Type=" +
@@ -797,8 +796,8 @@ namespace Obrotro.Monitoring.Repository.Data
                 "DateTime\" Nullable=\"false\" /><Property Name=\"ModifiedDate\" Type=\"Edm.DateTime\" Nullabl" +
                 "e=\"false\" /><NavigationProperty Name=\"Hotfix\" Relationship=\"Obrotro.Monitor.Repository." +
                 "MachineHotfixLog_Hotfix_Hotfix_MachineHotfixLogs\" ToRole=\"Hotfix_MachineHotfixLogs\" Fro" +
-                "mRole=\"MachineHotfixLog_Hotfix\" /><NavigationProperty Name=\"Machine\" Relationship=\"Cit" +
-                "rix.Monitor.Repository.Machine_MachineHotfixLogs_MachineHotfixLog_Machine\" ToRole=\"Machi" +
+                "mRole=\"MachineHotfixLog_Hotfix\" /><NavigationProperty Name=\"Machine\" Relationship=\"Obr" +
+                "otro.Monitor.Repository.Machine_MachineHotfixLogs_MachineHotfixLog_Machine\" ToRole=\"Machi" +
                 "ne_MachineHotfixLogs\" FromRole=\"MachineHotfixLog_Machine\" /></EntityType><EntityType Name" +
                 "=\"Hotfix\"><Key><PropertyRef Name=\"Id\" /></Key><Property Name=\"Id\" Type=\"Edm.Guid\" Null" +
                 "able=\"false\" /><Property Name=\"Name\" Type=\"Edm.String\" /><Property Name=\"Article\" Type" +
@@ -875,8 +874,8 @@ namespace Obrotro.Monitoring.Repository.Data
                 "r.Repository.ApplicationInstanceSummary\" Role=\"ApplicationInstanceSummary\" Multipli" +
                 "city=\"*\" /></Association><Association Name=\"Application_ApplicationInstances_Applica" +
                 "tionInstance_Application\"><End Type=\"Obrotro.Monitor.Repository.ApplicationInsta" +
-                "nce\" Role=\"ApplicationInstance_Application\" Multiplicity=\"*\" /><End Type=\"Citr" +
-                "ix.Monitor.Repository.Application\" Role=\"Application_ApplicationInstances\" Multipli" +
+                "nce\" Role=\"ApplicationInstance_Application\" Multiplicity=\"*\" /><End Type=\"Obro" +
+                "tro.Monitor.Repository.Application\" Role=\"Application_ApplicationInstances\" Multipli" +
                 "city=\"0..1\" /></Association><Association Name=\"Application_DesktopGroups_DesktopGrou" +
                 "p_Applications\"><End Type=\"Obrotro.Monitor.Repository.DesktopGroup\" Role=\"Deskto" +
                 "pGroup_Applications\" Multiplicity=\"*\" /><End Type=\"Obrotro.Monitor.Repository.Ap" +
@@ -961,8 +960,8 @@ namespace Obrotro.Monitoring.Repository.Data
                 "y\" /><EntitySet Name=\"LoadIndexSummaries\" EntityType=\"Obrotro.Monitor.Repository.LoadInd" +
                 "exSummary\" /><EntitySet Name=\"SessionActivitySummaries\" EntityType=\"Obrotro.Monitor.Reposit" +
                 "ory.SessionActivitySummary\" /><EntitySet Name=\"TaskLogs\" EntityType=\"Obrotro.Monitor.Repositor" +
-                "y.TaskLog\" /><AssociationSet Name=\"ApplicationInstanceSummary_Application\" Association=\"Citr" +
-                "ix.Monitor.Repository.ApplicationInstanceSummary_Application\"><End Role=\"ApplicationInstance" +
+                "y.TaskLog\" /><AssociationSet Name=\"ApplicationInstanceSummary_Application\" Association=\"Obro" +
+                "tro.Monitor.Repository.ApplicationInstanceSummary_Application\"><End Role=\"ApplicationInstance" +
                 "Summary\" EntitySet=\"ApplicationActivitySummaries\" /><End Role=\"Application\" EntitySet=\"App" +
                 "lications\" /></AssociationSet><AssociationSet Name=\"ApplicationInstanceSummary_DesktopGro" +
                 "up\" Association=\"Obrotro.Monitor.Repository.ApplicationInstanceSummary_DesktopGroup\"><End " +
@@ -1006,8 +1005,8 @@ namespace Obrotro.Monitoring.Repository.Data
                 "itySet=\"Hypervisors\" /></AssociationSet><AssociationSet Name=\"LoadIndex_Machine\" Associ" +
                 "ation=\"Obrotro.Monitor.Repository.Machine_LoadIndex_LoadIndex_Machine\"><End Role=\"Machine" +
                 "_LoadIndex\" EntitySet=\"Machines\" /><End Role=\"LoadIndex_Machine\" EntitySet=\"LoadIndexes" +
-                "\" /></AssociationSet><AssociationSet Name=\"MachineFailureLog_Machine\" Association=\"Citr" +
-                "ix.Monitor.Repository.Machine_MachineFailures_MachineFailureLog_Machine\"><End Role=\"Mach" +
+                "\" /></AssociationSet><AssociationSet Name=\"MachineFailureLog_Machine\" Association=\"Obro" +
+                "tro.Monitor.Repository.Machine_MachineFailures_MachineFailureLog_Machine\"><End Role=\"Mach" +
                 "ine_MachineFailures\" EntitySet=\"Machines\" /><End Role=\"MachineFailureLog_Machine\" Entit" +
                 "ySet=\"MachineFailureLogs\" /></AssociationSet><AssociationSet Name=\"MachineHotfixLog_Mac" +
                 "hine\" Association=\"Obrotro.Monitor.Repository.Machine_MachineHotfixLogs_MachineHotfixLog_" +
@@ -1038,14 +1037,14 @@ namespace Obrotro.Monitoring.Repository.Data
                 return string.Concat(ModelPart0, ModelPart1, ModelPart2, ModelPart3, ModelPart4);
             }
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Services.Design", "1.0.0")]
-            public static Microsoft.Data.Edm.IEdmModel GetInstance()
+            public static System.Xml.Linq.XDocument GetInstance()
             {
                 // The same parsed model instance is returned every time. It is built once, when
                 // the static field is initialized.
                 return ParsedModel;
             }
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Services.Design", "1.0.0")]
-            private static Microsoft.Data.Edm.IEdmModel LoadModelFromString()
+            private static System.Xml.Linq.XDocument LoadModelFromString()
             {
                 // The call below runs from a static field initializer. A parse failure there
                 // surfaces as a TypeInitializationException, and the nested class then stays
@@ -1057,7 +1056,7 @@ namespace Obrotro.Monitoring.Repository.Data
                     // The parse requires the schema's type and association names to be internally
                     // consistent. Every Relationship, End Type and EntitySet reference must name
                     // something declared in the same document.
-                    return Microsoft.Data.Edm.Csdl.EdmxReader.Parse(reader);
+                    return System.Xml.Linq.XDocument.Load(reader);
                 }
                 finally
                 {

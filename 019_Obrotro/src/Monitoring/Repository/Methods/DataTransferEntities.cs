@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Data.Services.Common;
 using System.Linq;
 using System.Xml;
-using Microsoft.Data.Edm;
-using Microsoft.Data.Edm.Csdl;
 namespace Obrotro.Monitoring.Repository.Methods
 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Services.Design", "1.0.0")]
@@ -73,17 +71,16 @@ namespace Obrotro.Monitoring.Repository.Methods
 
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Services.Design", "1.0.0")]
         public DataTransferEntities(System.Uri serviceRoot) : 
-                base(serviceRoot, System.Data.Services.Common.DataServiceProtocolVersion.V2)
+                base(serviceRoot)
         {
             this.ResolveName = new System.Func<System.Type, string>(this.ResolveNameFromType);
             this.ResolveType = new System.Func<string, System.Type>(this.ResolveTypeFromName);
-            this.Format.LoadServiceModel = GeneratedEdmModel.GetInstance;
         }
 
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Services.Design", "1.0.0")]
         protected System.Type ResolveTypeFromName(string typeName)
         {
-            System.Type resolvedType = this.DefaultResolveType(typeName, "Obrotro.Monitor.Repository", "MonServiceWCF.Obrotro.Monitoring.Repository.Methods");
+            System.Type resolvedType = typeName.StartsWith("Obrotro.Monitor.Repository.", global::System.StringComparison.Ordinal) ? this.GetType().Assembly.GetType("Obrotro.Monitoring.Repository" + typeName.Substring("Obrotro.Monitor.Repository".Length)) : null;
             if ((resolvedType != null))
             {
                 return resolvedType;
@@ -94,7 +91,7 @@ namespace Obrotro.Monitoring.Repository.Methods
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Services.Design", "1.0.0")]
         protected string ResolveNameFromType(System.Type clientType)
         {
-            if (clientType.Namespace.Equals("MonServiceWCF.Obrotro.Monitoring.Repository.Methods", System.StringComparison.Ordinal))
+            if (clientType.Namespace.Equals("Obrotro.Monitoring.Repository", System.StringComparison.Ordinal))
             {
                 return ("Obrotro.Monitor.Repository." + clientType.Name);
             }
@@ -892,19 +889,19 @@ namespace Obrotro.Monitoring.Repository.Methods
             }
 
             [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Services.Design", "1.0.0")]
-            public static Microsoft.Data.Edm.IEdmModel GetInstance()
+            public static System.Xml.Linq.XDocument GetInstance()
             {
                 return ParsedModel;
             }
 
             [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Services.Design", "1.0.0")]
-            private static Microsoft.Data.Edm.IEdmModel LoadModelFromString()
+            private static System.Xml.Linq.XDocument LoadModelFromString()
             {
                 string edmxToParse = GetConcatenatedEdmxString();
                 XmlReader reader = CreateXmlReader(edmxToParse);
                 try
                 {
-                    return Microsoft.Data.Edm.Csdl.EdmxReader.Parse(reader);
+                    return System.Xml.Linq.XDocument.Load(reader);
                 }
                 finally
                 {
@@ -919,7 +916,7 @@ namespace Obrotro.Monitoring.Repository.Methods
             }
 
             [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Services.Design", "1.0.0")]
-            private static Microsoft.Data.Edm.IEdmModel ParsedModel = LoadModelFromString();
+            private static System.Xml.Linq.XDocument ParsedModel = LoadModelFromString();
         }
     }
 }

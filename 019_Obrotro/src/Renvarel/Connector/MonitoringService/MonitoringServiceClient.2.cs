@@ -4,7 +4,7 @@ using System.Collections.ObjectModel;
 using System.Data.Services.Client;
 using System.Linq;
 using Obrotro.RenvarelProxy.DataAccessLayer;
-using Obrotro.Renvarel.Common.Utilities;
+using Obrotro.Dmc.Common.Utilities;
 using Obrotro.Monitoring.Repository.Data;
 
 namespace Obrotro.Renvarel.Connector.MonitoringService

@@ -1,19 +1,20 @@
-///  Obrotro.Renvarel.Connector.MonitoringService.MonitoringServiceClient
+///  Obrotro.Dmc.Connector.MonitoringService.MonitoringServiceClient
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using System.Linq.Dynamic.Core;
 using Obrotro.Monitoring.Repository.Data;
-using Microsoft.Practices.Unity;
-using Obrotro.Renvarel.Common.Utilities;
-using Obrotro.Renvarel.Common;
+using Obrotro.Monitoring.Repository.Enums;
+using Obrotro.Dmc.Common.Utilities;
+using Obrotro.Dmc.Common;
 
-namespace Obrotro.Renvarel.Connector.MonitoringService
+namespace Obrotro.Dmc.Connector.MonitoringService
 {	
 	/// <summary>
 	/// Renvarel client to call data, event and method functions in monitoring service
 	/// </summary>
-	internal partial class MonitoringServiceClient : Obrotro.Renvarel.Connector.MonitoringService.IMonitorODataClient
+	internal partial class MonitoringServiceClient : IMonitorODataClient
 	{
 		#region Properties
         public Uri MethodsUri { get; set; }
@@ -377,13 +378,13 @@ namespace Obrotro.Renvarel.Connector.MonitoringService
         }
         #endregion
 
-        #region GetDeliveryGroupsOfApplication
+        #region GetDeliveryGroupsHostingGivenAppId
 		
         /// <summary>
         /// Lists non-private delivery groups that publish the given application, returning only Id
         /// and Name.
         /// </summary>
-        public Collection<object> GetDeliveryGroupsOfApplication(string appId)
+        public IEnumerable<object> GetDeliveryGroupsHostingGivenAppId(string appId)
         {
             var deliveryGroups = new List<object>();         
             this.CallMonitoringServiceData<DatabaseContext>(context =>
@@ -393,7 +394,7 @@ namespace Obrotro.Renvarel.Connector.MonitoringService
                 Guid appGuid = new Guid(appId);
                 // Unnamed groups and groups of the Private delivery kind are excluded. The
                 // anonymous projection keeps the payload to Id and Name.
-                var query = context.DesktopGroups.Where(obj => obj.Name != null && obj.DeliveryType != (int)DesktopKind.Private && obj.Applications.Any(app => app.Id == appGuid)).Select(obj => new { obj.Id, obj.Name });
+                var query = context.Applications.Where(app => app.Id == appGuid).SelectMany(app => app.DesktopGroups).Where(obj => obj.Name != null && obj.DeliveryType != (int)DesktopKind.Private).Select(obj => new { obj.Id, obj.Name });
                 Log.TraceMsg("Odata query executed : " + query.ToString());               
 
                 foreach (var item in query)
@@ -411,13 +412,13 @@ namespace Obrotro.Renvarel.Connector.MonitoringService
 
         #endregion
 
-        #region GetLimitedMatchingApplications
+        #region SearchHostedApps
 
         /// <summary>
         /// Returns applications whose name starts with token, projected to Id, Name and
         /// AdminFolder. No ordering or limit is applied in this query.
         /// </summary>
-        public Collection<object> GetLimitedMatchingApplications(string token)
+        public IEnumerable<object> SearchHostedApps(string token)
         {
             var hostedApplications = new List<object>();
             
@@ -438,7 +439,7 @@ namespace Obrotro.Renvarel.Connector.MonitoringService
 
             return new Collection<object>(hostedApplications);
         }       
-		#endregion GetLimitedMatchingApplications
+		#endregion SearchHostedApps
 
         #region GetAllApplications
         /// <summary>

@@ -11,7 +11,8 @@ namespace Obrotro.Dmc.Connector
     using Obrotro.Dmc.Common.Utilities;
     using Obrotro.XenApp.Commands;
     using Obrotro.XenApp.Service;
-    using Microsoft.Practices.Unity;
+    using Unity;
+    using Unity.Injection;
     using CommunicationException = Obrotro.Dmc.Common.CommunicationException;
     
     /// <summary>
