@@ -1,0 +1,335 @@
+// Stands in for the agent plug-ins on a machine (VDA) that the broker's synchronous machine
+// commands reach: the "DirectorPlugin" category (Windows session ids, ICA latency, disk and metric
+// values, running applications and processes, ending them, icons, remote-assistance connection
+// strings; payloads of 012 written with its SerializerUtil) and the "WmiProxy" category (WMI
+// selects of the machine's WMI objects, commands named in the site's Config/WMIProxyConfig.xml),
+// answered from and changing the machine's own state in the site model.
+namespace ControllerStandIn
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Collections.ObjectModel;
+    using System.Globalization;
+    using System.IO;
+    using System.Linq;
+    using System.Runtime.Serialization;
+    using System.Text.RegularExpressions;
+    using System.Xml.Linq;
+    using Obrotro.Dmc.Vda.Command;
+
+    /// <summary>
+    /// The answer of one command: a PluginSynchronousMessageSuccessStatus name, the reply payload
+    /// and, on failure, the error text.
+    /// </summary>
+    internal sealed class CommandResult
+    {
+        public string Status { get; set; }
+        public byte[] Data { get; set; }
+        public string Error { get; set; }
+
+        public static CommandResult Ok(byte[] data)
+        {
+            return new CommandResult { Status = "Ok", Data = data };
+        }
+
+        public static CommandResult Fail(string error)
+        {
+            return new CommandResult { Status = "Fail", Error = error };
+        }
+    }
+
+    /// <summary>
+    /// The plug-ins of one machine.
+    /// </summary>
+    internal sealed class MachineAgent
+    {
+        private const int ErrorSuccess = 0;
+        private const int ErrorInvalidParameter = 87;
+        private const int ErrorNotFound = 1168;
+
+        private readonly SiteModel model;
+        private readonly Machine machine;
+        private readonly string wmiProxyConfigPath;
+
+        public MachineAgent(SiteModel model, Machine machine, string wmiProxyConfigPath)
+        {
+            this.model = model;
+            this.machine = machine;
+            this.wmiProxyConfigPath = wmiProxyConfigPath;
+        }
+
+        /// <summary>
+        /// Runs one command of a category on the machine.
+        /// </summary>
+        public CommandResult Execute(string category, string command, byte[] data)
+        {
+            switch (category)
+            {
+                case CommandNameConstants.PluginName:
+                    return this.DirectorPlugin(command, data);
+                case "WmiProxy":
+                    return this.WmiProxy(command, data);
+                default:
+                    return new CommandResult { Status = "InvalidCommand", Error = "No plug-in of category " + category + " on " + this.machine.Name };
+            }
+        }
+
+        private IEnumerable<Session> Sessions
+        {
+            get { return this.model.Sessions.Where(s => s.MachineUid == this.machine.Uid); }
+        }
+
+        private Session SessionOf(string windowsSessionId)
+        {
+            int id;
+            return int.TryParse(windowsSessionId, NumberStyles.Integer, CultureInfo.InvariantCulture, out id)
+                ? this.Sessions.FirstOrDefault(s => s.WindowsSessionId == id)
+                : null;
+        }
+
+        private CommandResult DirectorPlugin(string command, byte[] data)
+        {
+            switch (command)
+            {
+                case CommandNameConstants.GetWindowsSessionId:
+                {
+                    var payload = SerializerUtil.DeserializePayload<GetWindowsSessionIdPayload>(data);
+                    var session = this.Sessions.FirstOrDefault(s => s.SessionKey == payload.BrokerSessionKey);
+                    return session == null
+                        ? CommandResult.Fail("No session " + payload.BrokerSessionKey + " on " + this.machine.Name)
+                        : CommandResult.Ok(SerializerUtil.SerializePayload(new GetWindowsSessionIdReply { WindowsSessionId = (uint)session.WindowsSessionId }));
+                }
+
+                case CommandNameConstants.GetIcaLatency:
+                {
+                    var payload = SerializerUtil.DeserializePayload<GetIcaLatencyPayload>(data);
+                    var session = this.Sessions.FirstOrDefault(s => s.State == "Active" && this.IsUser(s, payload.UserName))
+                        ?? this.Sessions.FirstOrDefault(s => this.IsUser(s, payload.UserName));
+                    return session == null
+                        ? CommandResult.Fail("No session of " + payload.UserName + " on " + this.machine.Name)
+                        : CommandResult.Ok(SerializerUtil.SerializePayload(new GetIcaLatencyReply { Latency = session.State == "Active" ? session.IcaLatency : 0 }));
+                }
+
+                case CommandNameConstants.GetDiskOperationSpec:
+                    return CommandResult.Ok(SerializerUtil.SerializePayload(new DiskOperationSpec
+                    {
+                        AverageDiskTransfersPerSecond = this.machine.DiskTransfersPerSecond,
+                        DiskQueueLength = this.machine.DiskQueueLength,
+                    }));
+
+                case CommandNameConstants.GetMachineMetricValues:
+                    return CommandResult.Ok(SerializerUtil.SerializePayload(new MachineMetrics
+                    {
+                        PercentageMemoryUsage = this.machine.MemoryPercent,
+                        PercentageProcessorUsage = this.machine.CpuPercent,
+                    }));
+
+                case CommandNameConstants.EnumerateTasks:
+                {
+                    var payload = SerializerUtil.DeserializePayload<EnumerateTasksPayload>(data);
+                    var windows = this.machine.RunningApplications.Where(w => w.WindowsSessionId.ToString(CultureInfo.InvariantCulture) == payload.SessionId);
+                    return CommandResult.Ok(SerializerUtil.SerializePayload(new Collection<Obrotro.Dmc.Vda.Command.RunningApplication>(windows.Select(w => new Obrotro.Dmc.Vda.Command.RunningApplication
+                    {
+                        Title = w.Title,
+                        WindowHandle = new IntPtr(w.WindowHandle),
+                        Status = w.Responding,
+                        ProcessId = w.ProcessId,
+                        ApplicationType = BrokerRecords.Enum<AppType>(w.Type ?? "Local"),
+                    }).ToList())));
+                }
+
+                case CommandNameConstants.EndApplication:
+                {
+                    var payload = SerializerUtil.DeserializePayload<EndApplicationPayload>(data);
+                    var window = this.Window(payload.ApplicationId, payload.SessionId);
+                    if (window != null)
+                    {
+                        // Ending the task closes its window and ends its process.
+                        this.machine.RunningApplications.Remove(window);
+                        this.machine.Processes.RemoveAll(p => p.Id == window.ProcessId);
+                    }
+
+                    return CommandResult.Ok(SerializerUtil.SerializePayload(new EndApplicationReply { ErrorCode = window == null ? ErrorNotFound : ErrorSuccess }));
+                }
+
+                case CommandNameConstants.GetApplicationIcon:
+                {
+                    var payload = SerializerUtil.DeserializePayload<GetApplicationIconPayload>(data);
+                    var window = this.Window(payload.ApplicationId, payload.SessionId);
+                    var icon = window == null ? null : this.model.Icons.FirstOrDefault(i => i.Uid == window.IconUid);
+                    return window == null
+                        ? CommandResult.Fail("No window " + payload.ApplicationId + " in session " + payload.SessionId)
+                        : CommandResult.Ok(SerializerUtil.SerializePayload(new GetApplicationIconReply { Icon = icon == null ? new byte[0] : Convert.FromBase64String(icon.Data.Trim()) }));
+                }
+
+                case CommandNameConstants.EnumerateProcesses:
+                {
+                    var payload = SerializerUtil.DeserializePayload<EnumerateTasksPayload>(data);
+                    var processes = this.machine.Processes.Where(p => string.IsNullOrEmpty(payload.SessionId) || p.WindowsSessionId.ToString(CultureInfo.InvariantCulture) == payload.SessionId);
+                    return CommandResult.Ok(SerializerUtil.SerializePayload(new Collection<RunningProcess>(processes.Select(p => new RunningProcess
+                    {
+                        ProcessId = p.Id,
+                        SessionId = p.WindowsSessionId,
+                        ProcessName = p.Name,
+                        UserName = p.UserName,
+                        MemoryPrivateInKB = p.MemoryKB,
+                        CpuUsagePercent = p.CpuPercent,
+                    }).ToList())));
+                }
+
+                case CommandNameConstants.EndProcess:
+                {
+                    var payload = SerializerUtil.DeserializePayload<EndProcessPayload>(data);
+                    bool ended = this.machine.Processes.RemoveAll(p => p.Id == payload.ProcessId && p.WindowsSessionId != 0) > 0;
+                    if (ended)
+                    {
+                        this.machine.RunningApplications.RemoveAll(w => w.ProcessId == payload.ProcessId);
+                    }
+
+                    return CommandResult.Ok(SerializerUtil.SerializePayload(new EndProcessReply { ErrorCode = ended ? ErrorSuccess : ErrorInvalidParameter }));
+                }
+
+                case CommandNameConstants.GetRAConnectionString:
+                {
+                    var payload = SerializerUtil.DeserializePayload<GetRAConnectionStringPayload>(data);
+                    var session = this.SessionOf(payload.SessionId);
+                    return session == null || session.State != "Active"
+                        ? CommandResult.Fail("No active session " + payload.SessionId + " on " + this.machine.Name)
+                        : CommandResult.Ok(SerializerUtil.SerializePayload(new GetRAConnectionStringReply { RAConnectionString = session.RAConnectionString }));
+                }
+
+                default:
+                    return new CommandResult { Status = "InvalidCommand", Error = "The DirectorPlugin has no command " + command };
+            }
+        }
+
+        private bool IsUser(Session session, string userName)
+        {
+            var user = this.model.FindUser(session.UserSid);
+            return user != null && userName != null &&
+                (string.Equals(user.Name, userName, StringComparison.OrdinalIgnoreCase) ||
+                 string.Equals(user.Name.Split('\\').Last(), userName.Split('\\').Last(), StringComparison.OrdinalIgnoreCase) ||
+                 string.Equals(user.Upn, userName, StringComparison.OrdinalIgnoreCase));
+        }
+
+        private RunningApplication Window(ulong handle, string windowsSessionId)
+        {
+            return this.machine.RunningApplications.FirstOrDefault(w => (ulong)w.WindowHandle == handle &&
+                (string.IsNullOrEmpty(windowsSessionId) || w.WindowsSessionId.ToString(CultureInfo.InvariantCulture) == windowsSessionId));
+        }
+
+        /// <summary>
+        /// A WMI select: the command names a class (WMIProxyConfig.xml); the reply is one
+        /// dictionary of property values per matching instance.
+        /// </summary>
+        private CommandResult WmiProxy(string command, byte[] data)
+        {
+            XElement entry = null;
+            if (File.Exists(this.wmiProxyConfigPath))
+            {
+                entry = XDocument.Load(this.wmiProxyConfigPath).Descendants()
+                    .FirstOrDefault(e => (e.Name.LocalName == "WMISelect" || e.Name.LocalName == "WMICall") &&
+                        string.Equals((string)e.Element("Command"), command, StringComparison.OrdinalIgnoreCase));
+            }
+
+            if (entry == null)
+            {
+                return new CommandResult { Status = "InvalidCommand", Error = "The WmiProxy has no command " + command };
+            }
+
+            if (entry.Name.LocalName == "WMICall")
+            {
+                return CommandResult.Fail(string.Format(CultureInfo.InvariantCulture, "{0}.{1} cannot be invoked on {2}", (string)entry.Element("ClassName"), (string)entry.Element("Method"), this.machine.Name));
+            }
+
+            var payload = Deserialize<WmiSelectPayload>(data);
+            string className = (string)entry.Element("ClassName");
+            var instances = this.machine.Wmi.Where(i => string.Equals(i.Class, className, StringComparison.OrdinalIgnoreCase) && Where(i, payload.WhereClause));
+            var replies = instances.Select(i => new WmiProxySelectReply
+            {
+                Result = i.Properties
+                    .Where(p => payload.Attributes == null || payload.Attributes.Count == 0 || payload.Attributes.Contains(p.Name, StringComparer.OrdinalIgnoreCase))
+                    .ToDictionary(p => p.Name, p => Typed(p)),
+            }).ToList();
+            return CommandResult.Ok(Serialize(replies));
+        }
+
+        /// <summary>A WQL where clause of Name = 'value' terms joined by AND.</summary>
+        private static bool Where(WmiInstance instance, string whereClause)
+        {
+            if (string.IsNullOrWhiteSpace(whereClause))
+            {
+                return true;
+            }
+
+            foreach (string term in Regex.Split(whereClause, @"\s+AND\s+", RegexOptions.IgnoreCase))
+            {
+                var match = Regex.Match(term.Trim(), @"^(\w+)\s*(=|<>|!=)\s*'?(.*?)'?$");
+                if (!match.Success)
+                {
+                    return false;
+                }
+
+                var property = instance.Properties.FirstOrDefault(p => string.Equals(p.Name, match.Groups[1].Value, StringComparison.OrdinalIgnoreCase));
+                bool equal = property != null && string.Equals(property.Value, match.Groups[3].Value, StringComparison.OrdinalIgnoreCase);
+                if (equal != (match.Groups[2].Value == "="))
+                {
+                    return false;
+                }
+            }
+
+            return true;
+        }
+
+        private static object Typed(WmiProperty property)
+        {
+            switch ((property.Type ?? "string").ToLowerInvariant())
+            {
+                case "uint32":
+                    return uint.Parse(property.Value, CultureInfo.InvariantCulture);
+                case "uint64":
+                    return ulong.Parse(property.Value, CultureInfo.InvariantCulture);
+                case "sint32":
+                    return int.Parse(property.Value, CultureInfo.InvariantCulture);
+                case "boolean":
+                    return bool.Parse(property.Value);
+                case "real64":
+                    return double.Parse(property.Value, CultureInfo.InvariantCulture);
+                default:
+                    return property.Value;
+            }
+        }
+
+        private static T Deserialize<T>(byte[] data)
+        {
+            using (var stream = new MemoryStream(data))
+            {
+                return (T)new DataContractSerializer(typeof(T)).ReadObject(stream);
+            }
+        }
+
+        private static byte[] Serialize<T>(T value)
+        {
+            using (var stream = new MemoryStream())
+            {
+                new DataContractSerializer(typeof(T), new[] { typeof(string[]), typeof(ushort[]) }).WriteObject(stream, value);
+                return stream.ToArray();
+            }
+        }
+
+        /// <summary>The WMI proxy plug-in's select request.</summary>
+        [DataContract(Name = "WmiSelectPayload", Namespace = "http://schemas.datacontract.org/2004/07/Obrotro.WmiProxyPlugin")]
+        private sealed class WmiSelectPayload
+        {
+            [DataMember] public List<string> Attributes { get; set; }
+            [DataMember] public string WhereClause { get; set; }
+        }
+
+        /// <summary>One instance of the WMI proxy plug-in's select reply.</summary>
+        [DataContract(Name = "WmiProxySelectReply", Namespace = "http://schemas.datacontract.org/2004/07/Obrotro.WmiProxyPlugin")]
+        private sealed class WmiProxySelectReply
+        {
+            [DataMember] public Dictionary<string, object> Result { get; set; }
+        }
+    }
+}
