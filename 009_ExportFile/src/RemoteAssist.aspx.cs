@@ -96,10 +96,10 @@ namespace ExportFile {
 
                     System.IO.MemoryStream stream = chartData.ChartStream;
 
-                    if (chartData.Format == ExportFormat.Pdf) {
+                    if (chartData.Format == ExportFormat.PDF) {
                         PreparePdfResponse(stream, chartData.ReportName + ".pdf");
                     }
-                    else if (chartData.Format == ExportFormat.Csv) {
+                    else if (chartData.Format == ExportFormat.CSV) {
                         PrepareCsvResponse(stream, chartData.ReportName + ".csv");
                     }
                     else if (chartData.Format == ExportFormat.Excel) {

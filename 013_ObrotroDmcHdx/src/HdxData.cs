@@ -12,7 +12,8 @@ using Obrotro.Dmc.Common;
 using Obrotro.Dmc.Common.Utilities;
 using Obrotro.Dmc.WebService;
 using Obrotro.Dmc.Resources.Hdx;
-using Microsoft.Practices.Unity;
+using Unity;
+using Unity.Lifetime;
 using Obrotro.Console.HDXMonitor.Models.DataAccess;
 using Obrotro.Console.HDXMonitor.Models.Helper;
 

@@ -6,7 +6,7 @@ using Obrotro.Console.HDXMonitor.Models.CSharp;
 using Obrotro.Console.HDXMonitor.Models.DataAccess;
 using Obrotro.Console.HDXMonitor.Models.Helper;
 using Obrotro.Dmc.WebService.Wmi;
-using Microsoft.Practices.Unity;
+using Unity;
 using Resources = Obrotro.Dmc.Resources.Hdx;
 
 namespace Obrotro.Dmc.Hdx

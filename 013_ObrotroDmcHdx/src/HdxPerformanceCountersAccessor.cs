@@ -4,7 +4,7 @@ using Obrotro.Console.HDXMonitor.Models.DataAccess;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace Obrotro.Dmc.Hdx
 {

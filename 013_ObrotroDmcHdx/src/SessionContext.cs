@@ -2,7 +2,7 @@ using System;
 using System.Security;
 using System.Security.Principal;
 using Obrotro.Dmc.Common;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace Obrotro.Dmc.Hdx
 {

@@ -242,7 +242,9 @@ namespace Obrotro.Dmc.Connector.Broker
 		Unknown,
 		Other,
 		Terminated,
-		Pending
+		Pending,
+		Reset,
+		Failed
 	}
 
 	public enum SessionSupport

@@ -1,7 +1,6 @@
 namespace Obrotro.Dmc.WebService
 {
     using Obrotro.Dmc.Common;
-    using Obrotro.Dmc.Common.Monitoring;
     using System.Runtime.Serialization;
     using System.Collections.ObjectModel;
     /// <summary>

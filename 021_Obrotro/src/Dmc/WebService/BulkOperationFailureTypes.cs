@@ -34,7 +34,12 @@ namespace Obrotro.Dmc.WebService
         /// <summary>
         /// Failures due to lack of available licenses.
         /// </summary>
-        NoLicenseAvailable
+        NoLicenseAvailable,
+
+        /// <summary>
+        /// No failure: the connection did not fail.
+        /// </summary>
+        None
     }
 
     /// <summary>

@@ -1152,7 +1152,7 @@ namespace Obrotro.Dmc.WebService
                 ProfileType profileTypeEnum = (ProfileType)Enum.Parse(typeof(ProfileType), profileType, true);
                 // Only the two profile kinds listed here can be reset. Every other ProfileType
                 // value faults with InvalidProfileType.
-                if (profileTypeEnum != ProfileType.ObrotroUserProfileManager &&
+                if (profileTypeEnum != ProfileType.ObrotroRoamingProfile &&
                     profileTypeEnum != ProfileType.MicrosoftRoamingProfile)
                 {
                     throw new ArgumentException(ErrorMessages.InvalidProfileType);

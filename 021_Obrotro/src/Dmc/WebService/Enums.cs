@@ -15,7 +15,7 @@ namespace Obrotro.Dmc.WebService
 
     public enum SliceNDicePageView
     {
-        VDIMachines, RDSMachines, Sessions, Connections
+        VDIMachines, RDSMachines, Sessions, Connections, Undefined
     }
 
     public enum UserConnectionState

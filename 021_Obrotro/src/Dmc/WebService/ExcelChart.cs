@@ -10,7 +10,6 @@ using DocumentFormat.OpenXml.Drawing.Charts;
 using DocumentFormat.OpenXml.Packaging;
 using Alignment = DocumentFormat.OpenXml.Spreadsheet.Alignment;
 using BackgroundColor = DocumentFormat.OpenXml.Spreadsheet.BackgroundColor;
-using BackgroundColors = DocumentFormat.OpenXml.Spreadsheet.BackgroundColors;
 using BarDirectionValues = DocumentFormat.OpenXml.Drawing.Charts.BarDirectionValues;
 using BarGrouping = DocumentFormat.OpenXml.Drawing.Charts.BarGrouping;
 using BarGroupingValues = DocumentFormat.OpenXml.Drawing.Charts.BarGroupingValues;

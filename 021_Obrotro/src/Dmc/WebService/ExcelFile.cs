@@ -5,6 +5,7 @@ using DocumentFormat.OpenXml.Spreadsheet;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using DataTable = System.Data.DataTable;
 using System.Globalization;
 using System.IO;
 using System.Linq;

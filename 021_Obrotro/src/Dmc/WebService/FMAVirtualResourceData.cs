@@ -26,7 +26,7 @@ namespace Obrotro.Dmc.WebService
             // no machine or its name is empty.
             DisplayName = machine == null || string.IsNullOrEmpty(machine.DisplayName) ? deliveryGroup.DisplayName : machine.DisplayName;
             // Any session support other than single session is reported as multi-session.
-            SessionType = deliveryGroup.SessionSupport.Equals(SessionSupport.SingleSession) ? FMASessionType.SingleSession : FMASessionType.MultiSession;
+            SessionType = deliveryGroup.SessionSupport.Equals(SessionSupport.SingleSession) ? FMASessionType.VDI : FMASessionType.RDS;
         }
 
         [DataMember]

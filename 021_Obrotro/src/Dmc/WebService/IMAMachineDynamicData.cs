@@ -19,7 +19,7 @@ namespace Obrotro.Dmc.WebService
             // Integer division by 100 truncates the load. For example, 7550 becomes 75.
             LoadEvaluatorData = new LoadEvaluatorData { TotalLoad = serverLoad.Load / 100u };
             // An unknown spooler state is reported as unhealthy.
-            SpoolHealth = !server.IsSpoolerHealthy.HasValue ? SpoolHealth.Unhealthy : (server.IsSpoolerHealthy.Value ? SpoolHealth.Healthy : SpoolHealth.Unhealthy);
+            SpoolHealth = !server.IsSpoolerHealthy.HasValue ? SpoolHealth.NotReady : (server.IsSpoolerHealthy.Value ? SpoolHealth.Ready : SpoolHealth.NotReady);
         }
 
         [DataMember]

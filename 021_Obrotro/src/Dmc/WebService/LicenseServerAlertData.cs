@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.Serialization;
-using Obrotro.Dmc.Common.Notifications.LicenseServerAlert;
 
 namespace Obrotro.Dmc.WebService
 {

@@ -146,8 +146,8 @@ namespace Obrotro.Dmc.WebService
             switch (state)
             {
                 case BrokerDTO.MachinePowerState.Off:
-                    // An off machine can only be started, either directly or through the BMC.
-                    map.Add(PowerControlOperation.Start, capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.Start.ToString()) || capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.TurnOnAtBmc.ToString()));
+                    // An off machine can only be started, with TurnOn or PowerOn.
+                    map.Add(PowerControlOperation.Start, capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.TurnOn.ToString()) || capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.PowerOn.ToString()));
                     break;
 
                 // Mid-transition states offer only the forced actions, since a graceful action
@@ -156,37 +156,37 @@ namespace Obrotro.Dmc.WebService
                 case BrokerDTO.MachinePowerState.TurningOff:
                 case BrokerDTO.MachinePowerState.Suspending:
                 case BrokerDTO.MachinePowerState.Resuming:
-                    map.Add(PowerControlOperation.ForcedRestart, capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.TriggerAtBmc.ToString()));
-                    map.Add(PowerControlOperation.ForcedShutdown, capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.ForceOff.ToString()) || capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.TurnOffAtBmc.ToString()));
+                    map.Add(PowerControlOperation.ForcedRestart, capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.Reset.ToString()));
+                    map.Add(PowerControlOperation.ForcedShutdown, capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.TurnOff.ToString()) || capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.PowerOff.ToString()));
                     break;
 
                 case BrokerDTO.MachinePowerState.On:
-                    map.Add(PowerControlOperation.ForcedRestart, capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.TriggerAtBmc.ToString()));
-                    map.Add(PowerControlOperation.ForcedShutdown, capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.ForceOff.ToString()) || capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.TurnOffAtBmc.ToString()));
+                    map.Add(PowerControlOperation.ForcedRestart, capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.Reset.ToString()));
+                    map.Add(PowerControlOperation.ForcedShutdown, capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.TurnOff.ToString()) || capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.PowerOff.ToString()));
                     map.Add(PowerControlOperation.Restart, capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.Restart.ToString()));
                     map.Add(PowerControlOperation.Shutdown, capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.Shutdown.ToString()));
-                    // Suspend is offered when either Suspend or Hibernate is supported.
-                    map.Add(PowerControlOperation.Suspend, capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.Suspend.ToString()) || capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.Hibernate.ToString()));
+                    // Suspend is offered when either Suspend or SuspendResume is supported.
+                    map.Add(PowerControlOperation.Suspend, capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.Suspend.ToString()) || capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.SuspendResume.ToString()));
                     break;
 
                 case BrokerDTO.MachinePowerState.Suspended:
                     // Resume is offered when Suspend is supported as well as when Resume is, so a
                     // machine able to suspend is assumed able to resume.
                     map.Add(PowerControlOperation.Resume, capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.Suspend.ToString()) || capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.Resume.ToString()));
-                    map.Add(PowerControlOperation.ForcedRestart, capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.TriggerAtBmc.ToString()));
-                    map.Add(PowerControlOperation.ForcedShutdown, capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.ForceOff.ToString()) || capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.TurnOffAtBmc.ToString()));
+                    map.Add(PowerControlOperation.ForcedRestart, capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.Reset.ToString()));
+                    map.Add(PowerControlOperation.ForcedShutdown, capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.TurnOff.ToString()) || capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.PowerOff.ToString()));
                     break;
 
                 // When the state is unknown every operation is offered that the capabilities
                 // allow, leaving the broker to reject what does not apply.
                 case BrokerDTO.MachinePowerState.Unknown:
-                    map.Add(PowerControlOperation.Start, capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.Start.ToString()) || capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.TurnOnAtBmc.ToString()));
-                    map.Add(PowerControlOperation.ForcedShutdown, capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.ForceOff.ToString()) || capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.TurnOffAtBmc.ToString()));
-                    map.Add(PowerControlOperation.ForcedRestart, capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.TriggerAtBmc.ToString()));
+                    map.Add(PowerControlOperation.Start, capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.TurnOn.ToString()) || capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.PowerOn.ToString()));
+                    map.Add(PowerControlOperation.ForcedShutdown, capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.TurnOff.ToString()) || capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.PowerOff.ToString()));
+                    map.Add(PowerControlOperation.ForcedRestart, capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.Reset.ToString()));
                     map.Add(PowerControlOperation.Resume, capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.Suspend.ToString()) || capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.Resume.ToString()));
                     map.Add(PowerControlOperation.Restart, capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.Restart.ToString()));
                     map.Add(PowerControlOperation.Shutdown, capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.Shutdown.ToString()));
-                    map.Add(PowerControlOperation.Suspend, capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.Suspend.ToString()) || capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.Hibernate.ToString()));
+                    map.Add(PowerControlOperation.Suspend, capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.Suspend.ToString()) || capabilitiesHashSet.Contains(BrokerDTO.PowerCapability.SuspendResume.ToString()));
                     break;
             }
 
@@ -330,14 +330,14 @@ namespace Obrotro.Dmc.WebService
             this.HotfixesInstalled = hotfixList;
             this.RemotePC = remotePC;
 
-            // Assigning users is offered only for Direct allocation; for any other allocation type
+            // Assigning users is offered only for Permanent allocation; for any other allocation type
             // it is false whatever the admin's rights.
-            this.AssignUsersActionAvailable = machine.AllocationType != BrokerDTO.AllocationType.Direct ? false : isAdminCanAssignUserToMachine;
-            this.UnassignUsersActionAvailable = machine.AllocationType != BrokerDTO.AllocationType.Direct ? false : isAdminCanUnassignUserFromMachine;
+            this.AssignUsersActionAvailable = machine.AllocationType != BrokerDTO.AllocationType.Permanent ? false : isAdminCanAssignUserToMachine;
+            this.UnassignUsersActionAvailable = machine.AllocationType != BrokerDTO.AllocationType.Permanent ? false : isAdminCanUnassignUserFromMachine;
 
-            // True only for Direct allocation where the admin may assign or unassign; this is the
+            // True only for Permanent allocation where the admin may assign or unassign; this is the
             // OR of the two flags above.
-            this.UserManagementActionsAuthorized = machine.AllocationType != BrokerDTO.AllocationType.Direct ? false : (isAdminCanAssignUserToMachine || isAdminCanUnassignUserFromMachine ? true : false);
+            this.UserManagementActionsAuthorized = machine.AllocationType != BrokerDTO.AllocationType.Permanent ? false : (isAdminCanAssignUserToMachine || isAdminCanUnassignUserFromMachine ? true : false);
         }
     }
 }

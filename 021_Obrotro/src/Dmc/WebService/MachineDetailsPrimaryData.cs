@@ -26,13 +26,13 @@ namespace Obrotro.Dmc.WebService
             SummaryState = machine.SummaryState;
             // Any session support other than multi-session is shown as single-session.
             SessionType = machine.SessionSupport.Equals(SessionSupport.MultiSession)
-                ? FMASessionType.MultiSession
-                : FMASessionType.SingleSession;
+                ? FMASessionType.RDS
+                : FMASessionType.VDI;
 
             // Only these power states count as running enough to return live data.
             var isValidPowerState = machine.PowerState == MachinePowerState.On ||
-                                    machine.PowerState == MachinePowerState.Type1Saving ||
-                                    machine.PowerState == MachinePowerState.Type2Saving ||
+                                    machine.PowerState == MachinePowerState.Suspending ||
+                                    machine.PowerState == MachinePowerState.Suspending ||
                                     machine.PowerState == MachinePowerState.Suspended;
             // A functional level of 0 or below needs no registration; any higher level must be
             // registered.

@@ -33,8 +33,8 @@ namespace Obrotro.Dmc.WebService
             LegacyVDA = machine.FunctionalLevel <= 0;
 
             var isValidPowerState = machine.PowerState == MachinePowerState.On ||
-                                    machine.PowerState == MachinePowerState.Type1Saving ||
-                                    machine.PowerState == MachinePowerState.Type2Saving ||
+                                    machine.PowerState == MachinePowerState.Suspending ||
+                                    machine.PowerState == MachinePowerState.Suspending ||
                                     machine.PowerState == MachinePowerState.Suspended;
             var isValidFunctionalLevel = LegacyVDA || (machine.RegistrationState ==
                                                        MachineRegistrationState.Registered);
@@ -64,9 +64,9 @@ namespace Obrotro.Dmc.WebService
                 TaskManagerDataAvailable = LegacyVDA ? false : validHealthStateAndSession;
                 PersonalizationDataAvailable = validHealthStateAndSession;
                 LatencyDataAvailable = !validHealthStateAndSession ? false : isValidSessionAndState;
-                // Round trip time also needs functional level V7_6_300 or higher; below that it is
+                // Round trip time also needs functional level Level7_6 or higher; below that it is
                 // always false.
-                RoundTripTimeAvailable = machine.FunctionalLevel < VdaFunctionalLevel.V7_6_300
+                RoundTripTimeAvailable = machine.FunctionalLevel < VdaFunctionalLevel.Level7_6
                     ? false
                     : (!validHealthStateAndSession ? false : isValidSessionAndState);
                 // Returns early so the no-session defaults below never overwrite the session
@@ -74,7 +74,7 @@ namespace Obrotro.Dmc.WebService
                 return;
             }
             // Without a session, every session panel is off and the session id is null.
-            UserConnectionState = Obrotro.Dmc.Connector.Broker.UserConnectionState.NoSession;
+            UserConnectionState = Obrotro.Dmc.Connector.Broker.UserConnectionState.NotConnected;
             SessionId = null;
             TaskManagerDataAvailable = false;
             VDiskResetEnabled = false;

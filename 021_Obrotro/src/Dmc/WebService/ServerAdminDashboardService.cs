@@ -3,14 +3,10 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Obrotro.Dmc.Connector;
 using Obrotro.Dmc.Connector.Broker;
-using Obrotro.Dmc.Connector.Monitoring;
-using Obrotro.Dmc.DataModel.MonitoringDataModel;
 
 namespace Obrotro.Dmc.WebService
 {
     using System.Runtime.Serialization;
-
-    using Obrotro.Dmc.Monitoring;
 
     /// <summary>
     /// Data object for more detailed information on a session

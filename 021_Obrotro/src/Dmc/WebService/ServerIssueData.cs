@@ -30,7 +30,7 @@ namespace Obrotro.Dmc.WebService
 
             // Only CPU and memory levels arrive as fractions, so they are scaled to percent, e.g.
             // 0.85 becomes 85. Other metrics pass through unscaled.
-            if(alert.Metric == AlertMetric.CpuUtilization || alert.Metric == AlertMetric.MemoryUtilization)
+            if(alert.Metric == AlertMetric.Cpu || alert.Metric == AlertMetric.Memory)
             {
                 alertLevel = alertLevel*100;
             }
@@ -81,7 +81,7 @@ namespace Obrotro.Dmc.WebService
         /// </summary>
         private static HypervisorStatus ConvertToHypervisorStatus(AlertSeverity severity)
         {
-            if(severity == AlertSeverity.Critical)
+            if(severity == AlertSeverity.Red)
             {
                 return HypervisorStatus.Critical;
             }

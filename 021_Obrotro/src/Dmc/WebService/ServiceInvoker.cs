@@ -108,19 +108,13 @@ namespace Obrotro.Dmc.WebService
 
                 return result;
             }
-            catch (TargetInvocationException ex)
+            catch (TargetInvocationException)
             {
-                // This is most likely some end point service exception, unwrap it so that
-                // the caller receives the exception of the service and not of the reflection call.
-                if (ex.InnerException != null)
-                {
-                    // Throwing the inner exception directly resets its stack trace to this point,
-                    // but lets WCF fault handling see the original exception type, such as a
-                    // FaultException.
-                    throw ex.InnerException;
-                }
-                
-                // Rethrow full exception
+                // This is most likely some end point service exception. It is passed on wrapped:
+                // Mono's dispatcher gives error handlers only the inner exception of a
+                // TargetInvocationException (any other exception never reaches ProvideFault), and
+                // RenvarelWebErrorHandler unwraps it where the framework does not, so the caller
+                // receives the exception of the service and not of the reflection call.
                 throw;
             }
         }

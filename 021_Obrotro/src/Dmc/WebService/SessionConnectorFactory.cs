@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Configuration;
+using ConfigurationException = Obrotro.Dmc.Common.ConfigurationException;
 using Obrotro.Dmc.Common;
 using Obrotro.Dmc.Common.Utilities;
 using Obrotro.Dmc.Connector;

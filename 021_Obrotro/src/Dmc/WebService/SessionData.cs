@@ -161,7 +161,7 @@ namespace Obrotro.Dmc.WebService
                 NumberOfMinInCurrentState = UpdateTimeInstates(session);
                 ClientAddress = session.ClientAddress;
                 ClientVersion = session.ClientVersion;
-                SecureIcaActive = (EncryptionLevel.SecureIcaHigh == session.EncryptionLevel);
+                SecureIcaActive = (EncryptionLevel.Bits128 == session.EncryptionLevel);
             }
         }
 
@@ -282,7 +282,7 @@ namespace Obrotro.Dmc.WebService
                     case SessionConnectionState.Disconnected:
                     case SessionConnectionState.Idle:
                     case SessionConnectionState.Listening:
-                    case SessionConnectionState.Reset:
+                    case SessionConnectionState.Resetting:
                     case SessionConnectionState.Down:
                     case SessionConnectionState.Initializing:
                     case SessionConnectionState.Stale:
@@ -305,7 +305,7 @@ namespace Obrotro.Dmc.WebService
             {
                 case SessionProtocolType.Console:
                     return "Console";
-                case SessionProtocolType.Hdx:
+                case SessionProtocolType.Ica:
                     return "HDX";
                 case SessionProtocolType.Rdp:
                     return "RDP";
@@ -384,8 +384,8 @@ namespace Obrotro.Dmc.WebService
                                 // A terminated session offers disconnect but not log off.
                                 isSessionDisconnectAvailable = true;
                                 break;
-                            case SessionState.Connecting:
-                            case SessionState.Init:
+                            case SessionState.Pending:
+                            case SessionState.PreparingSession:
                                 isSessionSignOffAvailable = true;
                                 break;
                             default:

@@ -62,7 +62,7 @@ namespace Obrotro.Dmc.WebService
         }
 
         /// <summary>
-        /// Always restricts to LifecycleState 0 and excludes the Initializing and Failed connection
+        /// Always restricts to LifecycleState 0 and excludes the PreparingSession and Failed connection
         /// states before adding criteria, so the result never includes those sessions even with no
         /// filters.
         /// </summary>
@@ -79,7 +79,7 @@ namespace Obrotro.Dmc.WebService
             filterBuilder.Append("ConnectionState != ");
             // Parsing the name of an enum member just read back returns the same member; the
             // converter table then gives the repository's integer value.
-            connectionState = (int)WebService.SliceAndDice.Converters.SessionStateEnum[(SessionState)Enum.Parse(typeof(SessionState), SessionState.Initializing.ToString())];
+            connectionState = (int)WebService.SliceAndDice.Converters.SessionStateEnum[(SessionState)Enum.Parse(typeof(SessionState), SessionState.PreparingSession.ToString())];
             filterBuilder.Append(connectionState.ToString(CultureInfo.CurrentCulture));
             filterBuilder.Append(" and ");
             filterBuilder.Append("ConnectionState != ");

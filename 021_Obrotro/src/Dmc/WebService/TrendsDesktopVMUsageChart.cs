@@ -9,7 +9,6 @@ using System.Linq;
 using System.Text;
 
 using Obrotro.Dmc.Common;
-using Obrotro.Dmc.Common.DataModel;
 using Obrotro.Dmc.Common.Utilities;
 
 using PdfSharp.Drawing;

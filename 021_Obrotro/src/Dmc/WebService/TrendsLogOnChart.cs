@@ -39,10 +39,10 @@ namespace Obrotro.Dmc.WebService
 
             if (baselineTimeRange.HasValue)
             {
-                // Maps the chosen range to a baseline label: 2 hours to the 2-hour average, 7 days
+                // Maps the chosen range to a baseline label: 24 hours to the 2-hour average, 7 days
                 // to 24 hours, 4 weeks to 7 days, 1 year to monthly. Any other range leaves the
                 // label empty, so the CSV drops its baseline column.
-                avgString = baselineTimeRange.Value == LogonPerformanceBaselineTimeRange.Last2Hours ?
+                avgString = baselineTimeRange.Value == LogonPerformanceBaselineTimeRange.Last24Hours ?
                     WebServiceStrings.TrendsLogOnChart_PopulateChart_Previous2HrAvg :
                     (baselineTimeRange.Value == LogonPerformanceBaselineTimeRange.Last7Days ?
                     WebServiceStrings.TrendsLogOnChart_PopulateChart_Previous24HrAvg :

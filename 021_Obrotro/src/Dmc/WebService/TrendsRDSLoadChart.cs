@@ -4,7 +4,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 using System.Data;
 using System.IO;
 using System.Text;
-using Obrotro.Dmc.ExceptionHandling;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Drawing;

@@ -8,7 +8,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using Obrotro.Dmc.Common.Utilities;
-using Obrotro.Dmc.Configuration;
 using Obrotro.Dmc.Resources.Service;
 using PdfSharp;
 using PdfSharp.Drawing;

@@ -13,7 +13,6 @@ namespace Obrotro.Dmc.WebService
     using DirectorVdaPlugin;
     using Obrotro.Dmc.Common.Utilities;
     using System.Globalization;
-    using Obrotro.Dmc.ExcelWriter;
     using Obrotro.Dmc.Resources.Service;
 
     /// <summary>
@@ -92,8 +91,8 @@ namespace Obrotro.Dmc.WebService
                 sessionChart.CreateChartArea(chartArea, WebServiceStrings.TrendsSessionChart_PopulateChart_Number_of_sessions, null);
 
                 // add series
-                sessionChart.AddLineSeries(chartArea, WebServiceStrings.TrendsSessionChart_PopulateChart_MaxCS, ColorTranslator.FromHtml("#666"), dictConnectedMaxSessions, startDate, endDate);
-                sessionChart.AddLineSeries(chartArea, WebServiceStrings.TrendsSessionChart_PopulateChart_Max_Concurrent_Sessions, ColorTranslator.FromHtml("#217cc0"), dictConCurrentsessions, startDate, endDate);
+                sessionChart.AddLineSeries(chartArea, WebServiceStrings.TrendsSessionChart_PopulateChart_MaxCS, ColorTranslator.FromHtml("#666"), dictConnectedMaxSessions, startDate, endDate, false);
+                sessionChart.AddLineSeries(chartArea, WebServiceStrings.TrendsSessionChart_PopulateChart_Max_Concurrent_Sessions, ColorTranslator.FromHtml("#217cc0"), dictConCurrentsessions, startDate, endDate, false);
                 // Enumerable.Max on nullable ints skips nulls and returns null when every value is
                 // null. A null on either side makes the comparison false, which picks the
                 // connected maximum.
@@ -103,10 +102,10 @@ namespace Obrotro.Dmc.WebService
                 chartArea = WebServiceStrings.TrendsSessionChart_PopulateChart_Disconnected_Session;
                 sessionChart.CreateChartArea(chartArea, WebServiceStrings.TrendsSessionChart_PopulateChart_Number_of_sessions, null);
                 // add series
-                sessionChart.AddLineSeries(chartArea, WebServiceStrings.TrendsSessionChart_PopulateChart_MaxDS, ColorTranslator.FromHtml("#666"), dictDisConnectedMaxSessions, startDate, endDate);
+                sessionChart.AddLineSeries(chartArea, WebServiceStrings.TrendsSessionChart_PopulateChart_MaxDS, ColorTranslator.FromHtml("#666"), dictDisConnectedMaxSessions, startDate, endDate, false);
                 // The concurrent series is drawn in both areas so that each count can be compared
                 // against it.
-                sessionChart.AddLineSeries(chartArea, WebServiceStrings.TrendsSessionChart_PopulateChart_Max_Concurrent_Sessions, ColorTranslator.FromHtml("#217cc0"), dictConCurrentsessions, startDate, endDate);
+                sessionChart.AddLineSeries(chartArea, WebServiceStrings.TrendsSessionChart_PopulateChart_Max_Concurrent_Sessions, ColorTranslator.FromHtml("#217cc0"), dictConCurrentsessions, startDate, endDate, false);
                 maxValue = (dictConCurrentsessions.Values.Max() > dictDisConnectedMaxSessions.Values.Max()) ? dictConCurrentsessions.Values.Max() : dictDisConnectedMaxSessions.Values.Max();
                 sessionChart.SetYAxisDefault(chartArea, maxValue, true);
                 // Filter names are attached only to the disconnected area.

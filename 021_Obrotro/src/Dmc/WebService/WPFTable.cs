@@ -5,7 +5,6 @@ using System.Windows.Media;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using Obrotro.Dmc.ServiceLibrary;
 using System.Globalization;
 using System.IO;
 

@@ -235,7 +235,7 @@ namespace Obrotro.Dmc.WebService
                                 {
                                     XAApplication application = applications[app.BrowserName];
                                     app.DisplayName = application.DisplayName;
-                                    isDesktopOS = (application.ApplicationType.HasValue && (application.ApplicationType.Value == ApplicationType.Desktop));
+                                    isDesktopOS = (application.ApplicationType.HasValue && (application.ApplicationType.Value == ApplicationType.ServerDesktop));
                                 }
                             }
 
@@ -755,21 +755,21 @@ namespace Obrotro.Dmc.WebService
                         // Remote assistance requires both one of the listed states and the
                         // UI.EnableRemoteAssistance setting (default true). A state outside the
                         // list disables it whatever the setting is.
-                        supportsRemoteAssistance = ((session.State == SessionConnectionState.Connected) || (session.State == SessionConnectionState.ConnectQuery) || (session.State == SessionConnectionState.WTSShadow) || (session.State.Value == SessionConnectionState.Active) || (session.State.Value == SessionConnectionState.Down) || (session.State.Value == SessionConnectionState.WTSIdle) || (session.State.Value == SessionConnectionState.WTSDisconnected)) && ConfigStore.GetBooleanValue("UI.EnableRemoteAssistance", true);
+                        supportsRemoteAssistance = ((session.State == SessionConnectionState.Connected) || (session.State == SessionConnectionState.Connecting) || (session.State == SessionConnectionState.WTSShadow) || (session.State.Value == SessionConnectionState.Active) || (session.State.Value == SessionConnectionState.Down) || (session.State.Value == SessionConnectionState.WTSIdle) || (session.State.Value == SessionConnectionState.WTSDisconnected)) && ConfigStore.GetBooleanValue("UI.EnableRemoteAssistance", true);
                         // Every state listed here counts as connected. States not listed, or a
                         // null state, leave stateIsConnected false.
                         switch (session.State)
                         {
                             case SessionConnectionState.Active:
                             case SessionConnectionState.Connected:
-                            case SessionConnectionState.ConnectQuery:
-                            case SessionConnectionState.Reset:
+                            case SessionConnectionState.Connecting:
+                            case SessionConnectionState.Resetting:
                             case SessionConnectionState.Down:
-                            case SessionConnectionState.Init:
-                            case SessionConnectionState.Listen:
+                            case SessionConnectionState.Initializing:
+                            case SessionConnectionState.Listening:
                             case SessionConnectionState.Disconnected:
                             case SessionConnectionState.Idle:
-                            case SessionConnectionState.Shadow:
+                            case SessionConnectionState.Shadowing:
                             case SessionConnectionState.WTSActive:
                             case SessionConnectionState.WTSConnected:
                             case SessionConnectionState.WTSDisconnected:
@@ -822,19 +822,19 @@ namespace Obrotro.Dmc.WebService
                     {
                         // This logic matches GetUserSessionActionAvailabilityData. Change both
                         // places together.
-                        supportsRemoteAssistance = ((session.State == SessionConnectionState.Connected) || (session.State == SessionConnectionState.ConnectQuery) || (session.State == SessionConnectionState.WTSShadow) || (session.State.Value == SessionConnectionState.Active) || (session.State.Value == SessionConnectionState.Down) || (session.State.Value == SessionConnectionState.WTSIdle) || (session.State.Value == SessionConnectionState.WTSDisconnected)) && ConfigStore.GetBooleanValue("UI.EnableRemoteAssistance", true);
+                        supportsRemoteAssistance = ((session.State == SessionConnectionState.Connected) || (session.State == SessionConnectionState.Connecting) || (session.State == SessionConnectionState.WTSShadow) || (session.State.Value == SessionConnectionState.Active) || (session.State.Value == SessionConnectionState.Down) || (session.State.Value == SessionConnectionState.WTSIdle) || (session.State.Value == SessionConnectionState.WTSDisconnected)) && ConfigStore.GetBooleanValue("UI.EnableRemoteAssistance", true);
                         switch (session.State)
                         {
                             case SessionConnectionState.Active:
                             case SessionConnectionState.Connected:
-                            case SessionConnectionState.ConnectQuery:
-                            case SessionConnectionState.Reset:
+                            case SessionConnectionState.Connecting:
+                            case SessionConnectionState.Resetting:
                             case SessionConnectionState.Down:
-                            case SessionConnectionState.Init:
-                            case SessionConnectionState.Listen:
+                            case SessionConnectionState.Initializing:
+                            case SessionConnectionState.Listening:
                             case SessionConnectionState.Disconnected:
                             case SessionConnectionState.Idle:
-                            case SessionConnectionState.Shadow:
+                            case SessionConnectionState.Shadowing:
                             case SessionConnectionState.WTSActive:
                             case SessionConnectionState.WTSConnected:
                             case SessionConnectionState.WTSDisconnected:
@@ -1012,7 +1012,7 @@ namespace Obrotro.Dmc.WebService
                 IconUrl = "/Director/IconService.aspx?farmId=" + farmId + "&machineId=" + machineId + "&sessionId=" + sessionId + "&applicationId=" + app.WindowHandle.ToString(),
                 Id = app.WindowHandle.ToString(),
                 Name = app.Title,
-                Status = app.Status ? RunningApplicationStatus.OK : RunningApplicationStatus.NotResponding,
+                Status = app.Status ? RunningApplicationStatus.Running : RunningApplicationStatus.NotResponding,
                 Type = Converters.RunningApplicationTypeEnum[app.ApplicationType]
             }).ToList();
 

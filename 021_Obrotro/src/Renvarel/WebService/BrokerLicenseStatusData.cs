@@ -1,8 +1,8 @@
 using System.Runtime.Serialization;
 using System.Collections.ObjectModel;
-using Obrotro.Renvarel.Connector.Broker;
+using Obrotro.Dmc.Connector.Broker;
 
-namespace Obrotro.Renvarel.WebService
+namespace Obrotro.Dmc.WebService
 {
     /// <summary>
     /// Wire shape for one broker's license state. Each enum is held twice: a typed property for

@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
-using Obrotro.Renvarel.Connector.Broker;
+using Obrotro.Dmc.Connector.Broker;
 using System.Collections.ObjectModel;
 
-namespace Obrotro.Renvarel.WebService
+namespace Obrotro.Dmc.WebService
 { 
     /// <summary>
     /// Holds delivery-group usage keyed by DeliveryGroupId. Reads and replacements through

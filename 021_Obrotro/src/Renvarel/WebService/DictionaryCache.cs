@@ -1,8 +1,8 @@
-using Obrotro.Renvarel.Common.Utilities;
+using Obrotro.Dmc.Common.Utilities;
 using System;
 using System.Collections.Generic;
 
-namespace Obrotro.Renvarel.WebService
+namespace Obrotro.Dmc.WebService
 {
     /// <summary>
     /// Implementation of ICache that uses a dictionary for data storage.

@@ -1,6 +1,6 @@
 using System.Runtime.Serialization;
 
-namespace Obrotro.Renvarel.WebService
+namespace Obrotro.Dmc.WebService
 {
     /// <summary>
     /// Tells whether one more session can be opened for a session on a machine reached through an

@@ -1,6 +1,6 @@
 using System.Runtime.Serialization;
 
-namespace Obrotro.Renvarel.WebService
+namespace Obrotro.Dmc.WebService
 {
     /// <summary>
     /// Logon timing for one session. The total and the per-step breakdown are in milliseconds.

@@ -1,6 +1,6 @@
 using System.Runtime.Serialization;
 
-namespace Obrotro.Renvarel.WebService
+namespace Obrotro.Dmc.WebService
 {
     /// <summary>
     /// Pairs an endpoint with the single session data found for it.

@@ -1,7 +1,7 @@
 using System.Runtime.Serialization;
 using System.Collections.ObjectModel;
 
-namespace Obrotro.Renvarel.WebService
+namespace Obrotro.Dmc.WebService
 {
     /// <summary>
     /// All sessions seen from one endpoint, grouped by machine kind and published-app kind.

@@ -1,11 +1,11 @@
-using Obrotro.Renvarel.Common;
-using Obrotro.Renvarel.Common.Utilities;
+using Obrotro.Dmc.Common;
+using Obrotro.Dmc.Common.Utilities;
 using System;
 using System.Globalization;
 using System.ServiceModel;
-using Util = Obrotro.Renvarel.Common.Utilities;
+using Util = Obrotro.Dmc.Common.Utilities;
 
-namespace Obrotro.Renvarel.WebService
+namespace Obrotro.Dmc.WebService
 {
     /// <summary>
     /// Static helpers only; the private constructor stops instances from being created.
@@ -36,7 +36,7 @@ namespace Obrotro.Renvarel.WebService
                 ex = ((ConnectorException)ex).InnerException;
             }
 
-            FaultException<RenvarelServiceFault> faultEx = FaultMapper.Convert(ex, cultureInfo);
+            FaultException<DmcServiceFault> faultEx = FaultMapper.Convert(ex, cultureInfo);
             // Always throws, so a caller's code after this call never runs.
             throw faultEx;
 
@@ -167,9 +167,9 @@ namespace Obrotro.Renvarel.WebService
             {
                 EventLogger.RecordEvent(EventLogEntry.NotFound, connDesc, ex.ConnectorAddress, currentUser, operationDescription, ((NotFoundException)ex.InnerException).Message);
             }
-            else if (innerType == typeof(Obrotro.Renvarel.Common.CommunicationException))
+            else if (innerType == typeof(Obrotro.Dmc.Common.CommunicationException))
             {
-                EventLogger.RecordEvent(EventLogEntry.CommunicationError, connDesc, ex.ConnectorAddress, currentUser, operationDescription, ((Obrotro.Renvarel.Common.CommunicationException)ex.InnerException).Message);
+                EventLogger.RecordEvent(EventLogEntry.CommunicationError, connDesc, ex.ConnectorAddress, currentUser, operationDescription, ((Obrotro.Dmc.Common.CommunicationException)ex.InnerException).Message);
             }
             else if (innerType == typeof(DataSourceIncompatibleException))
             {
@@ -198,42 +198,42 @@ namespace Obrotro.Renvarel.WebService
         {
             // Compares against the connector interface type itself, so a concrete connector type
             // falls through to Unknown.
-            if (connectorType == typeof(Obrotro.Renvarel.Connector.IADConnector))
+            if (connectorType == typeof(Obrotro.Dmc.Connector.IADConnector))
             {
-                return Obrotro.Renvarel.Resources.Service.EventMessages.ADConnector;
+                return Obrotro.Dmc.Resources.Service.EventMessages.ADConnector;
             }
 
-            if (connectorType == typeof(Obrotro.Renvarel.Connector.Broker.IBrokerConnector))
+            if (connectorType == typeof(Obrotro.Dmc.Connector.Broker.IBrokerConnector))
             {
-                return Obrotro.Renvarel.Resources.Service.EventMessages.BrokerService;
+                return Obrotro.Dmc.Resources.Service.EventMessages.BrokerService;
             }
 
-            if (connectorType == typeof(Obrotro.Renvarel.Connector.HostingUnitService.IHostingUnitServiceConnector))
+            if (connectorType == typeof(Obrotro.Dmc.Connector.HostingUnitService.IHostingUnitServiceConnector))
             {
-                return Obrotro.Renvarel.Resources.Service.EventMessages.HostService;
+                return Obrotro.Dmc.Resources.Service.EventMessages.HostService;
             }
 
-            if (connectorType == typeof(Obrotro.Renvarel.Connector.CentralConfiguration.ICentralConfigurationConnector))
+            if (connectorType == typeof(Obrotro.Dmc.Connector.CentralConfiguration.ICentralConfigurationConnector))
             {
-                return Obrotro.Renvarel.Resources.Service.EventMessages.ConfigurationService;
+                return Obrotro.Dmc.Resources.Service.EventMessages.ConfigurationService;
             }
 
-            if (connectorType == typeof(Obrotro.Renvarel.Connector.IWinRMConnector))
+            if (connectorType == typeof(Obrotro.Dmc.Connector.IWinRMConnector))
             {
-                return Obrotro.Renvarel.Resources.Service.EventMessages.WinRMConnector;
+                return Obrotro.Dmc.Resources.Service.EventMessages.WinRMConnector;
             }
 
-            if (connectorType == typeof(Obrotro.Renvarel.Connector.IRAConnector))
+            if (connectorType == typeof(Obrotro.Dmc.Connector.IRAConnector))
             {
-                return Obrotro.Renvarel.Resources.Service.EventMessages.RAConnector;
+                return Obrotro.Dmc.Resources.Service.EventMessages.RAConnector;
             }
-            if (connectorType == typeof(Obrotro.Renvarel.Connector.IXAConnector))
+            if (connectorType == typeof(Obrotro.Dmc.Connector.IXAConnector))
             {
-                return Obrotro.Renvarel.Resources.Service.EventMessages.XAConnector;
+                return Obrotro.Dmc.Resources.Service.EventMessages.XAConnector;
             }
 
             // Unmatched or null connector types get the localized "Unknown" description.
-            return Obrotro.Renvarel.Resources.Service.EventMessages.Unknown;
+            return Obrotro.Dmc.Resources.Service.EventMessages.Unknown;
 
         }
         #endregion

@@ -1,7 +1,7 @@
 using System.Runtime.Serialization;
-using Obrotro.Renvarel.Connector.Broker;
+using Obrotro.Dmc.Connector.Broker;
 
-namespace Obrotro.Renvarel.WebService
+namespace Obrotro.Dmc.WebService
 {
     /// <summary>
     /// Adds the raw authorization map and vDisk and profile details to the availability flags.
@@ -23,7 +23,7 @@ namespace Obrotro.Renvarel.WebService
             bool vDiskApplicable, ProfileType profileType)
             : base(siteId, machineId, deliveryGroupId, sessionId, session, machine, isResetPvDEnable, 
                     authorizationData[AuthorizableAction.Shadowing],
-                    (profileType == ProfileType.MicrosoftRoamingProfile || profileType == ProfileType.ObrotroUserProfileManager) && 
+                    (profileType == ProfileType.MicrosoftRoamingProfile || profileType == ProfileType.ObrotroRoamingProfile) && 
                         authorizationData[AuthorizableAction.ProfileReset])
         {
             ActionAuthorizationData = authorizationData;

@@ -1,8 +1,8 @@
 using System.Runtime.Serialization;
-using Obrotro.Renvarel.Connector.Broker;
-using Obrotro.Renvarel.Common.Utilities;
+using Obrotro.Dmc.Connector.Broker;
+using Obrotro.Dmc.Common.Utilities;
 
-namespace Obrotro.Renvarel.WebService
+namespace Obrotro.Dmc.WebService
 {
     /// <summary>
     /// Says which admin actions the console may offer for a machine and, optionally, one of its
@@ -43,7 +43,7 @@ namespace Obrotro.Renvarel.WebService
                 {
                     // A session still connecting cannot be logged off; every other known state
                     // allows it.
-                    LogOffEnabled = session.SessionState.Value != SessionState.Connecting;
+                    LogOffEnabled = session.SessionState.Value != SessionState.Pending;
 
                     // Shadowing needs all of these: a named user, a machine in one of the four
                     // power states listed, an active or disconnected session, the
@@ -53,7 +53,7 @@ namespace Obrotro.Renvarel.WebService
                         (machine.PowerState == MachinePowerState.On ||
                         machine.PowerState == MachinePowerState.Unmanaged ||
                         machine.PowerState == MachinePowerState.Unavailable ||
-                        machine.PowerState == MachinePowerState.PoweringOff) &&
+                        machine.PowerState == MachinePowerState.TurningOff) &&
                         (session.SessionState.Value == SessionState.Active ||
                         session.SessionState.Value == SessionState.Disconnected) &&
                         ConfigStore.GetBooleanValue("UI.EnableRemoteAssistance", true)) ? shadowOperationAuthorized : false;

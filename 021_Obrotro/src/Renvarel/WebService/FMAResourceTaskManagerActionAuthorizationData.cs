@@ -1,6 +1,6 @@
 using System.Runtime.Serialization;
 
-namespace Obrotro.Renvarel.WebService
+namespace Obrotro.Dmc.WebService
 {
     /// <summary>
     /// Says which task-manager actions the admin may take on one machine.

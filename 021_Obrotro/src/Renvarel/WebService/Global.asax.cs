@@ -1,9 +1,9 @@
-using Obrotro.Renvarel.Common.Utilities;
+using Obrotro.Dmc.Common.Utilities;
 using System;
 using System.Web;
 
 
-namespace Obrotro.Renvarel.WebService
+namespace Obrotro.Dmc.WebService
 {
     /// <summary>
     /// Needed to attach ASP.Net session subsystem events into the application

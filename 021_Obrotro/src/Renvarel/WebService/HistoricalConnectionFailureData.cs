@@ -1,6 +1,6 @@
 using System.Runtime.Serialization;
 
-namespace Obrotro.Renvarel.WebService
+namespace Obrotro.Dmc.WebService
 {
     /// <summary>
     /// One past connection failure as shown in history results.

@@ -1,7 +1,7 @@
 using System.Runtime.Serialization;
-using Obrotro.Renvarel.Connector.Broker;
+using Obrotro.Dmc.Connector.Broker;
 
-namespace Obrotro.Renvarel.WebService
+namespace Obrotro.Dmc.WebService
 {
     /// <summary>
     /// Filters, paging and sort order for a session history query.

@@ -1,7 +1,7 @@
 using System.Collections.ObjectModel;
 using System.Runtime.Serialization;
 
-namespace Obrotro.Renvarel.WebService
+namespace Obrotro.Dmc.WebService
 {
     /// <summary>
     /// The delivery groups that publish one app in a site.

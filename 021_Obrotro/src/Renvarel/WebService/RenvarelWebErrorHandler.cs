@@ -5,13 +5,13 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Dispatcher;
 using System.ServiceModel.Web;
-using Obrotro.Renvarel.Resources.Service;
-using Obrotro.Renvarel.Common.Utilities;
+using Obrotro.Dmc.Resources.Service;
+using Obrotro.Dmc.Common.Utilities;
 
-namespace Obrotro.Renvarel.WebService
+namespace Obrotro.Dmc.WebService
 {
     /// <summary>
-    /// Turns any exception thrown by an operation into a JSON RenvarelServiceFault sent with HTTP
+    /// Turns any exception thrown by an operation into a JSON DmcServiceFault sent with HTTP
     /// 500.
     /// </summary>
     public class RenvarelWebErrorHandler : IErrorHandler
@@ -27,11 +27,17 @@ namespace Obrotro.Renvarel.WebService
         public void ProvideFault(Exception error, MessageVersion version, ref System.ServiceModel.Channels.Message fault)
         {
             Type errorType;
+            // The service invoker passes operation exceptions on inside a TargetInvocationException.
+            if (error is System.Reflection.TargetInvocationException && error.InnerException != null)
+            {
+                error = error.InnerException;
+            }
+
             // Default fault for a case that sets no other fault.
-            Object serviceFault = new RenvarelServiceFault(ErrorMessages.UnknownException);
+            Object serviceFault = new DmcServiceFault(ErrorMessages.UnknownException);
 
             // <M1c> Check for Exception types and then assign the right Message
-            if (error != null && error.GetType().Equals(typeof(FaultException<RenvarelServiceFault>)))
+            if (error != null && error.GetType().Equals(typeof(FaultException<DmcServiceFault>)))
             {
                 // The match is on the exact closed generic type, so the detail is read through
                 // reflection and sent unchanged.
@@ -46,12 +52,12 @@ namespace Obrotro.Renvarel.WebService
             {
                 // A FaultException of another kind gets the data-contract error code together with
                 // its own message.
-                serviceFault = new RenvarelServiceFault((int)ExceptionCode.FaultException_DataContract_not_satisfied, error.Message);
+                serviceFault = new DmcServiceFault((int)ExceptionCode.FaultException_DataContract_not_satisfied, error.Message);
             }
             else
             {
                 // Any other exception's message is sent to the client as it stands.
-                serviceFault = new RenvarelServiceFault(error.Message);
+                serviceFault = new DmcServiceFault(error.Message);
             }
             // <M1c>  End of change
 

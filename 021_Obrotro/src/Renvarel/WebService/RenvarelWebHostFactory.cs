@@ -1,5 +1,5 @@
-using Obrotro.Renvarel.Common.Utilities;
-using Obrotro.Renvarel.Connector;
+using Obrotro.Dmc.Common.Utilities;
+using Obrotro.Dmc.Connector;
 using System;
 using System.Linq;
 using System.ServiceModel;
@@ -8,9 +8,9 @@ using System.ServiceModel.Description;
 using System.ServiceModel.Web;
 using System.Net.Security;
 using System.ServiceModel.Channels;
-using Obrotro.Renvarel.WebService;
+using Obrotro.Dmc.WebService;
 
-namespace Obrotro.Renvarel.WebService
+namespace Obrotro.Dmc.WebService
 {
     /// <summary>
     /// Represents the custom host which knows how to create a WebServiceHost.
@@ -23,7 +23,7 @@ namespace Obrotro.Renvarel.WebService
         /// <summary>
         /// This is the "Name" of WCF service contract defined in web.config
         /// </summary>
-        private const string RenvarelContractName = "Obrotro.Renvarel.WebService.IConsoleService";
+        private const string RenvarelContractName = "Obrotro.Dmc.WebService.IConsoleService";
         /// <summary>
         /// Define a TargetNamespace string instead of defaut http://tempuri to work around a known issue with wsAddressAdapter to generate valid WSDL.
         /// </summary>
@@ -53,7 +53,9 @@ namespace Obrotro.Renvarel.WebService
                 throw new ArgumentNullException("baseAddresses", "WCF base address is null");
             }
             // Change 2.1: Replace the custom host with WCF standard host
-            ServiceHostBase renvarelWebHost = base.CreateServiceHost(constructorString, baseAddresses);
+            // The service type is resolved here and the Type overload called, because the base
+            // string overload is not implemented on Mono.
+            ServiceHostBase renvarelWebHost = this.CreateServiceHost(Type.GetType(constructorString, true), baseAddresses);
             // Create new service endpoints
             foreach (Uri baseAddress in baseAddresses)
             {
@@ -155,12 +157,11 @@ namespace Obrotro.Renvarel.WebService
         }
 
         /// <summary>
-        /// Hosting goes through the string overload above; this overload only defers to the base
-        /// factory.
+        /// Hosting goes through the string overload above, which builds its host with this
+        /// overload; it only defers to the base factory.
         /// </summary>
         protected override ServiceHost CreateServiceHost(Type serviceType, Uri[] baseAddresses)
         {
-            // return any old host, we're not actually using this.
             return base.CreateServiceHost(serviceType, baseAddresses);
         }
 
@@ -182,6 +183,9 @@ namespace Obrotro.Renvarel.WebService
                 // Operations are keyed by method name, so overloaded methods in a contract type
                 // produce several operations with the same name.
                 var operationDescription = new OperationDescription(mInfo.Name, contractDescription);
+                // The dispatcher builds its invoker from SyncMethod; Mono's host fails to open
+                // without it.
+                operationDescription.SyncMethod = mInfo;
                 var operationName = contractNamespace + contractDescription.Name + "/" + mInfo.Name;
                 // 1) [Process client request]
                 // Add the input message for the operation that is passed by the client to the service.
@@ -240,17 +244,9 @@ namespace Obrotro.Renvarel.WebService
                     operationDescription.Messages.Add(messageDescriptionResponse);
                 }
 
-                // Create the data contract for the operation as the descriptions provided 
-                // by messages are incomplete and need to generate the actual serializer for a method parameter
-
-                // by default, WCF uses standard DataContractSerializer 
-                // and fails  for unknown types
-                DataContractSerializerOperationBehavior dataContractBehavior =
-                    new DataContractSerializerOperationBehavior(operationDescription);
-
-                // Each operation needs its own serializer behavior because these descriptions are
-                // built in code and no contract attribute would add one.
-                operationDescription.Behaviors.Add(dataContractBehavior);
+                // No DataContractSerializerOperationBehavior is added: the web behavior serializes
+                // with DataContractJsonSerializer by itself, and on Mono that operation behavior
+                // puts the SOAP formatter over the web one ("Action '' is not supported").
                 // ServiceOperationBehavior receives the reflected method and its parameter count
                 // so it can match incoming arguments to the method.
                 operationDescription.Behaviors.Add(new ServiceOperationBehavior(mInfo, operationParameters.Count()));

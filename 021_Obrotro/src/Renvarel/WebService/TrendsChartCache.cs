@@ -1,4 +1,4 @@
-namespace Obrotro.Renvarel.WebService
+namespace Obrotro.Dmc.WebService
 {
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-namespace Obrotro.Renvarel.WebService
+namespace Obrotro.Dmc.WebService
 {
     using System;
     using System.Collections.Generic;
@@ -9,8 +9,8 @@ namespace Obrotro.Renvarel.WebService
     using System.IO;
     using System.Linq;
     using System.Text;
-    using Obrotro.Renvarel.Common.Utilities;
-    using Obrotro.Renvarel.Resources.Service;
+    using Obrotro.Dmc.Common.Utilities;
+    using Obrotro.Dmc.Resources.Service;
     using PdfSharp.Drawing;
     using PdfSharp.Pdf;
 
@@ -77,7 +77,7 @@ namespace Obrotro.Renvarel.WebService
                 appsUsageChart.CreateChart(1200, 225, 1, WebServiceStrings.TrendsSessionChart_AppUsage_Single_Application);
 
                 var sessionChartArea = WebServiceStrings.TrendsSessionChart_AppUsage_Single_Application;
-                appsUsageChart.CreateChartArea(sessionChartArea);
+                appsUsageChart.CreateChartArea(sessionChartArea, string.Empty, null);
 
                 appsUsageChart.AddLineSeries<int>(
                     sessionChartArea,
@@ -85,7 +85,8 @@ namespace Obrotro.Renvarel.WebService
                     ColorTranslator.FromHtml("#217cc0"),
                     appUsageTrendsDictionary,
                     start,
-                    end);
+                    end,
+                    false);
 
                 // Max over nullable ints returns null rather than throwing when the dictionary is
                 // empty, which is the case when appUsageTrends is null.
@@ -458,7 +459,7 @@ namespace Obrotro.Renvarel.WebService
                         // Every table page is A4 landscape, matching the page budget of 32 line
                         // units.
                         page = document.AddPage();
-                        page.Size = PageSize.A4;
+                        page.Size = PdfSharp.PageSize.A4;
                         page.Orientation = PdfSharp.PageOrientation.Landscape;
 
                         // A fresh collection per page keeps each image limited to that page's

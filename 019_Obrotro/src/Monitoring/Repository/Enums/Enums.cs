@@ -153,7 +153,12 @@ namespace Obrotro.Monitoring.Repository.Enums
         /// Pending connection state. Means the broker has determined that it will need to prepare the session,
         /// this doesn't yet count as a concurrent user (you certainly can't verify it here)
         /// </summary>
-        Pending = 9
+        Pending = 9,
+
+        /// <summary>
+        /// The connection failed.
+        /// </summary>
+        Failed = 10
     }
 
     /// <summary>
@@ -555,7 +560,10 @@ namespace Obrotro.Monitoring.Repository.Enums
         TimeOfDay = 1,
         DayOfWeek = 2,
         Month = 3,
-        Year = 4
+        Year = 4,
+        Day = 5,
+        Week = 6,
+        Trimester = 7
     }
 
     /// <summary>

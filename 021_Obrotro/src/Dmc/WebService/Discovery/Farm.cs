@@ -202,11 +202,11 @@ namespace Obrotro.Dmc.WebService.Discovery
                     // add license node to the magic farm node.
                     FarmLicenseMap.Add(server.ServerName, server.ObrotroEdition.HasValue ? server.ObrotroEdition.Value : ProductEdition.Unknown);
 
-                    // ControlUp servers count toward licensing but are never used as service
+                    // Worker-mode servers count toward licensing but are never used as service
                     // endpoints.
-                    if (server.ElectionPreference != null && server.ElectionPreference == ZoneElectionPreference.ControlUp)
+                    if (server.ElectionPreference != null && server.ElectionPreference == ZoneElectionPreference.WorkerMode)
                     {
-                        // In the case of ControlUp, add it to the FarmLicenseMap but do not add it to the ServerAddresses
+                        // In the case of WorkerMode, add it to the FarmLicenseMap but do not add it to the ServerAddresses
                         continue;
                     }
 

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Obrotro.Dmc.Common;
 using Obrotro.Dmc.Connector.Broker;
-using Obrotro.Dmc.WebService.Converter;
-using Obrotro.Dmc.WebService.Dto;
 using Obrotro.Monitoring.Repository.Enums;
 
 
@@ -20,8 +18,8 @@ namespace Obrotro.Dmc.WebService.SliceAndDice
     public static class Converters
     {
         /// <summary>
-        /// The broker and store names differ: UseIca becomes UseCGP and UseIcaThenRdp becomes
-        /// UseCGPfbRDP. These pairs are fixed by the two enums and must stay aligned with
+        /// The broker and store enums use the same member names, and each maps to its namesake.
+        /// These pairs are fixed by the two enums and must stay aligned with
         /// WindowsConnectionSettingEnumRev. There is no Unknown broker member, so this table never
         /// produces WindowsConnectionSettingCode.Unknown.
         /// </summary>
@@ -29,10 +27,10 @@ namespace Obrotro.Dmc.WebService.SliceAndDice
         {
             Mapping = new Dictionary<WindowsConnectionSetting, WindowsConnectionSettingCode>
             {
-                { WindowsConnectionSetting.UseDefault, WindowsConnectionSettingCode.Default },
-                { WindowsConnectionSetting.UseRdp, WindowsConnectionSettingCode.UseRDP },
-                { WindowsConnectionSetting.UseIca, WindowsConnectionSettingCode.UseCGP },
-                { WindowsConnectionSetting.UseIcaThenRdp, WindowsConnectionSettingCode.UseCGPfbRDP },
+                { WindowsConnectionSetting.LogonEnabled, WindowsConnectionSettingCode.LogonEnabled },
+                { WindowsConnectionSetting.Draining, WindowsConnectionSettingCode.Draining },
+                { WindowsConnectionSetting.DrainingUntilRestart, WindowsConnectionSettingCode.DrainingUntilRestart },
+                { WindowsConnectionSetting.LogonDisabled, WindowsConnectionSettingCode.LogonDisabled },
             }
         };
         /// <summary>
@@ -46,38 +44,36 @@ namespace Obrotro.Dmc.WebService.SliceAndDice
             Mapping = new Dictionary<WindowsConnectionSettingCode, WindowsConnectionSetting?>
             {
                 { WindowsConnectionSettingCode.Unknown, null },
-                { WindowsConnectionSettingCode.Default, WindowsConnectionSetting.UseDefault },
-                { WindowsConnectionSettingCode.UseRDP, WindowsConnectionSetting.UseRdp },
-                { WindowsConnectionSettingCode.UseCGP, WindowsConnectionSetting.UseIca },
-                { WindowsConnectionSettingCode.UseCGPfbRDP, WindowsConnectionSetting.UseIcaThenRdp },
+                { WindowsConnectionSettingCode.LogonEnabled, WindowsConnectionSetting.LogonEnabled },
+                { WindowsConnectionSettingCode.Draining, WindowsConnectionSetting.Draining },
+                { WindowsConnectionSettingCode.DrainingUntilRestart, WindowsConnectionSetting.DrainingUntilRestart },
+                { WindowsConnectionSettingCode.LogonDisabled, WindowsConnectionSetting.LogonDisabled },
             }
         };
 
         /// <summary>
-        /// Several states are renamed rather than copied. Unmanaged becomes Undefined, Suspended
-        /// becomes Standby, TurningOff becomes ShuttingDown, TurningOn becomes BootingUp,
-        /// Suspending becomes Saving and Resuming becomes Restoring. All eleven pairs are one to
-        /// one, so PowerStateEnumRev can invert them exactly.
+        /// Each state maps to its namesake in the store enum. All eleven pairs are one to one, so
+        /// PowerStateEnumRev can invert them exactly.
         /// </summary>
         public static readonly SdkValueConverter<MachinePowerState, PowerStateCode> PowerStateEnum = new SdkValueConverter<MachinePowerState, PowerStateCode>
         {
             Mapping = new Dictionary<MachinePowerState, PowerStateCode>
             {
                 { MachinePowerState.Unknown, PowerStateCode.Unknown },
-                { MachinePowerState.Unmanaged, PowerStateCode.Undefined },
-                { MachinePowerState.PoweredOff, PowerStateCode.Off },
-                { MachinePowerState.PoweredOn, PowerStateCode.On },
-                { MachinePowerState.Suspended, PowerStateCode.Standby },
-                { MachinePowerState.TurningOff, PowerStateCode.ShuttingDown },
-                { MachinePowerState.TurningOn, PowerStateCode.BootingUp },
-                { MachinePowerState.Suspending, PowerStateCode.Saving },
-                { MachinePowerState.Resuming, PowerStateCode.Restoring },
-                { MachinePowerState.Disconnected, PowerStateCode.Disconnected },
+                { MachinePowerState.Unmanaged, PowerStateCode.Unmanaged },
+                { MachinePowerState.Off, PowerStateCode.Off },
+                { MachinePowerState.On, PowerStateCode.On },
+                { MachinePowerState.Suspended, PowerStateCode.Suspended },
+                { MachinePowerState.TurningOff, PowerStateCode.TurningOff },
+                { MachinePowerState.TurningOn, PowerStateCode.TurningOn },
+                { MachinePowerState.Suspending, PowerStateCode.Suspending },
+                { MachinePowerState.Resuming, PowerStateCode.Resuming },
+                { MachinePowerState.NotSupported, PowerStateCode.NotSupported },
                 { MachinePowerState.Unavailable, PowerStateCode.Unavailable }
             }
         };
         /// <summary>
-        /// This is the exact inverse of PowerStateEnum; for example, Standby maps back to
+        /// This is the exact inverse of PowerStateEnum; for example, Suspended maps back to
         /// Suspended. Because no entry maps to null, the value type is not nullable. Adding a code
         /// without a broker counterpart would need a nullable value type, as in the other Rev
         /// tables.
@@ -87,15 +83,15 @@ namespace Obrotro.Dmc.WebService.SliceAndDice
             Mapping = new Dictionary<PowerStateCode, MachinePowerState>
             {
                 { PowerStateCode.Unknown, MachinePowerState.Unknown },
-                { PowerStateCode.Undefined, MachinePowerState.Unmanaged },
-                { PowerStateCode.Off, MachinePowerState.PoweredOff },
-                { PowerStateCode.On, MachinePowerState.PoweredOn },
-                { PowerStateCode.Standby, MachinePowerState.Suspended },
-                { PowerStateCode.ShuttingDown, MachinePowerState.TurningOff },
-                { PowerStateCode.BootingUp, MachinePowerState.TurningOn },
-                { PowerStateCode.Saving, MachinePowerState.Suspending },
-                { PowerStateCode.Restoring, MachinePowerState.Resuming },
-                { PowerStateCode.Disconnected, MachinePowerState.Disconnected },
+                { PowerStateCode.Unmanaged, MachinePowerState.Unmanaged },
+                { PowerStateCode.Off, MachinePowerState.Off },
+                { PowerStateCode.On, MachinePowerState.On },
+                { PowerStateCode.Suspended, MachinePowerState.Suspended },
+                { PowerStateCode.TurningOff, MachinePowerState.TurningOff },
+                { PowerStateCode.TurningOn, MachinePowerState.TurningOn },
+                { PowerStateCode.Suspending, MachinePowerState.Suspending },
+                { PowerStateCode.Resuming, MachinePowerState.Resuming },
+                { PowerStateCode.NotSupported, MachinePowerState.NotSupported },
                 { PowerStateCode.Unavailable, MachinePowerState.Unavailable }
             }
         };
@@ -112,7 +108,7 @@ namespace Obrotro.Dmc.WebService.SliceAndDice
                 { PersistUserChanges.Unknown, PersistentUserChangesType.Unknown },
                 { PersistUserChanges.Discard, PersistentUserChangesType.Discard },
                 { PersistUserChanges.OnLocal, PersistentUserChangesType.OnLocal },
-                { PersistUserChanges.OnPvD, PersistentUserChangesType.OnPvD },
+                { PersistUserChanges.OnPvD, PersistentUserChangesType.OnPvd },
             }
         };
         /// <summary>
@@ -126,7 +122,7 @@ namespace Obrotro.Dmc.WebService.SliceAndDice
                 { PersistentUserChangesType.Unknown, PersistUserChanges.Unknown },
                 { PersistentUserChangesType.Discard, PersistUserChanges.Discard },
                 { PersistentUserChangesType.OnLocal, PersistUserChanges.OnLocal },
-                { PersistentUserChangesType.OnPvD, PersistUserChanges.OnPvD },
+                { PersistentUserChangesType.OnPvd, PersistUserChanges.OnPvD },
             }
         };
 
@@ -185,45 +181,46 @@ namespace Obrotro.Dmc.WebService.SliceAndDice
         };
 
         /// <summary>
-        /// Any is carried through as its own member, so a broker query value of Any keeps its
-        /// meaning in the store code. None also maps straight across in this direction; only the
+        /// Any maps to the store's Unknown (no failure filter) and MaxLoad to MaxCapacity. None also maps straight across in this direction; only the
         /// reverse table treats None specially.
         /// </summary>
         public static readonly SdkValueConverter<MachineFailureType, MachineFaultStateCode> MachineFailureTypeEnum = new SdkValueConverter<MachineFailureType, MachineFaultStateCode>
         {
             Mapping = new Dictionary<MachineFailureType, MachineFaultStateCode>
             {
-                { MachineFailureType.Any, MachineFaultStateCode.Any },
+                { MachineFailureType.Any, MachineFaultStateCode.Unknown },
                 { MachineFailureType.None, MachineFaultStateCode.None },
                 { MachineFailureType.FailedToStart, MachineFaultStateCode.FailedToStart },
                 { MachineFailureType.StuckOnBoot, MachineFaultStateCode.StuckOnBoot },
                 { MachineFailureType.Unregistered, MachineFaultStateCode.Unregistered },
-                { MachineFailureType.MaxLoad, MachineFaultStateCode.MaxLoad }
+                { MachineFailureType.MaxLoad, MachineFaultStateCode.MaxCapacity }
             }
         };
         /// <summary>
         /// The reverse table is not a plain inverse: MachineFaultStateCode.None maps to null, while
         /// the forward table sends MachineFailureType.None to MachineFaultStateCode.None. A round
-        /// trip of None therefore comes back as null, not MachineFailureType.None. Any is kept on
-        /// both sides. The value type is nullable for this reason, so callers must handle null and
+        /// trip of None therefore comes back as null, not MachineFailureType.None. Unknown comes
+        /// back as Any. The value type is nullable for this reason, so callers must handle null and
         /// must not assume every code yields a broker value.
         /// </summary>
         public static readonly SdkValueConverter<MachineFaultStateCode, MachineFailureType?> MachineFailureTypeEnumRev = new SdkValueConverter<MachineFaultStateCode, MachineFailureType?>
         {
             Mapping = new Dictionary<MachineFaultStateCode, MachineFailureType?>
             {
-                { MachineFaultStateCode.Any, MachineFailureType.Any },
+                { MachineFaultStateCode.Unknown, MachineFailureType.Any },
                 { MachineFaultStateCode.None, null },
                 { MachineFaultStateCode.FailedToStart, MachineFailureType.FailedToStart },
                 { MachineFaultStateCode.StuckOnBoot, MachineFailureType.StuckOnBoot },
                 { MachineFaultStateCode.Unregistered, MachineFailureType.Unregistered },
-                { MachineFaultStateCode.MaxLoad, MachineFailureType.MaxLoad }
+                { MachineFaultStateCode.MaxCapacity, MachineFailureType.MaxLoad }
             }
         };
 
         /// <summary>
-        /// All thirty-four reasons map by identical member name, including None, Unknown and
-        /// UnknownError as separate entries. UnknownError and Unknown are distinct keys and must
+        /// All thirty-four reasons map by identical member name, except that the store names
+        /// FunctionalLevelTooLowForDeliveryGroup, MachineRestart and MachineRemoved
+        /// FunctionalLevelTooLowForDesktopGroup, DesktopRestart and DesktopRemoved. None, Unknown
+        /// and UnknownError are separate entries. UnknownError and Unknown are distinct keys and must
         /// not be merged, or Dictionary.Add throws during type initialization. The list is kept in
         /// the same order as MachineFailureReasonEnumRev so the two are easy to compare when a
         /// reason is added.
@@ -247,11 +244,11 @@ namespace Obrotro.Dmc.WebService.SliceAndDice
                 { MachineFailureReason.NotLicensedForFeature, DeregistrationReasonCode.NotLicensedForFeature },
                 { MachineFailureReason.SingleMultiSessionMismatch, DeregistrationReasonCode.SingleMultiSessionMismatch },
                 { MachineFailureReason.FunctionalLevelTooLowForCatalog, DeregistrationReasonCode.FunctionalLevelTooLowForCatalog },
-                { MachineFailureReason.FunctionalLevelTooLowForDeliveryGroup, DeregistrationReasonCode.FunctionalLevelTooLowForDeliveryGroup },
+                { MachineFailureReason.FunctionalLevelTooLowForDeliveryGroup, DeregistrationReasonCode.FunctionalLevelTooLowForDesktopGroup },
                 { MachineFailureReason.InvalidRegistrationRequest, DeregistrationReasonCode.InvalidRegistrationRequest },
                 { MachineFailureReason.PowerOff, DeregistrationReasonCode.PowerOff },
-                { MachineFailureReason.MachineRestart, DeregistrationReasonCode.MachineRestart },
-                { MachineFailureReason.MachineRemoved, DeregistrationReasonCode.MachineRemoved },
+                { MachineFailureReason.MachineRestart, DeregistrationReasonCode.DesktopRestart },
+                { MachineFailureReason.MachineRemoved, DeregistrationReasonCode.DesktopRemoved },
                 { MachineFailureReason.AgentRejectedSettingsUpdate, DeregistrationReasonCode.AgentRejectedSettingsUpdate },
                 { MachineFailureReason.SendSettingsFailure, DeregistrationReasonCode.SendSettingsFailure },
                 { MachineFailureReason.SessionAuditFailure, DeregistrationReasonCode.SessionAuditFailure },
@@ -292,11 +289,11 @@ namespace Obrotro.Dmc.WebService.SliceAndDice
                 { DeregistrationReasonCode.NotLicensedForFeature, MachineFailureReason.NotLicensedForFeature },
                 { DeregistrationReasonCode.SingleMultiSessionMismatch, MachineFailureReason.SingleMultiSessionMismatch },
                 { DeregistrationReasonCode.FunctionalLevelTooLowForCatalog, MachineFailureReason.FunctionalLevelTooLowForCatalog },
-                { DeregistrationReasonCode.FunctionalLevelTooLowForDeliveryGroup, MachineFailureReason.FunctionalLevelTooLowForDeliveryGroup },
+                { DeregistrationReasonCode.FunctionalLevelTooLowForDesktopGroup, MachineFailureReason.FunctionalLevelTooLowForDeliveryGroup },
                 { DeregistrationReasonCode.InvalidRegistrationRequest, MachineFailureReason.InvalidRegistrationRequest },
                 { DeregistrationReasonCode.PowerOff, MachineFailureReason.PowerOff },
-                { DeregistrationReasonCode.MachineRestart, MachineFailureReason.MachineRestart },
-                { DeregistrationReasonCode.MachineRemoved, MachineFailureReason.MachineRemoved },
+                { DeregistrationReasonCode.DesktopRestart, MachineFailureReason.MachineRestart },
+                { DeregistrationReasonCode.DesktopRemoved, MachineFailureReason.MachineRemoved },
                 { DeregistrationReasonCode.AgentRejectedSettingsUpdate, MachineFailureReason.AgentRejectedSettingsUpdate },
                 { DeregistrationReasonCode.SendSettingsFailure, MachineFailureReason.SendSettingsFailure },
                 { DeregistrationReasonCode.SessionAuditFailure, MachineFailureReason.SessionAuditFailure },
@@ -315,8 +312,7 @@ namespace Obrotro.Dmc.WebService.SliceAndDice
         };
 
         /// <summary>
-        /// All ten states map by identical name, including both Unknown and Undefined, which stay
-        /// distinct on both sides. Disconnected here is a session state; it is a separate enum from
+        /// The states map by identical name. Disconnected here is a session state; it is a separate enum from
         /// the Disconnected machine power state.
         /// </summary>
         public static readonly SdkValueConverter<SessionState, ConnectionState> SessionStateEnum = new SdkValueConverter<SessionState, ConnectionState>
@@ -328,11 +324,11 @@ namespace Obrotro.Dmc.WebService.SliceAndDice
                 { SessionState.Active, ConnectionState.Active },
                 { SessionState.Disconnected, ConnectionState.Disconnected },
                 { SessionState.Terminated, ConnectionState.Terminated },
-                { SessionState.Connecting, ConnectionState.Connecting },
-                { SessionState.Preparing, ConnectionState.Preparing },
+                { SessionState.Pending, ConnectionState.Pending },
+                { SessionState.PreparingSession, ConnectionState.PreparingSession },
                 { SessionState.Failed, ConnectionState.Failed },
                 { SessionState.Reconnecting, ConnectionState.Reconnecting },
-                { SessionState.Undefined, ConnectionState.Undefined }
+                { SessionState.Other, ConnectionState.Other }
             }
         };
         /// <summary>
@@ -347,25 +343,24 @@ namespace Obrotro.Dmc.WebService.SliceAndDice
                 { ConnectionState.Active, SessionState.Active },
                 { ConnectionState.Disconnected, SessionState.Disconnected },
                 { ConnectionState.Terminated, SessionState.Terminated },
-                { ConnectionState.Connecting, SessionState.Connecting },
-                { ConnectionState.Preparing, SessionState.Preparing },
+                { ConnectionState.Pending, SessionState.Pending },
+                { ConnectionState.PreparingSession, SessionState.PreparingSession },
                 { ConnectionState.Failed, SessionState.Failed },
                 { ConnectionState.Reconnecting, SessionState.Reconnecting },
-                { ConnectionState.Undefined, SessionState.Undefined }
+                { ConnectionState.Other, SessionState.Other }
             }
         };
 
         /// <summary>
-        /// The store names carry an OS suffix: MultiSession becomes MultiSessionOS and
-        /// SingleSession becomes SingleSessionOS. Unknown maps to Unknown.
+        /// Each value maps to its namesake: MultiSession, SingleSession and Unknown.
         /// </summary>
         public static readonly SdkValueConverter<SessionSupport, SessionSupportCode> SessionSupportEnum = new SdkValueConverter<SessionSupport, SessionSupportCode>
         {
             Mapping = new Dictionary<SessionSupport, SessionSupportCode>
             {
                 { SessionSupport.Unknown, SessionSupportCode.Unknown },
-                { SessionSupport.MultiSession, SessionSupportCode.MultiSessionOS },
-                { SessionSupport.SingleSession, SessionSupportCode.SingleSessionOS },
+                { SessionSupport.MultiSession, SessionSupportCode.MultiSession },
+                { SessionSupport.SingleSession, SessionSupportCode.SingleSession },
             }
         };
         /// <summary>
@@ -376,8 +371,8 @@ namespace Obrotro.Dmc.WebService.SliceAndDice
             Mapping = new Dictionary<SessionSupportCode, SessionSupport>
             {
                 { SessionSupportCode.Unknown, SessionSupport.Unknown },
-                { SessionSupportCode.MultiSessionOS, SessionSupport.MultiSession },
-                { SessionSupportCode.SingleSessionOS, SessionSupport.SingleSession },
+                { SessionSupportCode.MultiSession, SessionSupport.MultiSession },
+                { SessionSupportCode.SingleSession, SessionSupport.SingleSession },
             }
         };
 
@@ -389,11 +384,11 @@ namespace Obrotro.Dmc.WebService.SliceAndDice
         {
             Mapping = new Dictionary<ConnectionFailureType, Monitoring.Repository.Enums.ConnectionFailureType>
             {
-                { ConnectionFailureType.ClientConnectionFailures, Monitoring.Repository.Enums.ConnectionFailureType.ClientConnectionFailures },
-                { ConnectionFailureType.MachineFailures, Monitoring.Repository.Enums.ConnectionFailureType.MachineFailures },
-                { ConnectionFailureType.UnavailableCapacity, Monitoring.Repository.Enums.ConnectionFailureType.UnavailableCapacity },
-                { ConnectionFailureType.NoLicenseAvailable, Monitoring.Repository.Enums.ConnectionFailureType.NoLicenseAvailable },
-                { ConnectionFailureType.ConfigurationErrors, Monitoring.Repository.Enums.ConnectionFailureType.ConfigurationErrors }
+                { ConnectionFailureType.ClientConnectionFailures, Monitoring.Repository.Enums.ConnectionFailureType.ClientConnectionFailure },
+                { ConnectionFailureType.MachineFailures, Monitoring.Repository.Enums.ConnectionFailureType.MachineFailure },
+                { ConnectionFailureType.UnavailableCapacity, Monitoring.Repository.Enums.ConnectionFailureType.NoCapacityAvailable },
+                { ConnectionFailureType.NoLicenseAvailable, Monitoring.Repository.Enums.ConnectionFailureType.NoLicensesAvailable },
+                { ConnectionFailureType.ConfigurationErrors, Monitoring.Repository.Enums.ConnectionFailureType.Configuration }
             }
         };
         /// <summary>
@@ -403,11 +398,11 @@ namespace Obrotro.Dmc.WebService.SliceAndDice
         {
             Mapping = new Dictionary<Monitoring.Repository.Enums.ConnectionFailureType, ConnectionFailureType>
             {
-                { Monitoring.Repository.Enums.ConnectionFailureType.ClientConnectionFailures, ConnectionFailureType.ClientConnectionFailures },
-                { Monitoring.Repository.Enums.ConnectionFailureType.MachineFailures, ConnectionFailureType.MachineFailures },
-                { Monitoring.Repository.Enums.ConnectionFailureType.UnavailableCapacity, ConnectionFailureType.UnavailableCapacity },
-                { Monitoring.Repository.Enums.ConnectionFailureType.NoLicenseAvailable, ConnectionFailureType.NoLicenseAvailable },
-                { Monitoring.Repository.Enums.ConnectionFailureType.ConfigurationErrors, ConnectionFailureType.ConfigurationErrors }
+                { Monitoring.Repository.Enums.ConnectionFailureType.ClientConnectionFailure, ConnectionFailureType.ClientConnectionFailures },
+                { Monitoring.Repository.Enums.ConnectionFailureType.MachineFailure, ConnectionFailureType.MachineFailures },
+                { Monitoring.Repository.Enums.ConnectionFailureType.NoCapacityAvailable, ConnectionFailureType.UnavailableCapacity },
+                { Monitoring.Repository.Enums.ConnectionFailureType.NoLicensesAvailable, ConnectionFailureType.NoLicenseAvailable },
+                { Monitoring.Repository.Enums.ConnectionFailureType.Configuration, ConnectionFailureType.ConfigurationErrors }
             }
         };
 

@@ -5,7 +5,6 @@ using System.Collections.ObjectModel;
 using System.Text;
 using System.Globalization;
 
-using Obrotro.Dmc.Common.DataAccessLayer;
 using Obrotro.Dmc.Common.Utilities;
 using Obrotro.Dmc.Connector.Broker;
 using Obrotro.Monitoring.Repository.Enums;
@@ -135,7 +134,7 @@ namespace Obrotro.Dmc.WebService.SliceAndDice
         {
             StringBuilder stringBuilder = new StringBuilder();
 
-            int lifeCycleState = (int)LifecycleState.Normal;
+            int lifeCycleState = (int)LifecycleState.Active;
 
             // Only normal machines.
             stringBuilder.Append("LifecycleState == ");
@@ -219,7 +218,7 @@ namespace Obrotro.Dmc.WebService.SliceAndDice
                     if (RDSMachineField.MachineFailureType == searchCriterion.Field)
                     {
                         // construct enum null key to query null machine failure type
-                        searchCriterion.Value = ((int)MachineFailureType.Null).ToString(CultureInfo.CurrentCulture);
+                        searchCriterion.Value = ((int)MachineFailureType.None).ToString(CultureInfo.CurrentCulture);
                         stringBuilder.Append(GetRDSEnumString(searchCriterion));
                     }
                     else

@@ -5,11 +5,7 @@ using System.Globalization;
 using System.Linq;
 using System.Text;
 
-using Obrotro.Dmc.Common.Constants.VDIView;
 using Obrotro.Dmc.Common.Utilities;
-using Obrotro.Dmc.WebService.DataContracts.VDIView;
-using Obrotro.Dmc.WebService.DataContracts.SliceAndDice;
-using Obrotro.Dmc.WebService.DataContracts;
 using Obrotro.Monitoring.Repository.Enums;
 
 namespace Obrotro.Dmc.WebService.SliceAndDice
@@ -104,7 +100,7 @@ namespace Obrotro.Dmc.WebService.SliceAndDice
         internal static string GetFilterString(Collection<SearchCriterion<VDIMachineField>> searchCriterionCollection, int utcOffset)
         {
             StringBuilder filterString = new StringBuilder();
-            int lifeCycleState = (int)LifecycleStateCode.Active;
+            int lifeCycleState = (int)LifecycleState.Active;
             // Every query is limited to active machines in single-session delivery groups. User
             // criteria are only ANDed on after this, so an empty criteria collection still returns
             // this base filter.

@@ -1,8 +1,4 @@
 using System.Collections.Generic;
-using Obrotro.Monitoring.Sdk.Enums;
-using Obrotro.Monitoring.Sdk.Enums.ClientEnums;
-using Obrotro.Monitoring.Sdk.Enums.FailureData;
-using Obrotro.Monitoring.Sdk.Enums.LogOnPerformance;
 using Obrotro.Dmc.Common;
 using Repository = Obrotro.Monitoring.Repository.Enums;
 
@@ -105,7 +101,7 @@ namespace Obrotro.Dmc.WebService.Utilities
 
         /// <summary>
         /// Only the reverse direction exists; each repository step name maps to the console's
-        /// shorter label, for example Active_Directory to Authentication.
+        /// label, for example Gpos to GPOs.
         /// </summary>
         internal static readonly SdkValueConverter<Repository.LogOnStep, LogonStep> LogOnStepReverseMapping =
             new SdkValueConverter<Repository.LogOnStep, LogonStep>()
@@ -113,13 +109,13 @@ namespace Obrotro.Dmc.WebService.Utilities
                     Mapping = new Dictionary<Repository.LogOnStep, LogonStep>
                                   {
                                       {Repository.LogOnStep.Brokering, LogonStep.Brokering},
-                                      {Repository.LogOnStep.VM_Start, LogonStep.VMStart},
-                                      {Repository.LogOnStep.HDX_Connection, LogonStep.HDXConnection},
-                                      {Repository.LogOnStep.Active_Directory, LogonStep.Authentication},
-                                      {Repository.LogOnStep.Execute_User_Login_Group_Policy_Object, LogonStep.GPOs},
-                                      {Repository.LogOnStep.Execute_Logon_Scripts, LogonStep.LogonScripts},
-                                      {Repository.LogOnStep.Acquire_User_Profile, LogonStep.ProfileLoad},
-                                      {Repository.LogOnStep.Interactive_Session, LogonStep.InteractiveSession}
+                                      {Repository.LogOnStep.VMStart, LogonStep.VMStart},
+                                      {Repository.LogOnStep.Hdx, LogonStep.HDXConnection},
+                                      {Repository.LogOnStep.Authentication, LogonStep.Authentication},
+                                      {Repository.LogOnStep.Gpos, LogonStep.GPOs},
+                                      {Repository.LogOnStep.LogOnScripts, LogonStep.LogonScripts},
+                                      {Repository.LogOnStep.ProfileLoad, LogonStep.ProfileLoad},
+                                      {Repository.LogOnStep.Interactive, LogonStep.InteractiveSession}
                                   }
                 };
 

@@ -1,5 +1,4 @@
 using Obrotro.Dmc.Connector;
-using Obrotro.Dmc.Core.Monitoring;
 using Obrotro.Dmc.Vda.Command;
 using System;
 using System.Collections.Generic;

@@ -6,7 +6,7 @@ namespace Obrotro.XenApp.Commands
     /// A folder an administrator holds privileges on (XAAdministrator.FolderPrivileges).
     /// </summary>
     [System.Runtime.Serialization.DataContractAttribute(Name="AdministratorFolder", Namespace="http://schemas.datacontract.org/2004/07/Obrotro.XenApp.Commands")]
-    public class AdministratorFolder
+    public partial class AdministratorFolder
     {
     }
 }

@@ -17,5 +17,7 @@ namespace Obrotro.XenApp.Commands {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Platinum = 3,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Unknown = 4,
     }
 }

@@ -50,5 +50,15 @@ namespace Obrotro.XenApp.Commands {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Reconnected = 14,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        WTSActive = 15,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        WTSConnected = 16,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        WTSDisconnected = 17,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        WTSIdle = 18,
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        WTSShadow = 19,
     }
 }
