@@ -372,6 +372,38 @@ namespace Obrotro.Dmc.WebService
 
         SiteDeliveryGroupsData GetCurrentDeliveryGroups(string siteId);
 
+        ConfigurationEventsData GetConfigurationEvents(string siteId, long startTime, long endTime);
+
+        #endregion
+
+        #region Machine Details and Historical Web Methods
+
+        Collection<SearchResultData> SearchSiteMachines(string siteId, MachineType machineType, string token);
+
+        MachineDetailsPrimaryData GetMachineDetailsPrimaryData(string machineId, string siteId);
+
+        MachineUtilizationData GetMachineUtilizationData(string machineId, string siteId);
+
+        MachineSessionsCountData GetMachineSessionsCountData(string machineId, string siteId);
+
+        MachineInfrastructureData GetMachineInfrastructureData(string machineId, string siteId);
+
+        UsersAssignedToDesktopData GetUsersAssignedToDesktop(string siteId, string machineId);
+
+        void SendMessageToMachines(string[] unqualifiedMachineIds, string subject, string message, string siteId);
+
+        RoundTripData GetRoundtripTime(string siteId, string sessionKey);
+
+        byte[] GetRdsApplicationIcon(string siteId, int iconId);
+
+        PagingResult<HistoricalSessionData> SearchHistoricalSessions(HistoricalSessionSearchConfig searchConfig);
+
+        PagingResult<HistoricalConnectionFailureData> SearchHistoricalConnectionFailures(HistoricalConnectionFailureSearchConfig searchConfig);
+
+        PagingResult<HistoricalVDIMachineFailureData> SearchHistoricalVDIMachineFailures(HistoricalMachineFailureSearchConfig<VDIMachineFailureType> searchConfig);
+
+        PagingResult<HistoricalRDSMachineFailureData> SearchHistoricalRDSMachineFailures(HistoricalMachineFailureSearchConfig<RDSMachineFailureType> searchConfig);
+
         #endregion
     }
 }
