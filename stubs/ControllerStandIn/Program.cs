@@ -143,8 +143,10 @@ namespace ControllerStandIn
             sdk("Monitor", "monitoring SDK", typeof(Obrotro.Dmc.Connector.MonitoringService.Wcf.IMonitor),
                 new MonitoringSdkService(model), Address("Port.MonitoringSdk", "Obrotro/Monitor/v2"), new Uri[0]);
 
-            // The monitoring OData service (019) joins here: a part listening on Port.Monitoring,
-            // registered as { ServiceType = "Monitor", InterfaceType = "OData" }.
+            // The monitoring OData service (019): its data and methods endpoints under one address.
+            var monitoring = Address("Port.Monitoring", "Obrotro/Monitor/OData/v4");
+            registrations.Add(new Registration { ServiceType = "Monitor", InterfaceType = "OData", Address = monitoring });
+            parts.Add(new MonitoringService(model, monitoring));
 
             // The licence server: SOAP 1.1, its information service and its alerts service.
             parts.Add(new WcfPart("licence server (information)", WcfHosting.Create(typeof(Obrotro.Dmc.Connector.Licensing.Wcf.ISLSUnauthService),

@@ -1,7 +1,8 @@
 // Stands in for the delivery controller's site database: the site model every service of the
 // controller stand-in answers from and changes (machines, sessions, users, delivery groups,
 // catalogs, applications, icons, hypervisor connection and alerts, administrators and rights,
-// configuration log), read from stubs/ControllerSite.xml. Times in the file are minutes before the
+// configuration log, and the monitoring history: past sessions, log-ons, failures, load, hotfixes),
+// read from stubs/ControllerSite.xml. Times in the file are minutes before the
 // program's start. The AD, WinRM and monitoring stand-ins read the same classes.
 namespace ControllerStandIn
 {
@@ -48,6 +49,8 @@ namespace ControllerStandIn
         [XmlArrayItem("Machine")] public List<Machine> Machines { get; set; } = new List<Machine>();
         [XmlArrayItem("Session")] public List<Session> Sessions { get; set; } = new List<Session>();
         [XmlArrayItem("Operation")] public List<LoggedOperation> ConfigurationLog { get; set; } = new List<LoggedOperation>();
+        /// <summary>What the monitoring service recorded over the last days.</summary>
+        public MonitoringHistory History { get; set; } = new MonitoringHistory();
 
         /// <summary>The moment the model was loaded: the origin of every "minutes ago" in the file.</summary>
         [XmlIgnore] public DateTime LoadedAt { get; private set; }
@@ -450,6 +453,104 @@ namespace ControllerStandIn
 
         /// <summary>The state change time, once an action has changed it.</summary>
         [XmlIgnore] public DateTime? StateChangeTime { get; set; }
+    }
+
+    /// <summary>
+    /// The monitoring service's history of the site: the sessions that have ended (the current
+    /// ones are the site's Sessions), the log-on of each session, machine failures, load samples and
+    /// hotfix changes. Application usage is read off the sessions' applications.
+    /// </summary>
+    public class MonitoringHistory
+    {
+        [XmlArrayItem("Session")] public List<PastSession> Sessions { get; set; } = new List<PastSession>();
+        [XmlArrayItem("LogOn")] public List<LogOnRecord> LogOns { get; set; } = new List<LogOnRecord>();
+        [XmlArrayItem("Failure")] public List<MachineFailureRecord> MachineFailures { get; set; } = new List<MachineFailureRecord>();
+        [XmlArrayItem("Sample")] public List<LoadSample> LoadIndexes { get; set; } = new List<LoadSample>();
+        [XmlArrayItem("Hotfix")] public List<HotfixRecord> Hotfixes { get; set; } = new List<HotfixRecord>();
+        [XmlArrayItem("Change")] public List<HotfixChange> HotfixLog { get; set; } = new List<HotfixChange>();
+    }
+
+    /// <summary>A session that has ended, or a connection attempt that failed.</summary>
+    public class PastSession
+    {
+        [XmlAttribute] public Guid SessionKey { get; set; }
+        [XmlAttribute] public int MachineUid { get; set; }
+        [XmlAttribute] public string UserSid { get; set; }
+        [XmlAttribute] public double StartedMinutesAgo { get; set; }
+        [XmlAttribute] public double EndedMinutesAgo { get; set; }
+        [XmlAttribute] public string ClientName { get; set; }
+        [XmlAttribute] public string ClientAddress { get; set; }
+        [XmlAttribute] public string ClientVersion { get; set; }
+        /// <summary>Desktop or Application.</summary>
+        [XmlAttribute] public string SessionType { get; set; }
+        /// <summary>A ConnectionFailureType name (None when the session ran).</summary>
+        [XmlAttribute] public string FailureType { get; set; } = "None";
+        /// <summary>The connection failure's reason (RegistrationTimeout, ConnectionTimeout, Licensing, ...).</summary>
+        [XmlAttribute] public string FailureReason { get; set; }
+        [XmlArrayItem("Uid")] public List<int> ApplicationUids { get; set; } = new List<int>();
+    }
+
+    /// <summary>The log-on of a session (current or past): the seconds each step took.</summary>
+    public class LogOnRecord
+    {
+        [XmlAttribute] public Guid SessionKey { get; set; }
+        [XmlAttribute] public double Brokering { get; set; }
+        [XmlAttribute] public double VMStart { get; set; }
+        [XmlAttribute] public double Hdx { get; set; }
+        [XmlAttribute] public double Authentication { get; set; }
+        [XmlAttribute] public double Gpos { get; set; }
+        [XmlAttribute] public double LogOnScripts { get; set; }
+        [XmlAttribute] public double ProfileLoad { get; set; }
+        [XmlAttribute] public double Interactive { get; set; }
+    }
+
+    /// <summary>A time a machine was in a failed state.</summary>
+    public class MachineFailureRecord
+    {
+        [XmlAttribute] public int MachineUid { get; set; }
+        [XmlAttribute] public double StartedMinutesAgo { get; set; }
+        /// <summary>Absent (or negative) while the failure lasts.</summary>
+        [XmlAttribute] public double EndedMinutesAgo { get; set; } = -1;
+        /// <summary>A MachineFaultStateCode name: FailedToStart, StuckOnBoot, Unregistered or MaxCapacity.</summary>
+        [XmlAttribute] public string FaultState { get; set; }
+        /// <summary>A DeregistrationReasonCode name.</summary>
+        [XmlAttribute] public string DeregistrationReason { get; set; } = "Unknown";
+    }
+
+    /// <summary>A load sample of a server-OS machine (percentages; Effective is 0-10000).</summary>
+    public class LoadSample
+    {
+        [XmlAttribute] public int MachineUid { get; set; }
+        [XmlAttribute] public double MinutesAgo { get; set; }
+        [XmlAttribute] public int Effective { get; set; }
+        [XmlAttribute] public int Cpu { get; set; }
+        [XmlAttribute] public int Memory { get; set; }
+        [XmlAttribute] public int Disk { get; set; }
+        [XmlAttribute] public int Network { get; set; }
+        [XmlAttribute] public int SessionCount { get; set; }
+    }
+
+    /// <summary>A hotfix the machines can report.</summary>
+    public class HotfixRecord
+    {
+        [XmlAttribute] public Guid Id { get; set; }
+        [XmlAttribute] public string Name { get; set; }
+        [XmlAttribute] public string Article { get; set; }
+        [XmlAttribute] public string ArticleName { get; set; }
+        [XmlAttribute] public string ComponentName { get; set; }
+        [XmlAttribute] public string ComponentVersion { get; set; }
+        [XmlAttribute] public string FileName { get; set; }
+        [XmlAttribute] public string FileFormat { get; set; }
+        [XmlAttribute] public string Version { get; set; }
+    }
+
+    /// <summary>A hotfix installed on (Add) or removed from (Remove) a machine.</summary>
+    public class HotfixChange
+    {
+        [XmlAttribute] public int MachineUid { get; set; }
+        [XmlAttribute] public Guid HotfixId { get; set; }
+        [XmlAttribute] public double MinutesAgo { get; set; }
+        [XmlAttribute] public string ChangeType { get; set; }
     }
 
     /// <summary>An entry of the configuration log (a high-level operation).</summary>
