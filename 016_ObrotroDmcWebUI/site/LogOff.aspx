@@ -1,1 +1,2 @@
 <%@ Page Language="C#" Inherits="Obrotro.Dmc.WebUI.UserLogOff" %>
+<% PerformServiceLogOff(); Response.Redirect("LogOn.aspx"); %>

@@ -72,6 +72,8 @@ namespace Obrotro.Dmc.WebService
             // body.
             httpResponseProperty.StatusCode = HttpStatusCode.InternalServerError;
             httpResponseProperty.StatusDescription = ErrorMessages.SeeFaultObject;
+            // Mono names no content type for a JSON fault message; the body is JSON.
+            httpResponseProperty.Headers[HttpResponseHeader.ContentType] = "application/json";
             fault.Properties.Add(HttpResponseMessageProperty.Name, httpResponseProperty);
         }
     }
