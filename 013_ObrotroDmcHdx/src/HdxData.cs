@@ -187,7 +187,7 @@ namespace Obrotro.Dmc.Hdx
         {
             // Desktop sessions pick providers by agent version and leave the manager's session key
             // untouched.
-            if (sessionType == SessionType.Desktop)
+            if (sessionType == SessionType.VDI)
             {
                 var vdiProviders = ProviderInfo.GetVdiChannelProviders(vdaAgentVersion);
                 return GetProviderSummaryData(vdiProviders, ProviderInfo.VdiChannelMetadata, sessionId, siteId, machineId);
@@ -293,7 +293,7 @@ namespace Obrotro.Dmc.Hdx
         /// <returns>ChannelDetailsData.</returns>
         public ChannelDetailsData GetXDChannelDetails(string siteId, string machineId, string channelId, SessionType sessionType, Guid? sessionKey, Version vdaAgentVersion)
         {
-            if (sessionType == SessionType.Desktop)
+            if (sessionType == SessionType.VDI)
             {
                 var metaData = DetailedProviderInfo.GetVdiChannelMetadata(channelId, vdaAgentVersion);
                 var vdiProviders = ProviderInfo.GetVdiChannelProviderType(channelId, vdaAgentVersion);

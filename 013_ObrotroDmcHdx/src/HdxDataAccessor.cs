@@ -7,11 +7,11 @@ using Obrotro.Console.HDXMonitor.Models.DataAccess;
 using Obrotro.Console.HDXMonitor.Models.Helper;
 using Obrotro.Dmc.WebService.Wmi;
 using Unity;
-using Resources = Obrotro.Dmc.Resources.Hdx;
 
 namespace Obrotro.Dmc.Hdx
 {
 	using Log = Obrotro.Dmc.Common.Utilities.Log;
+	using Resources = Obrotro.Dmc.Resources.Hdx;
 
 	/// <summary>
 	/// Provides the means to retrieve Wmi objects from Virtual Desktop Agent machines.

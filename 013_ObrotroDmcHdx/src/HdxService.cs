@@ -525,8 +525,8 @@ namespace Obrotro.Dmc.Hdx
 
                 string machineName = GetMachineName(machineData);
                 if (machineData.PowerState != MachinePowerState.Unmanaged && 
-                    machineData.PowerState != MachinePowerState.Maintenance && 
-                    machineData.PowerState != MachinePowerState.PoweringOn && 
+                    machineData.PowerState != MachinePowerState.On && 
+                    machineData.PowerState != MachinePowerState.TurningOn && 
                     machineData.PowerState != MachinePowerState.Unknown)
                 {
                     string sourceUnavailableMessage = string.Format(CultureInfo.CurrentCulture, ErrorMessages.SourceUnavailable, "VDA", machineName);

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Management.Automation;
 using Obrotro.Console.HDXMonitor.Models.DataAccess;
 
 namespace Obrotro.Dmc.Hdx

@@ -373,7 +373,7 @@ namespace Obrotro.Dmc.Hdx
         /// <returns></returns>
         public static Dictionary<string, System.Type> GetVdiChannelProviders(Version vdaAgentVersion)
         {
-            if (VDAVersionUtil.IsVersionCompatible(vdaAgentVersion))
+            if (VersionUtil.IsVersionCompatible(vdaAgentVersion))
             {
                 return VdiChannels;
             }
@@ -388,7 +388,7 @@ namespace Obrotro.Dmc.Hdx
         /// <returns></returns>
         public static Collection<ChannelMetaData> GetVdiChannelsMetadata(Version vdaAgentVersion)
         {
-            if (VDAVersionUtil.IsVersionCompatible(vdaAgentVersion))
+            if (VersionUtil.IsVersionCompatible(vdaAgentVersion))
             {
                 return VdiChannelMetadata;
             }
@@ -404,7 +404,7 @@ namespace Obrotro.Dmc.Hdx
         /// <returns></returns>
         public static Type GetVdiChannelProviderType(string channelId, Version vdaAgentVersion)
         {
-            if (VDAVersionUtil.IsVersionCompatible(vdaAgentVersion))
+            if (VersionUtil.IsVersionCompatible(vdaAgentVersion))
             {
                 return VdiChannels[channelId];
             }

@@ -57,7 +57,7 @@ namespace Obrotro.Dmc.Resources.Hdx {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to The attempted operation is not compatible with the current data source..
+        ///   Looks up a localized string similar to The attempted operation is not compatible with the {0} data source..
         /// </summary>
         internal static string DataSourceIncompatible {
             get {
@@ -102,7 +102,7 @@ namespace Obrotro.Dmc.Resources.Hdx {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to The provider &apos;{0}&apos; has reached an invalid state..
+        ///   Looks up a localized string similar to The HDX data manager has reached an invalid state..
         /// </summary>
         internal static string ManagerStateError {
             get {
@@ -129,7 +129,7 @@ namespace Obrotro.Dmc.Resources.Hdx {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to {0} query failed ({1} attempts)..
+        ///   Looks up a localized string similar to The HDX data query failed..
         /// </summary>
         internal static string QueryFailed {
             get {
@@ -156,7 +156,7 @@ namespace Obrotro.Dmc.Resources.Hdx {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to The requested data source is unavailable..
+        ///   Looks up a localized string similar to The {0} data source {1} is unavailable..
         /// </summary>
         internal static string SourceUnavailable {
             get {

@@ -48,7 +48,7 @@ namespace Obrotro.Dmc.Resources.Hdx {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Initializing HDX Data, TotalInitializationTime ({0}), WMIQueryTime ({1}), ComputeTime ({2}), DataFetchTime ({3}).
+        ///   Looks up a localized string similar to Getting the HDX initialization data.
         /// </summary>
         internal static string InitializationData {
             get {
@@ -57,7 +57,7 @@ namespace Obrotro.Dmc.Resources.Hdx {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to MergeDataPoint TotalMergeTime ({0}), NewDataFetchTime ({1}), MergeComputeTime ({2}), DataFetchTime ({3}).
+        ///   Looks up a localized string similar to Merging the HDX network data points.
         /// </summary>
         internal static string MergeDataPoint {
             get {
@@ -66,7 +66,7 @@ namespace Obrotro.Dmc.Resources.Hdx {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Summary Update TotalUpdateTime ({0}), WMIQueryTime ({1}), ComputeTime ({2}), DataFetchTime ({3}).
+        ///   Looks up a localized string similar to Getting the HDX channel data.
         /// </summary>
         internal static string SummaryData {
             get {
