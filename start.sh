@@ -21,6 +21,7 @@ fastcgi_port="${FASTCGI_PORT:-9071}"
 # The stand-ins started with the site: one line each, the project folder under stubs/ and its exe.
 standins=(
   "ControllerStandIn ControllerStandIn.exe"
+  "FarmStandIn FarmStandIn.exe"
 )
 
 stop() {
@@ -56,8 +57,15 @@ if [ "${NO_BUILD:-}" != "1" ]; then
     set -- $s
     dotnet build -nologo -v q "stubs/$1/$1.csproj" >>"$run/build.log" 2>&1 || { tail -30 "$run/build.log"; exit 1; }
   done
+  dotnet build -nologo -v q stubs/SignIn/SignIn.csproj >>"$run/build.log" 2>&1 || { tail -30 "$run/build.log"; exit 1; }
 fi
 mkdir -p "$site/Plugin" "$site/State" "$site/UserData"
+
+# The Windows sign-in and account look-up stand-ins (stubs/SignIn) go into the site's bin; both read the
+# directory data file.
+cp stubs/SignIn/bin/Debug/SignInStandIn.dll "$site/bin/"
+stubs/SignIn/build.sh "$site/bin" >>"$run/build.log" 2>&1 || { tail -30 "$run/build.log"; exit 1; }
+export DIRECTORY_STANDIN_FILE="$root/stubs/Directory.xml"
 
 # start NAME COMMAND...: runs a program in the background in run/ (where Mono writes any crash
 # dump), its output in run/NAME.log.
