@@ -374,12 +374,14 @@ namespace ControllerStandIn
 
         /// <summary>
         /// The time window of a trend and its intervals: startDate to endDate (or now), or the
-        /// latest numberOfIntervals intervals before now.
+        /// latest numberOfIntervals intervals before now (ending on a whole minute, so the series of
+        /// two requests made within a minute line up).
         /// </summary>
         private Window Window(ODataRequest request, bool latest)
         {
             int length = request.IntParameter("intervalLength");
-            DateTime end = latest ? this.snapshot.Now : request.DateParameter("endDate") ?? this.snapshot.Now;
+            DateTime minute = new DateTime(this.snapshot.Now.Ticks - this.snapshot.Now.Ticks % TimeSpan.TicksPerMinute, DateTimeKind.Utc);
+            DateTime end = latest ? minute : request.DateParameter("endDate") ?? this.snapshot.Now;
             DateTime start = latest ? end.AddMinutes(-length * Math.Max(1, request.IntParameter("numberOfIntervals"))) : request.DateParameter("startDate") ?? end.AddDays(-1);
             return new Window(start, end, length);
         }
@@ -596,7 +598,8 @@ namespace ControllerStandIn
                 && (sessionSupport == 0 || (f.Machine.DesktopGroup != null && f.Machine.DesktopGroup.SessionSupport == sessionSupport)));
         }
 
-        /// <summary>One row per fault state asked for (all for 0) and the row of all states (-1): machines failed in each interval.</summary>
+        /// <summary>One row per fault state asked for (all for 0) and the row of all states (-1): machines failed in each interval.
+        /// Single-session machines have no load, so they have no MaxCapacity row.</summary>
         private ODataResult MachineFailureTrends(ODataRequest request, bool latest)
         {
             var window = this.Window(request, latest);
@@ -604,6 +607,7 @@ namespace ControllerStandIn
             int sessionSupport = request.IntParameter("sessionSupport");
             var failures = this.MachineFailures(sessionSupport, window.Start, window.End).ToList();
             var types = new[] { Enums.MachineFaultStateCode.FailedToStart, Enums.MachineFaultStateCode.StuckOnBoot, Enums.MachineFaultStateCode.Unregistered, Enums.MachineFaultStateCode.MaxCapacity }
+                .Where(t => t != Enums.MachineFaultStateCode.MaxCapacity || sessionSupport != (int)Enums.SessionSupportCode.SingleSession)
                 .Cast<int>().Where(t => asked == 0 || t == asked).Concat(new[] { AllTypes });
             return Feed(types.Select(type =>
             {

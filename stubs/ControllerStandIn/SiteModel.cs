@@ -181,6 +181,9 @@ namespace ControllerStandIn
         [XmlAttribute] public string State { get; set; }
         [XmlAttribute] public string LicensingServerState { get; set; }
         [XmlAttribute] public string LicensingGraceState { get; set; }
+        /// <summary>Why a grace period runs (OutOfBox, ServerUnavailable, LicensesExhausted; default Unknown) and the hours it has left.</summary>
+        [XmlAttribute] public string LicensingGracePeriodReason { get; set; }
+        [XmlAttribute] public double LicensingGraceHoursRemaining { get; set; }
         [XmlAttribute] public double StartedMinutesAgo { get; set; }
     }
 

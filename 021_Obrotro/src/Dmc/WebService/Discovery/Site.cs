@@ -172,6 +172,25 @@ namespace Obrotro.Dmc.WebService.Discovery
             var broker = new ConnectorWrapper<IBrokerConnector>(
                 new BrokerConnectorFactory(userIdentity, cache, this.BrokerServiceAddresses, statuses));
             this.Name = broker.Invoke(i => i.GetSiteName());
+
+            // Each broker address carries the version of the broker behind it, which the version
+            // checks read (licence status support, older brokers); one that does not answer keeps none.
+            var brokerFactory = new BrokerConnectorFactory(userIdentity, cache, this.BrokerServiceAddresses, statuses);
+            foreach (ConnectorAddress brokerAddress in this.BrokerServiceAddresses)
+            {
+                try
+                {
+                    int majorVersion;
+                    Version version;
+                    ((IBrokerConnector)brokerFactory.GetConnector(brokerAddress)).GetSdkDetails(out majorVersion, out version);
+                    brokerAddress.Version = version;
+                }
+                catch (Exception ex)
+                {
+                    Log.TraceErr("The broker at {0} gave no version: {1}", brokerAddress.Address, ex.Message);
+                }
+            }
+
             Log.TraceMsg("Discovered site '{0}' ({1}) from address '{2}'", this.Name, this.Id, address);
         }
 
