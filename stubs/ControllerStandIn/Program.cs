@@ -111,7 +111,9 @@ namespace ControllerStandIn
                 return 1;
             }
 
-            Func<Administrator> caller = () => model.FindAdministrator(Setting("Administrator"));
+            // STANDIN_ADMINISTRATOR, when set, names the administrator in place of the setting.
+            string administrator = Environment.GetEnvironmentVariable("STANDIN_ADMINISTRATOR");
+            Func<Administrator> caller = () => model.FindAdministrator(string.IsNullOrEmpty(administrator) ? Setting("Administrator") : administrator);
             string wmiProxyConfig = PathSetting("WmiProxyConfig");
             var licenceServer = Address("Port.Licensing", "lic");
             var registrations = new List<Registration>();

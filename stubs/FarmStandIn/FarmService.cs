@@ -505,7 +505,8 @@ namespace FarmStandIn
 
         /// <summary>
         /// Runs an action on each session given (once per server and session id, however many
-        /// application rows name it) and reports those not found and those the action refused.
+        /// application rows name it) and reports those not found and those the action refused (all of
+        /// them when the current administrator may only view the farm).
         /// </summary>
         /// <param name="sessions">The sessions, as a session query returned them.</param>
         /// <param name="action">The action; returns null when done, or why it was refused.</param>
@@ -515,11 +516,13 @@ namespace FarmStandIn
             lock (this.model)
             {
                 List<ErrorItem> errors = new List<ErrorItem>();
+                XAAdministrator current = this.FindCurrentAdministrator();
+                bool viewOnly = current == null || current.AdministratorType == AdministratorType.ViewOnly;
                 foreach (XASession target in (sessions ?? new XASession[0]).GroupBy(s => s.ServerName.ToUpperInvariant() + "@" + s.SessionId).Select(g => g.First()))
                 {
                     ServerEntry server;
                     SessionEntry session = this.FindSession(target, out server);
-                    string refused = session == null ? null : action(server, session);
+                    string refused = session == null ? null : viewOnly ? "Access denied: the administrator may only view the farm." : action(server, session);
                     if (session == null)
                     {
                         errors.Add(NotFound(target));

@@ -44,7 +44,9 @@ namespace FarmStandIn
             // One endpoint serves the eight contracts and answers requests naming any host (each farm
             // server has its own name). Mono's HTTP listener then listens on every address of the
             // machine; net.tcp listens on the Host address only.
-            ServiceHost serviceHost = new ServiceHost(new FarmService(model, Setting("CurrentAdministrator", string.Empty)), address);
+            // STANDIN_ADMINISTRATOR, when set, names the current administrator in place of the setting.
+            string administrator = Environment.GetEnvironmentVariable("STANDIN_ADMINISTRATOR");
+            ServiceHost serviceHost = new ServiceHost(new FarmService(model, string.IsNullOrEmpty(administrator) ? Setting("CurrentAdministrator", string.Empty) : administrator), address);
             serviceHost.AddServiceEndpoint(typeof(IXenAppCommands), binding, string.Empty);
             serviceHost.Open();
             Console.WriteLine("Farm SDK stand-in: farm {0} ({1} servers, {2} sessions) from {3}", model.Farm.FarmName, model.Servers.Count, model.Servers.Sum(s => s.Sessions.Count), dataFile);

@@ -12,14 +12,27 @@ namespace Obrotro.Dmc.Tests.Site
     /// The program started as the README starts it (start.sh, detached, on free ports and with its
     /// own run folder), stopped again when the tests of the collection are done.
     /// </summary>
-    public sealed class SiteFixture : IDisposable
+    public class SiteFixture : IDisposable
     {
         private readonly string root = Path.GetFullPath(Path.Combine(SourceFolder(), "..", ".."));
 
         private readonly string runDirectory = Path.Combine(Path.GetTempPath(), "dmc-run-" + Guid.NewGuid().ToString("N"));
 
+        private readonly string administrator;
+
         public SiteFixture()
+            : this(null)
         {
+        }
+
+        /// <summary>
+        /// Starts the program with the stand-ins answering as the given administrator.
+        /// </summary>
+        /// <param name="administrator">The administrator the stand-ins answer as (STANDIN_ADMINISTRATOR),
+        /// or null for their settings.</param>
+        protected SiteFixture(string administrator)
+        {
+            this.administrator = administrator;
             this.BaseUrl = "http://127.0.0.1:" + FreePort() + "/Director/";
             this.FastCgiPort = FreePort();
             string output = this.StartScript(string.Empty);
@@ -69,6 +82,11 @@ namespace Obrotro.Dmc.Tests.Site
             start.EnvironmentVariables["PORT"] = new Uri(this.BaseUrl).Port.ToString();
             start.EnvironmentVariables["FASTCGI_PORT"] = this.FastCgiPort.ToString();
             start.EnvironmentVariables["RUN_DIR"] = this.runDirectory;
+            if (this.administrator != null)
+            {
+                start.EnvironmentVariables["STANDIN_ADMINISTRATOR"] = this.administrator;
+            }
+
             using (Process process = Process.Start(start))
             {
                 var error = process.StandardError.ReadToEndAsync();
