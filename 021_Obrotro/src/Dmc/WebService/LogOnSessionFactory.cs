@@ -83,16 +83,20 @@ namespace Obrotro.Dmc.WebService
         /// user may administer, the identity connectors run as, the user's culture and UTC offset.
         /// A log-on session already held by the ASP.NET session is replaced.
         /// </summary>
-        /// <exception cref="SessionException">The request has no ASP.NET session.</exception>
         /// <exception cref="UnauthorizedAccessException">Windows refused the credentials (with the
         /// Win32 error inside), or the user may administer no site and no farm.</exception>
         public void LogOn(string userId, SecureString password, string domain, string locale, string utcOffset)
         {
             Log.TraceEntryExit("LogOnSessionFactory LogOn called, userId={0} domain={1}", userId, domain);
             IHttpSessionState httpSession = this.request;
-            if (!httpSession.SessionExists)
+
+            // Inside a WCF operation on Mono there is no ASP.NET session: the request's session
+            // cookie names the log-on session, or a new one is handed out.
+            string sessionId = this.GetCurrentSessionId();
+            if (sessionId == null)
             {
-                throw new SessionException(ErrorMessages.NoHttpSession);
+                sessionId = new SessionIDManager().CreateSessionID(null);
+                ((IHttpResponseSate)this.request).Add(new HttpCookie(GetSessionCookieName(), sessionId) { Path = HostingEnvironment.ApplicationVirtualPath });
             }
 
             // The cached identity is shared by every log-on with these credentials, and a session
@@ -108,7 +112,7 @@ namespace Obrotro.Dmc.WebService
                 session.Password.MakeReadOnly();
                 session.Culture = new CultureInfo(locale);
                 session.UtcOffset = int.Parse(utcOffset, NumberStyles.Integer, CultureInfo.InvariantCulture);
-                session.SessionId = httpSession.SessionID;
+                session.SessionId = sessionId;
                 session.AdminName = string.IsNullOrEmpty(domain) ? userId : domain + "\\" + userId;
                 if (HostingEnvironment.IsHosted)
                 {
@@ -153,7 +157,11 @@ namespace Obrotro.Dmc.WebService
             LogOnSession replaced = null;
             this.sessionsById.AddOrUpdate(session.SessionId, session, (id, old) => { replaced = old; return session; });
             this.xsrfTokensById[session.SessionId] = token;
-            httpSession[SessionEntryName] = session;
+            if (httpSession.SessionExists)
+            {
+                httpSession[SessionEntryName] = session;
+            }
+
             ((IHttpResponseSate)this.request).Add(new HttpCookie(XsrfTokenCookieName, token));
             if (replaced != null && !ReferenceEquals(replaced, session))
             {
