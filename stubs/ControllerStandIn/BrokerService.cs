@@ -101,16 +101,20 @@ namespace ControllerStandIn
             records = new GroupInfo[0];
             try
             {
-                var selection = this.Select(name, "Group", arguments, variables);
+                // SortBy sorts the groups (Name, Count), not the records grouped.
+                var recordArguments = arguments == null ? null : arguments.Where(a => !string.Equals(a.Key, "SortBy", StringComparison.OrdinalIgnoreCase)).ToDictionary(a => a.Key, a => a.Value);
+                var selection = this.Select(name, "Group", recordArguments, variables);
                 if (selection == null)
                 {
                     return Result("UnknownObject", new Dictionary<string, string> { { "Exception", "No records named " + name } });
                 }
 
-                var groups = selection
-                    .GroupBy(r => Convert.ToString(RecordQuery.Property(r, groupByProperty), CultureInfo.InvariantCulture) ?? string.Empty)
-                    .Select(g => (object)new GroupInfo { Name = g.Key, Count = g.Count() })
-                    .ToList();
+                var groups = RecordQuery.Select(
+                    selection
+                        .GroupBy(r => Convert.ToString(RecordQuery.Property(r, groupByProperty), CultureInfo.InvariantCulture) ?? string.Empty)
+                        .Select(g => (object)new GroupInfo { Name = g.Key, Count = g.Count() }),
+                    new Dictionary<string, object> { { "SortBy", RecordQuery.Argument(arguments, "SortBy") } },
+                    null);
                 int total;
                 records = RecordQuery.Page(groups, skip, maximumResultCount, out total).Cast<GroupInfo>().ToArray();
                 totalAvailableResultCount = returnTotalAvailableResultCount ? total : 0;

@@ -2,8 +2,8 @@
 // commands reach: the "DirectorPlugin" category (Windows session ids, ICA latency, disk and metric
 // values, running applications and processes, ending them, icons, remote-assistance connection
 // strings; payloads of 012 written with its SerializerUtil) and the "WmiProxy" category (WMI
-// selects of the machine's WMI objects, commands named in the site's Config/WMIProxyConfig.xml),
-// answered from and changing the machine's own state in the site model.
+// selects of the machine's WMI objects and method calls answered by them, commands named in the
+// site's Config/WMIProxyConfig.xml), answered from and changing the machine's own state in the site model.
 namespace ControllerStandIn
 {
     using System;
@@ -79,12 +79,23 @@ namespace ControllerStandIn
             get { return this.model.Sessions.Where(s => s.MachineUid == this.machine.Uid); }
         }
 
-        private Session SessionOf(string windowsSessionId)
+        private Session SessionOf(string sessionId)
         {
             int id;
-            return int.TryParse(windowsSessionId, NumberStyles.Integer, CultureInfo.InvariantCulture, out id)
+            return int.TryParse(this.WindowsSessionIdOf(sessionId), NumberStyles.Integer, CultureInfo.InvariantCulture, out id)
                 ? this.Sessions.FirstOrDefault(s => s.WindowsSessionId == id)
                 : null;
+        }
+
+        /// <summary>
+        /// The console names a session by its broker session key, which the agent turns into the
+        /// Windows session id of its session with that key; a number stands as it is.
+        /// </summary>
+        private string WindowsSessionIdOf(string sessionId)
+        {
+            Guid key;
+            var session = Guid.TryParse(sessionId, out key) ? this.Sessions.FirstOrDefault(s => s.SessionKey == key) : null;
+            return session == null ? sessionId : session.WindowsSessionId.ToString(CultureInfo.InvariantCulture);
         }
 
         private CommandResult DirectorPlugin(string command, byte[] data)
@@ -127,7 +138,7 @@ namespace ControllerStandIn
                 case CommandNameConstants.EnumerateTasks:
                 {
                     var payload = SerializerUtil.DeserializePayload<EnumerateTasksPayload>(data);
-                    var windows = this.machine.RunningApplications.Where(w => w.WindowsSessionId.ToString(CultureInfo.InvariantCulture) == payload.SessionId);
+                    var windows = this.machine.RunningApplications.Where(w => w.WindowsSessionId.ToString(CultureInfo.InvariantCulture) == this.WindowsSessionIdOf(payload.SessionId));
                     return CommandResult.Ok(SerializerUtil.SerializePayload(new Collection<Obrotro.Dmc.Vda.Command.RunningApplication>(windows.Select(w => new Obrotro.Dmc.Vda.Command.RunningApplication
                     {
                         Title = w.Title,
@@ -165,7 +176,7 @@ namespace ControllerStandIn
                 case CommandNameConstants.EnumerateProcesses:
                 {
                     var payload = SerializerUtil.DeserializePayload<EnumerateTasksPayload>(data);
-                    var processes = this.machine.Processes.Where(p => string.IsNullOrEmpty(payload.SessionId) || p.WindowsSessionId.ToString(CultureInfo.InvariantCulture) == payload.SessionId);
+                    var processes = this.machine.Processes.Where(p => string.IsNullOrEmpty(payload.SessionId) || p.WindowsSessionId.ToString(CultureInfo.InvariantCulture) == this.WindowsSessionIdOf(payload.SessionId));
                     return CommandResult.Ok(SerializerUtil.SerializePayload(new Collection<RunningProcess>(processes.Select(p => new RunningProcess
                     {
                         ProcessId = p.Id,
@@ -215,7 +226,7 @@ namespace ControllerStandIn
         private RunningApplication Window(ulong handle, string windowsSessionId)
         {
             return this.machine.RunningApplications.FirstOrDefault(w => (ulong)w.WindowHandle == handle &&
-                (string.IsNullOrEmpty(windowsSessionId) || w.WindowsSessionId.ToString(CultureInfo.InvariantCulture) == windowsSessionId));
+                (string.IsNullOrEmpty(windowsSessionId) || w.WindowsSessionId.ToString(CultureInfo.InvariantCulture) == this.WindowsSessionIdOf(windowsSessionId)));
         }
 
         /// <summary>
@@ -239,7 +250,7 @@ namespace ControllerStandIn
 
             if (entry.Name.LocalName == "WMICall")
             {
-                return CommandResult.Fail(string.Format(CultureInfo.InvariantCulture, "{0}.{1} cannot be invoked on {2}", (string)entry.Element("ClassName"), (string)entry.Element("Method"), this.machine.Name));
+                return this.WmiCall(entry, Deserialize<WmiCallPayload>(data));
             }
 
             var payload = Deserialize<WmiSelectPayload>(data);
@@ -252,6 +263,53 @@ namespace ControllerStandIn
                     .ToDictionary(p => p.Name, p => Typed(p)),
             }).ToList();
             return CommandResult.Ok(Serialize(replies));
+        }
+
+        /// <summary>
+        /// A method call: the machine's instance of the class whose properties hold the values of
+        /// the call's input parameters (those it names) gives the output parameters, ReturnValue 0.
+        /// </summary>
+        private CommandResult WmiCall(XElement entry, WmiCallPayload payload)
+        {
+            string className = (string)entry.Element("ClassName"), method = (string)entry.Element("Method");
+            if (className == "Obrotro_PvDPool" && method == "Reset")
+            {
+                return this.ResetPersonalVDisk();
+            }
+
+            var input = payload.CallData ?? new Dictionary<string, object>();
+            var instance = this.machine.Wmi.FirstOrDefault(i => string.Equals(i.Class, className, StringComparison.OrdinalIgnoreCase) &&
+                i.Properties.All(p => !input.ContainsKey(p.Name) || string.Equals(Convert.ToString(input[p.Name], CultureInfo.InvariantCulture), p.Value, StringComparison.OrdinalIgnoreCase)) &&
+                input.Keys.Any(k => i.Properties.Any(p => p.Name == k)));
+            if (instance == null)
+            {
+                return CommandResult.Fail(string.Format(CultureInfo.InvariantCulture, "{0}.{1} has no answer on {2} for {3}", className, method, this.machine.Name, string.Join(", ", input.Select(p => p.Key + "=" + p.Value))));
+            }
+
+            var output = instance.Properties.Where(p => !input.ContainsKey(p.Name)).ToDictionary(p => p.Name, p => Typed(p));
+            output["ReturnValue"] = 0u;
+            return CommandResult.Ok(Serialize(new WmiCallResultSet { Result = output }));
+        }
+
+        /// <summary>
+        /// Obrotro_PvDPool.Reset resets the machine's personal vDisk: the applications the user
+        /// installed are removed (CurrentAppSizeBytes becomes 0), ReturnValue 0. A machine without
+        /// a personal vDisk pool fails the call, as WMI does.
+        /// </summary>
+        private CommandResult ResetPersonalVDisk()
+        {
+            var pool = this.machine.Wmi.FirstOrDefault(i => i.Class == "Obrotro_PvDPool");
+            if (pool == null)
+            {
+                return CommandResult.Fail("No personal vDisk on " + this.machine.Name);
+            }
+
+            foreach (var used in pool.Properties.Where(p => p.Name == "CurrentAppSizeBytes"))
+            {
+                used.Value = "0";
+            }
+
+            return CommandResult.Ok(Serialize(new WmiCallResultSet { Result = new Dictionary<string, object> { { "ReturnValue", (uint)ErrorSuccess } } }));
         }
 
         /// <summary>A WQL where clause of Name = 'value' terms joined by AND.</summary>
@@ -323,6 +381,21 @@ namespace ControllerStandIn
         {
             [DataMember] public List<string> Attributes { get; set; }
             [DataMember] public string WhereClause { get; set; }
+        }
+
+        /// <summary>The WMI proxy plug-in's call request.</summary>
+        [DataContract(Name = "WmiCallPayload", Namespace = "http://schemas.datacontract.org/2004/07/Obrotro.WmiProxyPlugin")]
+        private sealed class WmiCallPayload
+        {
+            [DataMember(Name = "callData")] public Dictionary<string, object> CallData { get; set; }
+            [DataMember] public string InstancePath { get; set; }
+        }
+
+        /// <summary>The WMI proxy plug-in's call reply: the output parameters by name.</summary>
+        [DataContract(Name = "WmiCallResultSet", Namespace = "http://schemas.datacontract.org/2004/07/Obrotro.WmiProxyPlugin")]
+        private sealed class WmiCallResultSet
+        {
+            [DataMember] public Dictionary<string, object> Result { get; set; }
         }
 
         /// <summary>One instance of the WMI proxy plug-in's select reply.</summary>

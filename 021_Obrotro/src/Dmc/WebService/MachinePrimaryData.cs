@@ -11,6 +11,8 @@ namespace Obrotro.Dmc.WebService
     /// </summary>
     [KnownType(typeof(RDSMachineData))]
     [KnownType(typeof(VDIMachineData))]
+    [KnownType(typeof(RDSPublishedAppsSessionData))]
+    [KnownType(typeof(VDIPublishedAppsSessionData))]
     [DataContract]
     public class MachinePrimaryData : FMAVirtualResourceData
     {
