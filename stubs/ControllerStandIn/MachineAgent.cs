@@ -272,6 +272,11 @@ namespace ControllerStandIn
         private CommandResult WmiCall(XElement entry, WmiCallPayload payload)
         {
             string className = (string)entry.Element("ClassName"), method = (string)entry.Element("Method");
+            if (className == "Obrotro_PvDPool" && method == "Reset")
+            {
+                return this.ResetPersonalVDisk();
+            }
+
             var input = payload.CallData ?? new Dictionary<string, object>();
             var instance = this.machine.Wmi.FirstOrDefault(i => string.Equals(i.Class, className, StringComparison.OrdinalIgnoreCase) &&
                 i.Properties.All(p => !input.ContainsKey(p.Name) || string.Equals(Convert.ToString(input[p.Name], CultureInfo.InvariantCulture), p.Value, StringComparison.OrdinalIgnoreCase)) &&
@@ -284,6 +289,27 @@ namespace ControllerStandIn
             var output = instance.Properties.Where(p => !input.ContainsKey(p.Name)).ToDictionary(p => p.Name, p => Typed(p));
             output["ReturnValue"] = 0u;
             return CommandResult.Ok(Serialize(new WmiCallResultSet { Result = output }));
+        }
+
+        /// <summary>
+        /// Obrotro_PvDPool.Reset resets the machine's personal vDisk: the applications the user
+        /// installed are removed (CurrentAppSizeBytes becomes 0), ReturnValue 0. A machine without
+        /// a personal vDisk pool fails the call, as WMI does.
+        /// </summary>
+        private CommandResult ResetPersonalVDisk()
+        {
+            var pool = this.machine.Wmi.FirstOrDefault(i => i.Class == "Obrotro_PvDPool");
+            if (pool == null)
+            {
+                return CommandResult.Fail("No personal vDisk on " + this.machine.Name);
+            }
+
+            foreach (var used in pool.Properties.Where(p => p.Name == "CurrentAppSizeBytes"))
+            {
+                used.Value = "0";
+            }
+
+            return CommandResult.Ok(Serialize(new WmiCallResultSet { Result = new Dictionary<string, object> { { "ReturnValue", (uint)ErrorSuccess } } }));
         }
 
         /// <summary>A WQL where clause of Name = 'value' terms joined by AND.</summary>
