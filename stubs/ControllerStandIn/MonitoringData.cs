@@ -352,7 +352,7 @@ namespace ControllerStandIn
                     ConnectionStateChangeDate = r.End ?? r.DisconnectedAt ?? r.Start,
                     ExitCode = r.Failed ? Math.Max(0, Array.IndexOf(FailureReasons, r.FailureReason)) : 0,
                     FailureDate = r.Failed ? r.Start : (DateTime?)null,
-                    LifecycleState = (int)Enums.LifecycleState.Active,
+                    LifecycleState = (int)(!r.Failed && r.End.HasValue ? Enums.LifecycleState.Deleted : Enums.LifecycleState.Active),
                     LogOnDuration = r.LogOnDuration.HasValue ? (int?)(int)r.LogOnDuration.Value : null,
                     Machine = machine,
                     MachineId = machine == null ? (Guid?)null : machine.Id,

@@ -176,8 +176,8 @@ namespace Obrotro.Dmc.WebService
 
         private static string EscapeTextValue(string value)
         {
-            // Double any quote so the value cannot end the string literal early.
-            return value == null ? null : value.Replace("\"", "\"\"");
+            // A backslash before any quote or backslash so the value cannot end the string literal early.
+            return value == null ? null : value.Replace("\\", "\\\\").Replace("\"", "\\\"");
         }
 
         /// <summary>

@@ -518,9 +518,9 @@ namespace Obrotro.Dmc.WebService
                 throw new ArgumentException(ErrorMessages.MissingCutsomViewLocation);
             }
 
-            // Undefined shares the machines file. Any other page view gives a null name, so the
-            // file name becomes just the user id followed by .xml.
-            String userCustomViewsName = (pageView == SliceNDicePageView.RDSMachines || pageView == SliceNDicePageView.Undefined) ? "MachinesViews"
+            // Both machine pages and Undefined share the machines file. Any other page view gives
+            // a null name, so the file name becomes just the user id followed by .xml.
+            String userCustomViewsName = (pageView == SliceNDicePageView.VDIMachines || pageView == SliceNDicePageView.RDSMachines || pageView == SliceNDicePageView.Undefined) ? "MachinesViews"
                 : (pageView == SliceNDicePageView.Connections) ? "ConnectionsViews" : pageView == SliceNDicePageView.Sessions ? "SessionsViews" : null;
 
             // The file name is the user id joined directly to the suffix, for example a user id of

@@ -999,7 +999,8 @@ namespace Obrotro.Dmc.WebService
                 throw new ArgumentNullException("searchConfig");
             }
 
-            string failureType = searchConfig.FailureType == RDSMachineFailureType.Any ? null : searchConfig.FailureType.ToString();
+            // The monitoring service names failure types by its fault states (MaxLoad is its MaxCapacity).
+            string failureType = searchConfig.FailureType == RDSMachineFailureType.Any ? null : Converters.MachineFailureTypeEnum[(MachineFailureType)(int)searchConfig.FailureType].ToString();
             int total;
             Collection<HistoricalMachineFailure> failures = this.SearchHistoricalMachineFailures(searchConfig.SiteId, searchConfig.MachineId, searchConfig.DeliveryGroupId, searchConfig.StartTime, searchConfig.EndTime, failureType, MachineType.RDS,
                 searchConfig.Offset, searchConfig.Limit, searchConfig.SortField, searchConfig.Ascending, out total);
@@ -1009,10 +1010,10 @@ namespace Obrotro.Dmc.WebService
             {
                 HistoricalRDSMachineFailureData item = new HistoricalRDSMachineFailureData();
                 FillHistoricalMachineFailure(item, failure);
-                RDSMachineFailureType type;
-                if (Enum.TryParse(failure.FailureType, true, out type))
+                Repository.MachineFaultStateCode code;
+                if (Enum.TryParse(failure.FailureType, true, out code) && Converters.MachineFailureTypeEnumRev[code].HasValue)
                 {
-                    item.FailureType = type;
+                    item.FailureType = (RDSMachineFailureType)(int)Converters.MachineFailureTypeEnumRev[code].Value;
                 }
 
                 data.Items.Add(item);

@@ -230,10 +230,10 @@ namespace Obrotro.Dmc.WebService.SliceAndDice
                 case FieldComparisonType.TextIs:
                 case FieldComparisonType.TextContains:
                 case FieldComparisonType.TextEndsWith:
-                    // Only the value is escaped here, with a quote doubled to "" as a string
-                    // literal needs; the opening quote and call come from FieldComparisonMap, so
-                    // this step closes the literal and the call.
-                    stringBuilder.Append(searchCriterion.Value == null ? null : searchCriterion.Value.Replace("\"", "\"\""));
+                    // Only the value is escaped here, with a backslash before a quote or a
+                    // backslash as a string literal needs; the opening quote and call come from
+                    // FieldComparisonMap, so this step closes the literal and the call.
+                    stringBuilder.Append(searchCriterion.Value == null ? null : searchCriterion.Value.Replace("\\", "\\\\").Replace("\"", "\\\""));
                     stringBuilder.Append("\")");
                     break;
                 case FieldComparisonType.NumberLessThan:

@@ -254,9 +254,10 @@ namespace Obrotro.Dmc.WebService.SliceAndDice
         /// <returns>Escaped string value</returns>
         private static string EscapeStringLiteral(string value)
         {
-            // A double quote is doubled so the value stays inside one quoted literal in the
-            // expression. For example, a"b becomes a""b. A null value passes through as null.
-            return value == null ? null : value.Replace("\"", "\"\"");
+            // A backslash or double quote gets a backslash before it, as the expression parser
+            // reads literals, so the value stays inside one quoted literal. For example, a"b
+            // becomes a\"b. A null value passes through as null.
+            return value == null ? null : value.Replace("\\", "\\\\").Replace("\"", "\\\"");
         }
 
         /// <summary>
