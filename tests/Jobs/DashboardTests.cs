@@ -15,8 +15,8 @@ namespace Obrotro.Dmc.Tests.Jobs
     /// counters, the site's infrastructure and its licensing alerts, all computed from the
     /// controller stand-in's model and history.
     /// </summary>
-    [Collection("Site")]
-    public class DashboardTests
+    // Its own started site: the jobs of other classes change the stand-ins' models.
+    public class DashboardTests : IClassFixture<SiteFixture>
     {
         private const string SiteId = "6f1d2c9e-3b4a-4f6e-9d1a-2b7c8e5f4a31";
 

@@ -13,8 +13,8 @@ namespace Obrotro.Dmc.Tests.Jobs
     /// Log on and off, keep alive, the dashboard start-up, the user search and a user's details and
     /// resources, through the started site as the console's client calls them.
     /// </summary>
-    [Collection("Site")]
-    public class LogOnAndUserJobsTests
+    // Its own started site: the jobs of other classes change the stand-ins' models.
+    public class LogOnAndUserJobsTests : IClassFixture<SiteFixture>
     {
         private const string Site = "6f1d2c9e-3b4a-4f6e-9d1a-2b7c8e5f4a31";
 

@@ -16,8 +16,8 @@ namespace Obrotro.Dmc.Tests.Jobs
     /// page the IconUrls lead to. The site model is stubs/ControllerSite.xml; actions are undone
     /// where they can be, for the other tests of the collection.
     /// </summary>
-    [Collection("Site")]
-    public class MachinesTests
+    // Its own started site: the jobs of other classes change the stand-ins' models.
+    public class MachinesTests : IClassFixture<SiteFixture>
     {
         private const string SiteId = "6f1d2c9e-3b4a-4f6e-9d1a-2b7c8e5f4a31";
         private const string MachineSid = "S-1-5-21-1004336348-1177238915-682003330-21";

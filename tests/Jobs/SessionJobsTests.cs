@@ -14,8 +14,8 @@ namespace Obrotro.Dmc.Tests.Jobs
     /// (stubs/ControllerSite.xml): alice's desktop session on W10-POOL-01 (Windows session 2), the
     /// application sessions on SRV-APP-01.
     /// </summary>
-    [Collection("Site")]
-    public class SessionJobsTests
+    // Its own started site: the jobs of other classes change the stand-ins' models.
+    public class SessionJobsTests : IClassFixture<SiteFixture>
     {
         private const string SiteId = "6f1d2c9e-3b4a-4f6e-9d1a-2b7c8e5f4a31";
         private const string AliceDesktop = "5a0f7d3e-1b2c-4d5e-8f90-a1b2c3d4e501";
