@@ -22,6 +22,7 @@ fastcgi_port="${FASTCGI_PORT:-9071}"
 standins=(
   "ControllerStandIn ControllerStandIn.exe"
   "FarmStandIn FarmStandIn.exe"
+  "WinRMStandIn WinRMStandIn.exe"
 )
 
 stop() {
