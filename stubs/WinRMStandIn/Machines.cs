@@ -367,10 +367,11 @@ namespace WinRMStandIn
 
                     break;
                 case Cimv2 + ":win32_perfformatteddata_obrotroica_icasession":
-                    // A counter instance per connected ICA session, named "<session name> (<user>)".
+                    // A counter instance per connected ICA session, named "<session name> (<user>)" with a
+                    // space for the session name's '#' ("ICA-tcp 0 (LAB\user)").
                     foreach (MachineSession s in m.Sessions.Where(s => string.Equals(s.State, "Active", StringComparison.OrdinalIgnoreCase)))
                     {
-                        var instance = new WmiObject(Cimv2, "Win32_PerfFormattedData_ObrotroICA_ICASession").Add("Name", s.Name + " (" + s.User + ")");
+                        var instance = new WmiObject(Cimv2, "Win32_PerfFormattedData_ObrotroICA_ICASession").Add("Name", s.Name.Replace('#', ' ') + " (" + s.User + ")");
                         foreach (string counter in new[] { "LatencyLastRecorded", "LatencySessionAverage", "InputSessionBandwidth", "OutputSessionBandwidth" })
                         {
                             string value;

@@ -208,8 +208,9 @@ namespace Obrotro.Dmc.WebService.Wmi
 
         public long GetPerfCountersForIcaLatency(string sessionName, string userName)
         {
-            // ICA session counter instances are named "<session name> (<user name>)".
-            string instance = string.Format(CultureInfo.InvariantCulture, "{0} ({1})", sessionName, userName);
+            // ICA session counter instances are named "<session name> (<user name>)", the session
+            // name with a space for its '#' ("ICA-tcp 0 (user)").
+            string instance = string.Format(CultureInfo.InvariantCulture, "{0} ({1})", sessionName.Replace('#', ' '), userName);
             return (long)ToNumber(this.SelectOne(Cimv2Namespace, IcaSessionPerfClass, new[] { "LatencyLastRecorded" }, "Name = '" + EscapeWql(instance) + "'"), "LatencyLastRecorded");
         }
 
