@@ -2,7 +2,7 @@
 // commands reach: the "DirectorPlugin" category (Windows session ids, ICA latency, disk and metric
 // values, running applications and processes, ending them, icons, remote-assistance connection
 // strings; payloads of 012 written with its SerializerUtil) and the "WmiProxy" category (WMI
-// selects of the machine's WMI objects and method calls answered by them, commands named in the
+// selects of the machine's WMI objects and ICA session counters, and method calls answered by them, commands named in the
 // site's Config/WMIProxyConfig.xml), answered from and changing the machine's own state in the site model.
 namespace ControllerStandIn
 {
@@ -255,7 +255,7 @@ namespace ControllerStandIn
 
             var payload = Deserialize<WmiSelectPayload>(data);
             string className = (string)entry.Element("ClassName");
-            var instances = this.machine.Wmi.Where(i => string.Equals(i.Class, className, StringComparison.OrdinalIgnoreCase) && Where(i, payload.WhereClause));
+            var instances = this.machine.Wmi.Concat(this.IcaSessionCounters()).Where(i => string.Equals(i.Class, className, StringComparison.OrdinalIgnoreCase) && Where(i, payload.WhereClause));
             var replies = instances.Select(i => new WmiProxySelectReply
             {
                 Result = i.Properties
@@ -263,6 +263,27 @@ namespace ControllerStandIn
                     .ToDictionary(p => p.Name, p => Typed(p)),
             }).ToList();
             return CommandResult.Ok(Serialize(replies));
+        }
+
+        /// <summary>
+        /// The ICA session performance counters (Win32_PerfFormattedData_ObrotroICA_ICASession): one
+        /// instance per active ICA session, named "&lt;session name&gt; (&lt;user&gt;)" with a space
+        /// for the session name's '#' ("ICA-tcp 2 (LAB\alice)"), its latency the session's ICA latency.
+        /// </summary>
+        private IEnumerable<WmiInstance> IcaSessionCounters()
+        {
+            foreach (var session in this.Sessions.Where(s => s.State == "Active" && s.Protocol != "RDP"))
+            {
+                var user = this.model.FindUser(session.UserSid);
+                string latency = session.IcaLatency.ToString(CultureInfo.InvariantCulture);
+                var instance = new WmiInstance { Namespace = @"root\cimv2", Class = "Win32_PerfFormattedData_ObrotroICA_ICASession" };
+                instance.Properties.Add(new WmiProperty { Name = "Name", Value = "ICA-tcp " + session.WindowsSessionId.ToString(CultureInfo.InvariantCulture) + " (" + (user == null ? session.UserSid : user.Name) + ")" });
+                instance.Properties.Add(new WmiProperty { Name = "LatencyLastRecorded", Type = "uint32", Value = latency });
+                instance.Properties.Add(new WmiProperty { Name = "LatencySessionAverage", Type = "uint32", Value = latency });
+                instance.Properties.Add(new WmiProperty { Name = "InputSessionBandwidth", Type = "uint32", Value = "0" });
+                instance.Properties.Add(new WmiProperty { Name = "OutputSessionBandwidth", Type = "uint32", Value = "0" });
+                yield return instance;
+            }
         }
 
         /// <summary>

@@ -145,7 +145,10 @@ namespace Obrotro.Dmc.WebService
                     );
                     // Without this behavior the endpoint would use WCF's default web error
                     // handling instead of RenvarelWebErrorHandler's JSON faults.
-                    serviceEndpoint.Behaviors.Add(new RenvarelWebHttpBehavior());
+                    // Mono's web formatter reads the format and body style only from a [WebInvoke]
+                    // on the contract method, which plug-in methods lack, so the behavior's defaults
+                    // carry the JSON, wrapped form the operations are described with.
+                    serviceEndpoint.Behaviors.Add(new RenvarelWebHttpBehavior { DefaultOutgoingResponseFormat = WebMessageFormat.Json, DefaultBodyStyle = WebMessageBodyStyle.Wrapped });
                     // The binding namespace is set to the fixed target namespace instead of the
                     // WCF default.
                     serviceEndpoint.Binding.Namespace = RenvarelBindingNamespace;
