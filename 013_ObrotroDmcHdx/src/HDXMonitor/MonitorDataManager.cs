@@ -319,6 +319,8 @@ namespace Obrotro.Console.HDXMonitor.Models
                             }
                         }
 
+                        // The alerts are evaluated on the data these loads bring, not the collection before.
+                        Task.WaitAll(running.Values.Select(r => r.Key).ToArray(), TimeoutRequiredProviderLoad);
                         EvaluateExpressions();
                         merge = true;
                         break;
