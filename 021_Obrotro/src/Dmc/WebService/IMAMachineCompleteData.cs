@@ -149,7 +149,7 @@ namespace Obrotro.Dmc.WebService
             if (is64Bit.HasValue && is64Bit.Value)
                 osType += " x64";
             if (!string.IsNullOrEmpty(servicePack))
-                osType += servicePack;
+                osType += " " + servicePack;
             return osType;
         }
 
