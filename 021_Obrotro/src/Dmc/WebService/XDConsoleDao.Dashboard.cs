@@ -882,7 +882,7 @@ namespace Obrotro.Dmc.WebService
             PagingResult<HistoricalSessionData> data = new PagingResult<HistoricalSessionData> { SiteId = searchConfig.SiteId, Offset = searchConfig.Offset, TotalLength = total, Items = new Collection<HistoricalSessionData>() };
             foreach (HistoricalSession session in sessions ?? new Collection<HistoricalSession>())
             {
-                // A session still running lasts until now.
+                // A session still running has the end time -1 and lasts until now.
                 DateTime? sessionStart = DateTimeHelper.GetUtcDateTime(session.SessionStartTime);
                 DateTime? sessionEnd = DateTimeHelper.GetUtcDateTime(session.SessionEndTime);
                 data.Items.Add(new HistoricalSessionData
@@ -892,7 +892,7 @@ namespace Obrotro.Dmc.WebService
                     MachineName = session.MachineName,
                     DeliveryGroupName = session.DeliveryGroupName,
                     SessionStartTime = DateTimeHelper.ConvertToEpochMilliseconds(sessionStart) ?? 0,
-                    SessionEndTime = DateTimeHelper.ConvertToEpochMilliseconds(sessionEnd) ?? 0,
+                    SessionEndTime = DateTimeHelper.ConvertToEpochMilliseconds(sessionEnd) ?? -1,
                     SessionDurationInMin = sessionStart.HasValue ? (int)((sessionEnd ?? DateTime.UtcNow) - sessionStart.Value).TotalMinutes : 0,
                 });
             }
@@ -999,7 +999,7 @@ namespace Obrotro.Dmc.WebService
                 throw new ArgumentNullException("searchConfig");
             }
 
-            string failureType = searchConfig.FailureType == RDSMachineFailureType.Any ? null : searchConfig.FailureType.ToString();
+            string failureType = searchConfig.FailureType == RDSMachineFailureType.Any ? null : EnumConverter.RDSMachineFailureMapping[searchConfig.FailureType].ToString();
             int total;
             Collection<HistoricalMachineFailure> failures = this.SearchHistoricalMachineFailures(searchConfig.SiteId, searchConfig.MachineId, searchConfig.DeliveryGroupId, searchConfig.StartTime, searchConfig.EndTime, failureType, MachineType.RDS,
                 searchConfig.Offset, searchConfig.Limit, searchConfig.SortField, searchConfig.Ascending, out total);
@@ -1010,7 +1010,8 @@ namespace Obrotro.Dmc.WebService
                 HistoricalRDSMachineFailureData item = new HistoricalRDSMachineFailureData();
                 FillHistoricalMachineFailure(item, failure);
                 RDSMachineFailureType type;
-                if (Enum.TryParse(failure.FailureType, true, out type))
+                Repository.MachineFaultStateCode faultState;
+                if (Enum.TryParse(failure.FailureType, true, out faultState) && EnumConverter.RDSMachineFailureReverseMapping.Mapping.TryGetValue(faultState, out type))
                 {
                     item.FailureType = type;
                 }

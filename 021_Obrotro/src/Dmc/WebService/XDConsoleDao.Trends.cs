@@ -1013,6 +1013,14 @@ namespace Obrotro.Dmc.WebService
             try
             {
                 MemoryStream stream = populateChart();
+
+                // A chart returns no stream when it has nothing to export (no rows); the download
+                // page could not hand that out.
+                if (stream == null)
+                {
+                    throw new NotFoundException(string.Format(CultureInfo.InvariantCulture, "Report {0} has no data to export.", reportName));
+                }
+
                 cache.AddStream(reportId, stream, format, reportName);
             }
             catch (Exception e)

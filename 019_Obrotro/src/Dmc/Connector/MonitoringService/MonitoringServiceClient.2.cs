@@ -454,6 +454,8 @@ namespace Obrotro.Dmc.Connector.MonitoringService
                         // The single delivery group id goes in the position the other trend calls
                         // use for the delivery group filter.
                         var query = client.GetLogOnDurationAverageTrend(startDate, endDate, groupByInterval, deliveryGroupId);
+                        // Each baseline item arrives with its Breakdown steps only when expanded.
+                        query = query.AddQueryOption("$expand","Breakdown");
                         Log.TraceMsg("Executing Monitoring Service Method: {0}", query.RequestUri);
 
                         localLogonTrend = query.Execute();
