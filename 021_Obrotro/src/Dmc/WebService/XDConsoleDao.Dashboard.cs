@@ -882,7 +882,7 @@ namespace Obrotro.Dmc.WebService
             PagingResult<HistoricalSessionData> data = new PagingResult<HistoricalSessionData> { SiteId = searchConfig.SiteId, Offset = searchConfig.Offset, TotalLength = total, Items = new Collection<HistoricalSessionData>() };
             foreach (HistoricalSession session in sessions ?? new Collection<HistoricalSession>())
             {
-                // A session still running lasts until now.
+                // A session still running has the end time -1 and lasts until now.
                 DateTime? sessionStart = DateTimeHelper.GetUtcDateTime(session.SessionStartTime);
                 DateTime? sessionEnd = DateTimeHelper.GetUtcDateTime(session.SessionEndTime);
                 data.Items.Add(new HistoricalSessionData
@@ -892,7 +892,7 @@ namespace Obrotro.Dmc.WebService
                     MachineName = session.MachineName,
                     DeliveryGroupName = session.DeliveryGroupName,
                     SessionStartTime = DateTimeHelper.ConvertToEpochMilliseconds(sessionStart) ?? 0,
-                    SessionEndTime = DateTimeHelper.ConvertToEpochMilliseconds(sessionEnd) ?? 0,
+                    SessionEndTime = DateTimeHelper.ConvertToEpochMilliseconds(sessionEnd) ?? -1,
                     SessionDurationInMin = sessionStart.HasValue ? (int)((sessionEnd ?? DateTime.UtcNow) - sessionStart.Value).TotalMinutes : 0,
                 });
             }
