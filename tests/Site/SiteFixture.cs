@@ -82,8 +82,6 @@ namespace Obrotro.Dmc.Tests.Site
             start.EnvironmentVariables["PORT"] = new Uri(this.BaseUrl).Port.ToString();
             start.EnvironmentVariables["FASTCGI_PORT"] = this.FastCgiPort.ToString();
             start.EnvironmentVariables["RUN_DIR"] = this.runDirectory;
-            // The README's test command has built the solution: the site's layout and the stand-ins.
-            start.EnvironmentVariables["NO_BUILD"] = "1";
             if (this.administrator != null)
             {
                 start.EnvironmentVariables["STANDIN_ADMINISTRATOR"] = this.administrator;
