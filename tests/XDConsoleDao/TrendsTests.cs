@@ -97,7 +97,9 @@ namespace Obrotro.Dmc.Tests.XDConsoleDao
                 Assert.Contains("/methods/GetLogOnDurationDetailsTrend()?", service.Requests.ElementAt(0));
                 Assert.Contains("$expand=Breakdown", service.Requests.ElementAt(0));
                 Assert.Contains("/methods/GetLogOnCountTrendFiltered()?", service.Requests.ElementAt(1));
-                Assert.Contains("/methods/GetLogOnDurationAverageTrend()?startDate=datetime'2026-02-26T00:00:00'&endDate=datetime'2026-03-05T00:00:00'&groupByInterval=5&desktopGroupsFilter='dg-1'", service.Last);
+                Assert.Contains("/methods/GetLogOnDurationAverageTrend()?", service.Last);
+                Assert.Contains("startDate=datetime'2026-02-26T00:00:00'&endDate=datetime'2026-03-05T00:00:00'&groupByInterval=5&desktopGroupsFilter='dg-1'", service.Last);
+                Assert.Contains("$expand=Breakdown", service.Last);
                 Assert.Equal(new[] { 9000, 0 }, trend.TrendItems.Select(i => i.AverageDurationInMS));
                 Assert.Equal(new[] { 3, 0 }, trend.TrendItems.Select(i => i.NumberOfLogons));
                 Assert.Equal(new[] { 8000, 8000 }, trend.TrendItems.Select(i => i.BaselineDurationInMS));
