@@ -186,21 +186,8 @@ namespace FarmStandIn
             }
         }
 
-        /// <summary>Gets load evaluators by name or id, or the one attached to a server (Get-XALoadEvaluator).</summary>
-        public GetLoadEvaluatorResults GetLoadEvaluator(GetLoadEvaluatorParams input)
-        {
-            lock (this.model)
-            {
-                string[] attached = input.ServerName == null ? null
-                    : this.model.Servers.Where(s => Matches(input.ServerName, s.Server.ServerName)).Select(s => s.LoadEvaluator).ToArray();
-                return new GetLoadEvaluatorResults
-                {
-                    LoadEvaluators = this.model.LoadEvaluators
-                        .Where(e => Matches(input.Name, e.LoadEvaluatorName) && Matches(input.Id, e.LoadEvaluatorId) && Matches(attached, e.LoadEvaluatorName))
-                        .Select(Copy).ToArray()
-                };
-            }
-        }
+        /// <summary>Not served.</summary>
+        public GetLoadEvaluatorResults GetLoadEvaluator(GetLoadEvaluatorParams input) => throw NotServed();
 
         #endregion
 
@@ -312,50 +299,11 @@ namespace FarmStandIn
             }
         }
 
-        /// <summary>Gets the processes of a server's sessions, of one session, or by process id (Get-XASessionProcess).</summary>
-        public GetSessionProcessResults GetSessionProcess(GetSessionProcessParams input)
-        {
-            lock (this.model)
-            {
-                IEnumerable<SessionEntry> sessions = this.model.Servers.SelectMany(s => s.Sessions).Where(e =>
-                    (string.IsNullOrEmpty(input.ServerName) || Same(input.ServerName, e.Session.ServerName)) &&
-                    (!input.SessionId.HasValue || input.SessionId == e.Session.SessionId) &&
-                    (input.InputObject == null || input.InputObject.Any(i => Same(i.ServerName, e.Session.ServerName) && i.SessionId == e.Session.SessionId)));
-                return new GetSessionProcessResults
-                {
-                    Processes = sessions.SelectMany(e => e.Processes)
-                        .Where(p => input.ProcessId == null || input.ProcessId.Length == 0 || input.ProcessId.Contains(p.ProcessId))
-                        .Select(Copy).ToArray()
-                };
-            }
-        }
+        /// <summary>Not served.</summary>
+        public GetSessionProcessResults GetSessionProcess(GetSessionProcessParams input) => throw NotServed();
 
-        /// <summary>Ends processes of a session (Stop-XASessionProcess).</summary>
-        public TaskResults StopSessionProcess(StopSessionProcessParams input)
-        {
-            lock (this.model)
-            {
-                IEnumerable<XASessionProcess> targets = input.InputObject ?? (input.ProcessId ?? new int[0])
-                    .Select(id => new XASessionProcess { ServerName = input.ServerName, SessionId = input.SessionId, ProcessId = id });
-                List<ErrorItem> errors = new List<ErrorItem>();
-                foreach (XASessionProcess target in targets)
-                {
-                    ServerEntry server;
-                    SessionEntry session = this.FindSession(new XASession { ServerName = target.ServerName, SessionId = target.SessionId }, out server);
-                    XASessionProcess process = session == null ? null : session.Processes.FirstOrDefault(p => p.ProcessId == target.ProcessId);
-                    if (process == null)
-                    {
-                        errors.Add(Error("ProcessNotFound", ObjectNotFound, target.ServerName + "/" + target.SessionId + "/" + target.ProcessId, "The process was not found."));
-                        continue;
-                    }
-
-                    session.Processes.Remove(process);
-                    Console.WriteLine("{0:u} ended process {1} ({2}) in session {3} on {4}", DateTime.UtcNow, process.ProcessId, process.ProcessName, process.SessionId, process.ServerName);
-                }
-
-                return new TaskResults { ErrorItems = errors.ToArray() };
-            }
-        }
+        /// <summary>Not served.</summary>
+        public TaskResults StopSessionProcess(StopSessionProcessParams input) => throw NotServed();
 
         #endregion
 
