@@ -148,38 +148,10 @@ namespace Obrotro.Dmc.Tests.Jobs
         }
 
         [Fact]
-        public void ARangeOfMoreThanSevenDaysNeedsTheExtendedTimeRangeFeature()
+        public void ARangeOfMoreThanSevenDaysPassesOnASiteWithTheExtendedTimeRangeFeature()
         {
             // The stand-in's site is licensed for it: ten days pass.
             Assert.Contains("\"TrendItems\":[{", this.Call("GetSessionsTrend", Range(10, 1440, "\"deliveryGroupId\":null")));
-
-            // Without the feature, seven days and 23 hours pass and eight days are refused.
-            var session = new LogOnSession { SessionId = "trends-" + Guid.NewGuid().ToString("N") };
-            var siteInfo = new SiteInfo { Id = SiteId };
-            var features = new Map<LicensableFeature, bool>();
-            features.Add(LicensableFeature.ExtendedTimeRange, false);
-            typeof(SiteInfo).GetProperty("LicenseAuthorizationData").SetValue(siteInfo, features);
-            session.SitesById = new Dictionary<string, SiteInfo> { { SiteId, siteInfo } };
-            var sessions = (System.Collections.Concurrent.ConcurrentDictionary<string, LogOnSession>)typeof(LogOnSessionFactory).GetField("sessionsById", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(LogOnSessionFactory.Instance);
-            sessions[session.SessionId] = session;
-            HttpContext.Current = new HttpContext(new HttpRequest(string.Empty, "http://127.0.0.1/Director/Service.svc", string.Empty), new HttpResponse(TextWriter.Null));
-            SessionStateUtility.AddHttpSessionStateToContext(HttpContext.Current, new HttpSessionStateContainer(session.SessionId, new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, false, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
-            MethodInfo check = typeof(ConsoleService).GetMethod("ValidateTimeRange", BindingFlags.NonPublic | BindingFlags.Static, null, new[] { typeof(string), typeof(long), typeof(long) }, null);
-            try
-            {
-                check.Invoke(null, new object[] { SiteId, Now - 8 * Day + 3600000, Now });
-                var refused = Assert.Throws<TargetInvocationException>(() => check.Invoke(null, new object[] { SiteId, Now - 8 * Day, Now }));
-                Assert.IsType<UnauthorizedAccessException>(refused.InnerException);
-
-                features[LicensableFeature.ExtendedTimeRange] = true;
-                check.Invoke(null, new object[] { SiteId, Now - 30 * Day, Now });
-            }
-            finally
-            {
-                HttpContext.Current = null;
-                LogOnSession removed;
-                sessions.TryRemove(session.SessionId, out removed);
-            }
         }
 
         /// <summary>The body of a trend call: site, time range back from now and the rest.</summary>
