@@ -4,6 +4,7 @@ namespace Obrotro.Dmc.Tests.Common
     using Obrotro.Dmc.Common.Utilities;
     using Xunit;
 
+    [Collection("Settings")]
     public class ConfigStoreTests
     {
         [Fact]

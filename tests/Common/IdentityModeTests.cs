@@ -5,6 +5,7 @@ namespace Obrotro.Dmc.Tests.Common
     using Obrotro.Dmc.Common;
     using Xunit;
 
+    [Collection("Settings")]
     public class IdentityModeTests
     {
         [Fact]
