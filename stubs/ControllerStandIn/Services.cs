@@ -155,13 +155,17 @@ namespace ControllerStandIn
             return Result("Success");
         }
 
+        /// <summary>
+        /// The site as an unlicensed site: no licensed edition (the licence server refuses every
+        /// request), whatever the data file says.
+        /// </summary>
         public Config.ReturnRecord GetSite(out Config.Site site)
         {
             site = new Config.Site
             {
                 SiteGuid = this.model.SiteGuid,
                 ProductCode = this.model.ProductCode,
-                ProductEdition = this.model.ProductEdition,
+                ProductEdition = string.Empty,
                 LicensingModel = this.model.LicensingModel,
                 LicensingBurnIn = this.model.LicensingBurnIn,
                 LicenseServerUri = this.licenceServer,
@@ -173,9 +177,10 @@ namespace ControllerStandIn
             return Result("Success");
         }
 
+        /// <summary>An unlicensed site has no licensed feature enabled.</summary>
         public Config.ReturnRecord GetEnabledFeature(out string[] enabledFeatures)
         {
-            enabledFeatures = this.model.EnabledFeatures.ToArray();
+            enabledFeatures = new string[0];
             return Result("Success");
         }
 

@@ -13,7 +13,8 @@ namespace ControllerStandIn
     using System.Xml.Serialization;
 
     /// <summary>
-    /// The site: its identity, licensing, features, services and everything it holds.
+    /// The site: its identity, licensing settings, services and everything it holds. It is an unlicensed
+    /// site: its edition, features and licensing state are not part of the file (see Services.GetSite).
     /// </summary>
     [XmlRoot("Site")]
     public class SiteModel
@@ -24,7 +25,6 @@ namespace ControllerStandIn
         [XmlAttribute] public Guid BrokerServiceGroupGuid { get; set; }
         [XmlAttribute] public string Domain { get; set; }
         [XmlAttribute] public string ProductCode { get; set; }
-        [XmlAttribute] public string ProductEdition { get; set; }
         [XmlAttribute] public string LicensingModel { get; set; }
         [XmlAttribute] public string LicensingBurnIn { get; set; }
         [XmlAttribute] public int LicensingAlertThreshold { get; set; }
@@ -33,7 +33,6 @@ namespace ControllerStandIn
         [XmlAttribute] public string LoggingLocale { get; set; }
 
         public Controller Controller { get; set; }
-        [XmlArrayItem("Feature")] public List<string> EnabledFeatures { get; set; } = new List<string>();
         [XmlArrayItem("Service")] public List<SiteService> Services { get; set; } = new List<SiteService>();
         [XmlArrayItem("Scope")] public List<Scope> Scopes { get; set; } = new List<Scope>();
         [XmlArrayItem("Role")] public List<Role> Roles { get; set; } = new List<Role>();
@@ -179,11 +178,6 @@ namespace ControllerStandIn
         [XmlAttribute] public string OSType { get; set; }
         [XmlAttribute] public string OSVersion { get; set; }
         [XmlAttribute] public string State { get; set; }
-        [XmlAttribute] public string LicensingServerState { get; set; }
-        [XmlAttribute] public string LicensingGraceState { get; set; }
-        /// <summary>Why a grace period runs (OutOfBox, ServerUnavailable, LicensesExhausted; default Unknown) and the hours it has left.</summary>
-        [XmlAttribute] public string LicensingGracePeriodReason { get; set; }
-        [XmlAttribute] public double LicensingGraceHoursRemaining { get; set; }
         [XmlAttribute] public double StartedMinutesAgo { get; set; }
     }
 

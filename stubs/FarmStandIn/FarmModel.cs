@@ -132,6 +132,12 @@ namespace FarmStandIn
                     Cpu = (int?)s.Attribute("cpu") ?? 0,
                     Hotfixes = s.Elements("hotfix").Select(Read<XAServerHotfix>).ToList()
                 };
+                if (server.Server.ObrotroEdition == ProductEdition.Platinum)
+                {
+                    // The stand-in is an unlicensed farm: no data file makes a server Platinum.
+                    throw new InvalidOperationException("The farm stand-in serves no Platinum server: " + server.Server.ServerName);
+                }
+
                 server.Hotfixes.ForEach(h => h.ServerName = server.Server.ServerName);
                 foreach (XElement e in s.Elements("session"))
                 {

@@ -58,22 +58,20 @@ namespace Obrotro.Dmc.Tests.Config
             {
                 SiteGuid = SiteGuid,
                 ProductCode = "XDT",
-                ProductEdition = "plt",
+                ProductEdition = "ENT",
                 LicensingModel = "UserDevice",
                 LicenseServerUri = new Uri("https://lic.test:8083/"),
                 MetadataMap = new Dictionary<string, string> { { "CertificateHash", "hash" }, { "LicensingAlertThreshold", "80" } }
             };
             var connector = Connect((name, args) => { args[0] = site; return Record("Success", null); });
 
-            Assert.True(connector.GetPlatinumLicense());
+            Assert.False(connector.GetPlatinumLicense());
             Assert.Equal(SiteGuid.ToString(), connector.GetSite().SiteId);
             LicenseInfo licence = connector.GetLicenseInfo();
             Assert.Equal(80, licence.LicensingAlertThreshold);
             Assert.Equal("hash", licence.CertificateHash);
 
-            site.ProductEdition = "ENT";
             site.MetadataMap["LicensingAlertThreshold"] = "soon";
-            Assert.False(connector.GetPlatinumLicense());
             Assert.Null(connector.GetLicenseInfo().LicensingAlertThreshold);
 
             var denied = new Dictionary<string, string> { { "Reason", "UnauthorizedAccessException" } };

@@ -7,6 +7,7 @@ namespace Obrotro.Dmc.Tests.Jobs
     using System.Text;
     using System.Text.RegularExpressions;
     using Obrotro.Dmc.Tests.Site;
+    using Obrotro.Dmc.WebService;
     using Xunit;
 
     /// <summary>
@@ -30,34 +31,42 @@ namespace Obrotro.Dmc.Tests.Jobs
         }
 
         [Fact]
-        public void CurrentMachineFailuresAreCountedByTypeAndOnlyServerMachinesHaveMaxLoad()
+        public void UnlicensedSiteIsOfferedTheUpgradeAndRefusedEachLicensedFeature()
         {
             this.LogOn();
 
-            string vdi = this.Call("GetFailedVDIMachinesData", "{\"siteId\":\"" + SiteId + "\"}");
-            Assert.Contains("\"Unregistered\":1", vdi);
-            Assert.Contains("\"Any\":1", vdi);
-            Assert.DoesNotContain("MaxLoad", vdi);
+            string start = this.Call("GetInitializationData", "{}");
+            Assert.Contains("\"UpgradeEnabled\":true", start);
+            Assert.Contains("\"ExtendedTimeRange\":false,\"VDIMachines\":false,\"RDSMachines\":false,\"HostedAppsUsage\":false}", start);
+            Assert.Contains("\"UnavailablePlugins\":[\"hdxInsightUD\",\"hdxInsight\"]", start);
 
-            string rds = this.Call("GetFailedRDSMachinesData", "{\"siteId\":\"" + SiteId + "\"}");
-            Assert.Contains("\"MaxLoad\":0", rds);
-            Assert.Contains("\"Any\":0", rds);
+            // Each feature's check refuses before any data is asked.
+            Assert.Contains("\"ErrorCode\":102", this.Call("GetFailedVDIMachinesData", "{\"siteId\":\"" + SiteId + "\"}"));
+            Assert.Contains("\"ErrorCode\":102", this.Call("GetFailedRDSMachinesDetailsByType", Details("Any", 0, 1)));
+            Assert.Contains("\"ErrorCode\":102", this.Call("SearchHostedApps", "{\"siteId\":\"" + SiteId + "\",\"token\":\"Off\"}"));
         }
 
         [Fact]
-        public void MachineFailureDetailsGiveTheLatestIntervalsOrTheWindowFromTheStartTime()
+        public void CurrentMachineFailuresAreCountedByTypeAndOnlyServerMachinesHaveMaxLoad()
         {
-            this.LogOn();
+            // From behind the licence check, as the service calls its DAO.
+            LogOnSession session;
+            XDConsoleDao dao = ServiceDao.Create(out session);
 
-            string latest = this.Call("GetFailedVDIMachinesDetailsByType", Details("Unregistered", 0, 1));
-            Assert.Equal(60, Dates(latest).Length);
-            Assert.Contains("\"DeliveryGroupName\":\"Win10 Desktops\",\"NumberOfFailures\":1", latest);
-            Assert.Contains("\"FailureType\":\"Unregistered\"", latest);
+            FailuresData<VDIMachineFailureType> vdi = dao.GetFailedVDIMachinesData(SiteId);
+            Assert.Equal(new[] { 1, 1 }, new[] { vdi.FailuresByType[VDIMachineFailureType.Unregistered], vdi.FailuresByType[VDIMachineFailureType.Any] });
+            FailuresData<RDSMachineFailureType> rds = dao.GetFailedRDSMachinesData(SiteId);
+            Assert.Equal(new[] { 0, 0 }, new[] { rds.FailuresByType[RDSMachineFailureType.MaxLoad], rds.FailuresByType[RDSMachineFailureType.Any] });
+
+            // The latest sixty intervals, or the window from the start time.
+            var latest = dao.GetFailedVDIMachinesDetailsByTypeLatest(SiteId, VDIMachineFailureType.Unregistered, 1, 60);
+            Assert.Equal(60, latest.NumberOfFailuresByMinute.Count);
+            Assert.Contains(latest.DeliveryGroupsFailuresData, g => g.DeliveryGroupName == "Win10 Desktops" && g.NumberOfFailures == 1);
 
             long start = Epoch(DateTime.UtcNow.AddHours(-6));
-            string window = this.Call("GetFailedRDSMachinesDetailsByType", Details("Any", start, 5));
-            Assert.Equal(start / 1000, Dates(window).First() / 1000);
-            Assert.Contains("\"DeliveryGroupName\":\"Server Apps\",\"NumberOfFailures\":1", window);
+            var window = dao.GetFailedRDSMachinesDetailsByType(SiteId, RDSMachineFailureType.Any, start, 5);
+            Assert.Equal(start / 1000, window.NumberOfFailuresByMinute.First().Date / 1000);
+            Assert.Contains(window.DeliveryGroupsFailuresData, g => g.DeliveryGroupName == "Server Apps" && g.NumberOfFailures == 1);
         }
 
         [Fact]
@@ -129,7 +138,8 @@ namespace Obrotro.Dmc.Tests.Jobs
             string brokers = this.Call("GetBrokerLicenseStatusesData", "{\"siteId\":\"" + SiteId + "\"}");
             Assert.Contains("\"BrokerName\":\"ddc01.lab.local\"", brokers);
             Assert.Contains("\"GraceState\":\"NotActive\"", brokers);
-            Assert.Contains("\"LicensesStatus\":\"Ok\"", brokers);
+            // The broker agrees with the licence server: its licensing has failed, no grace period runs.
+            Assert.Contains("\"LicensesStatus\":\"Alarm\"", brokers);
             Assert.Contains("\"LegacyBroker\":false", brokers);
         }
 

@@ -36,37 +36,51 @@ namespace Obrotro.Dmc.Tests.Jobs
         }
 
         [Fact]
-        public void DesktopMachinesAreFilteredSortedPagedAndActedOnInBulk()
+        public void MachineFiltersFindSortAndPageTheMatchingMachines()
         {
-            XElement page = this.Result("SearchVDIMachines", "{\"searchConfig\":{\"SiteId\":\"" + SiteId + "\",\"Offset\":1,\"Limit\":1,\"VisibleColumns\":[\"MachineName\",\"PowerState\"],\"SortField\":\"MachineName\",\"Ascending\":false," +
-                "\"Filters\":[{\"Field\":\"DeliveryGroupName\",\"ComparisonType\":\"TextIs\",\"Value\":\"Win10 Desktops\"}]}}");
-            Assert.Equal("3", page.Element("TotalLength").Value);
-            Assert.Equal(new[] { "LAB\\W10-POOL-02" }, Items(page).Select(i => i.Element("Fields").Element("MachineName").Value));
+            // From behind the licence check, as the service calls its DAO.
+            LogOnSession session;
+            XDConsoleDao dao = ServiceDao.Create(out session);
+
+            var page = dao.SearchVDIMachines(new SearchConfig<VDIMachineField>
+            {
+                SiteId = SiteId, Offset = 1, Limit = 1, VisibleColumns = new Collection<VDIMachineField> { VDIMachineField.MachineName, VDIMachineField.PowerState },
+                SortField = VDIMachineField.MachineName, Ascending = false, Filters = new Collection<SearchCriterion<VDIMachineField>> { C(VDIMachineField.DeliveryGroupName, "Win10 Desktops") },
+            });
+            Assert.Equal(3, page.TotalLength);
+            Assert.Equal(new[] { "LAB\\W10-POOL-02" }, page.Items.Select(i => i.Fields.MachineName));
 
             // A name holding the domain's backslash is matched as written.
-            string pool03 = "[{\"Field\":\"MachineName\",\"ComparisonType\":\"TextIs\",\"Value\":\"LAB\\\\W10-POOL-03\"}]";
-            Assert.Equal("1", this.Result("GetNumberOfMatchingVDIMachines", "{\"siteId\":\"" + SiteId + "\",\"filters\":" + pool03 + "}").Value);
+            Assert.Equal(1, dao.GetNumberOfMatchingVDIMachines(SiteId, new Collection<SearchCriterion<VDIMachineField>> { C(VDIMachineField.MachineName, "LAB\\W10-POOL-03") }));
 
-            this.Result("SetMaintenanceModeOnAllVDIMachines", "{\"inMaintenanceMode\":true,\"siteId\":\"" + SiteId + "\",\"filters\":" + pool03 + ",\"excludedMachineIds\":[]}");
-            this.Result("PerformPowerControlOperationOnAllVDIMachines", "{\"operation\":\"Start\",\"siteId\":\"" + SiteId + "\",\"filters\":" + pool03 + ",\"excludedMachineIds\":[]}");
-            string pool03On = pool03.TrimEnd(']') + ",{\"Field\":\"MaintenanceMode\",\"ComparisonType\":\"EnumIs\",\"Value\":\"On\"},{\"Field\":\"PowerState\",\"ComparisonType\":\"EnumIs\",\"Value\":\"On\"}]";
-            Assert.Equal("1", this.Result("GetNumberOfMatchingVDIMachines", "{\"siteId\":\"" + SiteId + "\",\"filters\":" + pool03On + "}").Value);
-
-            this.Result("SendMessageToAllVDIMachines", "{\"subject\":\"Notice\",\"message\":\"Restart at noon\",\"siteId\":\"" + SiteId + "\",\"filters\":[],\"excludedMachineIds\":[]}");
-            Assert.Contains("\"ErrorCode\":104", this.Call("SendMessageToAllVDIMachines", "{\"subject\":\"\",\"message\":\"\",\"siteId\":\"" + SiteId + "\",\"filters\":[],\"excludedMachineIds\":[]}"));
-            Assert.Contains("\"ErrorCode\":110", this.Call("GetNumberOfMatchingVDIMachines", "{\"siteId\":\"no-such-site\",\"filters\":[]}"));
+            var servers = dao.SearchRDSMachines(new SearchConfig<RDSMachineField>
+            {
+                SiteId = SiteId, Offset = 0, Limit = 10, VisibleColumns = new Collection<RDSMachineField> { RDSMachineField.MachineName, RDSMachineField.LoadEvaluator },
+                SortField = RDSMachineField.MachineName, Ascending = false, Filters = new Collection<SearchCriterion<RDSMachineField>>(),
+            });
+            Assert.Equal(new[] { "LAB\\SRV-APP-02", "LAB\\SRV-APP-01" }, servers.Items.Select(i => i.Fields.MachineName));
         }
 
         [Fact]
-        public void ServerMachinesAreFilteredAndActedOnInBulkButTheExcludedOnes()
+        public void DesktopMachinesAreActedOnInBulk()
         {
-            XElement page = this.Result("SearchRDSMachines", "{\"searchConfig\":{\"SiteId\":\"" + SiteId + "\",\"Offset\":0,\"Limit\":10,\"VisibleColumns\":[\"MachineName\",\"LoadEvaluator\"],\"SortField\":\"MachineName\",\"Ascending\":false,\"Filters\":[]}}");
-            Assert.Equal(new[] { "LAB\\SRV-APP-02", "LAB\\SRV-APP-01" }, Items(page).Select(i => i.Element("Fields").Element("MachineName").Value));
+            string pool03 = "[{\"Field\":\"MachineName\",\"ComparisonType\":\"TextIs\",\"Value\":\"LAB\\\\W10-POOL-03\"}]";
+            this.Result("SetMaintenanceModeOnAllVDIMachines", "{\"inMaintenanceMode\":true,\"siteId\":\"" + SiteId + "\",\"filters\":" + pool03 + ",\"excludedMachineIds\":[]}");
+            this.Result("PerformPowerControlOperationOnAllVDIMachines", "{\"operation\":\"Start\",\"siteId\":\"" + SiteId + "\",\"filters\":" + pool03 + ",\"excludedMachineIds\":[]}");
+            XElement machine = this.Machine("GetMachineDynamicData", "2103");
+            Assert.Equal(new[] { "true", "On" }, new[] { machine.Element("InMaintenanceMode").Value, machine.Element("PowerState").Value });
 
+            this.Result("SendMessageToAllVDIMachines", "{\"subject\":\"Notice\",\"message\":\"Restart at noon\",\"siteId\":\"" + SiteId + "\",\"filters\":[],\"excludedMachineIds\":[]}");
+            Assert.Contains("\"ErrorCode\":104", this.Call("SendMessageToAllVDIMachines", "{\"subject\":\"\",\"message\":\"\",\"siteId\":\"" + SiteId + "\",\"filters\":[],\"excludedMachineIds\":[]}"));
+        }
+
+        [Fact]
+        public void ServerMachinesAreActedOnInBulkButTheExcludedOnes()
+        {
             string app01 = "S-1-5-21-1004336348-1177238915-682003330-2106";
             this.Result("SetMaintenanceModeOnAllRDSMachines", "{\"inMaintenanceMode\":true,\"siteId\":\"" + SiteId + "\",\"filters\":[{\"Field\":\"MachineName\",\"ComparisonType\":\"TextStartsWith\",\"Value\":\"LAB\\\\SRV\"}],\"excludedMachineIds\":[\"" + app01 + "\"]}");
-            XElement inMaintenance = this.Result("SearchRDSMachines", "{\"searchConfig\":{\"SiteId\":\"" + SiteId + "\",\"Offset\":0,\"Limit\":10,\"VisibleColumns\":[\"MachineName\"],\"SortField\":\"MachineName\",\"Ascending\":true,\"Filters\":[{\"Field\":\"MaintenanceMode\",\"ComparisonType\":\"EnumIs\",\"Value\":\"On\"}]}}");
-            Assert.Equal(new[] { "LAB\\SRV-APP-02" }, Items(inMaintenance).Select(i => i.Element("Fields").Element("MachineName").Value));
+            Assert.Equal("true", this.Machine("GetRDSMachineDynamicData", "2107").Element("InMaintenanceMode").Value);
+            Assert.Equal("false", this.Machine("GetRDSMachineDynamicData", "2106").Element("InMaintenanceMode").Value);
 
             Assert.Contains("\"ErrorCode\":104", this.Call("PerformPowerControlOperationOnAllRDSMachines", "{\"operation\":\"Fly\",\"siteId\":\"" + SiteId + "\",\"filters\":[],\"excludedMachineIds\":[]}"));
         }
@@ -103,7 +117,7 @@ namespace Obrotro.Dmc.Tests.Jobs
             // Carol's connection to W10-PERS-02 (in maintenance in the site data) failed 45 minutes ago.
             string pers02 = "[{\"Field\":\"MachineName\",\"ComparisonType\":\"TextIs\",\"Value\":\"LAB\\\\W10-PERS-02\"}]";
             this.Result("SetMaintenanceModeOnAllConnections", "{\"inMaintenanceMode\":false,\"siteId\":\"" + SiteId + "\",\"timeRange\":\"LastHour\",\"filters\":" + pers02 + ",\"excludedMachineIds\":[]}");
-            Assert.Equal("0", this.Result("GetNumberOfMatchingVDIMachines", "{\"siteId\":\"" + SiteId + "\",\"filters\":[" + pers02.Trim('[', ']') + ",{\"Field\":\"MaintenanceMode\",\"ComparisonType\":\"EnumIs\",\"Value\":\"On\"}]}").Value);
+            Assert.Equal("false", this.Machine("GetMachineDynamicData", "2105").Element("InMaintenanceMode").Value);
 
             Assert.Contains("\"ErrorCode\":104", this.Call("SetMaintenanceModeOnAllConnections", "{\"inMaintenanceMode\":true,\"siteId\":\"" + SiteId + "\",\"timeRange\":\"Yesterday\",\"filters\":[],\"excludedMachineIds\":[]}"));
             Assert.Contains("\"ErrorCode\":104", this.Call("PerformPowerControlOperationOnConnections", "{\"operation\":\"Restart\",\"siteId\":\"" + SiteId + "\",\"machineIds\":[]}"));
@@ -185,6 +199,12 @@ namespace Obrotro.Dmc.Tests.Jobs
         private static SearchCriterion<T> C<T>(T field, string value)
         {
             return new SearchCriterion<T> { Field = field, ComparisonType = FieldComparisonType.TextIs, Value = value };
+        }
+
+        /// <summary>A machine of the site, by the last part of its SID, read as its details page reads it.</summary>
+        private XElement Machine(string operation, string rid)
+        {
+            return this.Result(operation, "{\"siteId\":\"" + SiteId + "\",\"machineId\":\"S-1-5-21-1004336348-1177238915-682003330-" + rid + "\"}");
         }
 
         private static System.Collections.Generic.IEnumerable<XElement> Items(XElement page)

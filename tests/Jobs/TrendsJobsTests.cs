@@ -2,6 +2,7 @@ namespace Obrotro.Dmc.Tests.Jobs
 {
     using System;
     using System.Collections.Generic;
+    using System.Globalization;
     using System.IO;
     using System.Linq;
     using System.Net;
@@ -20,8 +21,8 @@ namespace Obrotro.Dmc.Tests.Jobs
     /// <summary>
     /// The trends of the started site as the console calls them, logged on as the full
     /// administrator: each trend over the stand-in's history, its exports taken through the
-    /// download page and opened, the configuration events and the report URL; then the licence
-    /// rule on the time range, through the service's own check.
+    /// download page and opened, the configuration events and the report URL; the trends behind
+    /// the licence checks from behind them; then the licence rule on the time range.
     /// </summary>
     [Collection("Site")]
     public class TrendsJobsTests
@@ -60,15 +61,22 @@ namespace Obrotro.Dmc.Tests.Jobs
         }
 
         [Fact]
-        public void FailureTrendsCountTheFailuresTheirExportsList()
+        public void MachineFailureTrendsCountTheFailuresTheirExportsList()
         {
-            string trend = this.Call("GetFailedRDSMachinesTrend", Range(5, 1440, "\"failureType\":\"MaxLoad\",\"deliveryGroupId\":null"));
-            Assert.Contains(Values(trend, "NumberOfFailures"), v => v != "0");
+            // From behind the licence check, as the service calls its DAO.
+            LogOnSession session;
+            XDConsoleDao dao = ServiceDao.Create(out session);
+            var trend = dao.GetFailedRDSMachinesTrend(SiteId, RDSMachineFailureType.MaxLoad, null, Now - 5 * Day, Now, 1440);
+            Assert.Contains(trend.TrendItems, i => i.NumberOfFailures != 0);
 
             // The maximum-load failures of the trend are the rows of its table.
-            string[] csv = this.Download(this.Call("ExportFailedRDSMachinesTrend", Range(5, 1440, "\"reportName\":\"rds\",\"format\":\"CSV\",\"failureType\":\"MaxLoad\",\"deliveryGroupId\":null,\"sortField\":\"FailureTime\",\"ascending\":true,\"exportTrendsDataType\":\"Table\"")), "application/CSV");
+            string[] csv = ServiceDao.Lines(session, dao.ExportFailedRDSMachinesTrend("rds", ExportFormat.CSV, SiteId, RDSMachineFailureType.MaxLoad, null, Now - 5 * Day, Now, 1440, HistoricalMachineFailureField.FailureTime, true, ExportTrendsCsvDataType.Table));
             Assert.Contains(csv, line => line.StartsWith("LAB\\SRV-APP-01,Server Apps,", StringComparison.Ordinal) && line.Contains(",MaxLoad,"));
+        }
 
+        [Fact]
+        public void ConnectionFailuresTrendIsTheWorkbookOfItsExport()
+        {
             var sheet = this.Workbook(this.Call("ExportConnectionFailuresTrend", Range(5, 1440, "\"reportName\":\"cf\",\"format\":\"Excel\",\"machineType\":\"All\",\"failureType\":\"Any\",\"deliveryGroupId\":null,\"sortField\":\"FailureTime\",\"ascending\":true,\"exportTrendsDataType\":null")));
             Assert.Equal("Connection Failures", sheet.Key);
             Assert.Equal(Values(this.Call("GetConnectionFailuresTrend", Range(5, 1440, "\"machineType\":\"All\",\"failureType\":\"Any\",\"deliveryGroupId\":null")), "NumberOfFailures"),
@@ -90,29 +98,33 @@ namespace Obrotro.Dmc.Tests.Jobs
         {
             string machines = this.Call("GetMachinesInDeliveryGroup", "{\"siteId\":\"" + SiteId + "\",\"deliveryGroupId\":\"" + ServerApps + "\"}");
             Assert.Equal(new[] { "LAB\\\\SRV-APP-01", "LAB\\\\SRV-APP-02" }, Values(machines, "Name"));
-            string machine = Values(machines, "Id")[0];
-
-            string filter = "\"deliveryGroupId\":\"" + ServerApps + "\",\"machineId\":\"" + machine + "\"";
-            string[] totals = Values(this.Call("GetRDSLoadEvaluationTrend", Range(2, 240, filter)), "TotalLoad");
-            string[] csv = this.Download(this.Call("ExportRDSLoadEvaluationTrend", Range(2, 240, "\"reportName\":\"Load\",\"format\":\"CSV\"," + filter)), "application/CSV");
-            Assert.Equal("Delivery Group: Server Apps, Machine Name: LAB\\SRV-APP-01", csv[1]);
-            Assert.Equal(totals, csv.Skip(4).Select(line => line.Split(',')[1]));
-
             Assert.Contains("\"ErrorCode\":104", this.Call("GetMachinesInDeliveryGroup", "{\"siteId\":\"" + SiteId + "\",\"deliveryGroupId\":\"nope\"}"));
+
+            // The trend and its export from behind the licence check, as the service calls its DAO.
+            LogOnSession session;
+            XDConsoleDao dao = ServiceDao.Create(out session);
+            string machine = Values(machines, "Id")[0];
+            var totals = dao.GetRDSLoadEvaluationTrend(SiteId, ServerApps, machine, Now - 2 * Day, Now, 240).TrendItems.Select(i => i.LoadEvaluatorData.TotalLoad);
+            string[] csv = ServiceDao.Lines(session, dao.ExportRDSLoadEvaluationTrend("Load", ExportFormat.CSV, SiteId, ServerApps, machine, Now - 2 * Day, Now, 240));
+            Assert.Equal("Delivery Group: Server Apps, Machine Name: LAB\\SRV-APP-01", csv[1]);
+            Assert.Equal(totals, csv.Skip(4).Select(line => double.Parse(line.Split(',')[1], CultureInfo.InvariantCulture)));
         }
 
         [Fact]
         public void HostedApplicationUsageIsFoundByNameAndExportedPerUser()
         {
-            Assert.Equal(new[] { "Office\\\\Excel", "Office\\\\Word" }, Values(this.Call("SearchHostedApps", "{\"siteId\":\"" + SiteId + "\",\"token\":\"Off\"}"), "Name"));
-            Assert.Equal(new[] { "Server Apps" }, Values(this.Call("GetHostedAppDeliveryGroups", "{\"siteId\":\"" + SiteId + "\",\"appId\":\"" + Excel + "\"}"), "Name"));
-            string statistics = this.Call("SearchHostedAppsUsageStatistics", "{\"searchConfig\":{\"SiteId\":\"" + SiteId + "\",\"StartTime\":" + (Now - 2 * Day) + ",\"EndTime\":" + Now + ",\"Offset\":0,\"Limit\":10,\"SortField\":\"AppName\",\"Ascending\":true,\"IntervalInMin\":240}}");
-            Assert.Equal(new[] { "Office\\\\Excel", "Office\\\\Word", "Tools\\\\Notepad" }, Values(statistics, "AppName"));
+            // From behind the licence check, as the service calls its DAO.
+            LogOnSession session;
+            XDConsoleDao dao = ServiceDao.Create(out session);
+            Assert.Equal(new[] { "Office\\Excel", "Office\\Word" }, dao.SearchHostedApps(SiteId, "Off").Select(a => a.Name));
+            Assert.Equal(new[] { "Server Apps" }, dao.GetHostedAppDeliveryGroups(SiteId, Excel).DeliveryGroups.Select(g => g.Name));
+            var statistics = dao.SearchHostedAppsUsageStatistics(new HostedAppsUsageStatisticsSearchConfig { SiteId = SiteId, StartTime = Now - 2 * Day, EndTime = Now, Offset = 0, Limit = 10, SortField = HostedAppsUsageStatisticsField.AppName, Ascending = true, IntervalInMin = 240 });
+            Assert.Equal(new[] { "Office\\Excel", "Office\\Word", "Tools\\Notepad" }, statistics.Items.Select(a => a.AppName));
 
-            string users = this.Call("SearchUserBasedHostedAppUsageStatistics", "{\"searchConfig\":{\"SiteId\":\"" + SiteId + "\",\"AppId\":\"" + Excel + "\",\"StartTime\":" + (Now - 2 * Day) + ",\"EndTime\":" + Now + ",\"Offset\":0,\"Limit\":10,\"SortField\":\"UserName\",\"Ascending\":true,\"IntervalInMin\":240}}");
-            string[] csv = this.Download(this.Call("ExportHostedAppUsageTrend", Range(2, 240, "\"reportName\":\"App\",\"format\":\"CSV\",\"appId\":\"" + Excel + "\",\"deliveryGroupId\":null,\"sortField\":\"UserName\",\"ascending\":true,\"exportTrendsDataType\":\"Table\"")), "application/CSV");
+            var users = dao.SearchUserBasedHostedAppUsageStatistics(new UserBasedHostedAppUsageStatisticsSearchConfig { SiteId = SiteId, AppId = Excel, StartTime = Now - 2 * Day, EndTime = Now, Offset = 0, Limit = 10, SortField = UserBasedHostedAppUsageStatisticsField.UserName, Ascending = true, IntervalInMin = 240 });
+            string[] csv = ServiceDao.Lines(session, dao.ExportHostedAppUsageTrend("App", ExportFormat.CSV, SiteId, Excel, null, Now - 2 * Day, Now, 240, UserBasedHostedAppUsageStatisticsField.UserName, true, ExportTrendsCsvDataType.Table));
             Assert.Equal("Application Name: Office\\Excel, Delivery Group: All", csv[1]);
-            Assert.Equal(Values(users, "UserName").Select(u => u.Replace("\\\\", "\\")), csv.Skip(4).Select(line => line.Split(',')[0]));
+            Assert.Equal(users.Items.Select(u => u.UserName), csv.Skip(4).Select(line => line.Split(',')[0]));
         }
 
         [Fact]
@@ -137,7 +149,7 @@ namespace Obrotro.Dmc.Tests.Jobs
         [Fact]
         public void AReportIsHandedOutOnceAndOnlyToItsSession()
         {
-            string reply = this.Call("ExportFailedVDIMachinesTrend", Range(5, 1440, "\"reportName\":\"vdi\",\"format\":\"CSV\",\"failureType\":\"Any\",\"deliveryGroupId\":null,\"sortField\":\"FailureTime\",\"ascending\":true,\"exportTrendsDataType\":\"Chart\""));
+            string reply = this.Call("ExportConnectionFailuresTrend", Range(5, 1440, "\"reportName\":\"cf\",\"format\":\"CSV\",\"machineType\":\"All\",\"failureType\":\"Any\",\"deliveryGroupId\":null,\"sortField\":\"FailureTime\",\"ascending\":true,\"exportTrendsDataType\":\"Chart\""));
             string url = Values(this.Call("GetReportDownloadURL", "{\"reportId\":\"" + Result(reply) + "\"}"), "GetReportDownloadURLResult")[0].Replace("\\/", "/");
 
             Assert.Equal(HttpStatusCode.Redirect, this.Status(url, new CookieContainer()));
@@ -148,10 +160,12 @@ namespace Obrotro.Dmc.Tests.Jobs
         }
 
         [Fact]
-        public void ARangeOfMoreThanSevenDaysPassesOnASiteWithTheExtendedTimeRangeFeature()
+        public void ARangeOfMoreThanSevenDaysNeedsTheExtendedTimeRangeFeature()
         {
-            // The stand-in's site is licensed for it: ten days pass.
-            Assert.Contains("\"TrendItems\":[{", this.Call("GetSessionsTrend", Range(10, 1440, "\"deliveryGroupId\":null")));
+            // The stand-ins' site is unlicensed: seven days and 23 hours pass, eight whole days are refused.
+            string body = Range(8, 1440, "\"deliveryGroupId\":null");
+            Assert.Contains("\"TrendItems\":[{", this.Call("GetSessionsTrend", body.Replace("\"startTime\":" + (Now - 8 * Day), "\"startTime\":" + (Now - 8 * Day + 3600000))));
+            Assert.Contains("\"ErrorCode\":102", this.Call("GetSessionsTrend", body));
         }
 
         /// <summary>The body of a trend call: site, time range back from now and the rest.</summary>

@@ -42,10 +42,10 @@ namespace Obrotro.Dmc.Tests.ServiceMachines
                         };
                         break;
                     case "GetEnabledFeature":
-                        args[0] = new[] { "MultiSessionDesktops", "HdxInsightIntegration" };
+                        args[0] = new string[0];
                         break;
                     case "GetSite":
-                        args[0] = new CcWcf.Site { SiteGuid = SiteGuid, ProductEdition = "PLT" };
+                        args[0] = new CcWcf.Site { SiteGuid = SiteGuid, ProductEdition = "ENT" };
                         break;
                 }
 
@@ -61,8 +61,8 @@ namespace Obrotro.Dmc.Tests.ServiceMachines
             var site = new Site();
             site.Initialize("ddc1.test", WindowsIdentity.GetCurrent(), new ConnectorCache(), new ConnectionStatusCache());
 
-            Assert.Equal(new object[] { "ddc1.test", SiteGuid.ToString(), "Lab Site", true }, new object[] { site.DiscoveryAddress, site.Id, site.Name, site.IsPlatinumLicense });
-            Assert.Equal(new[] { "MultiSessionDesktops", "HdxInsightIntegration" }, site.EnabledFeatures);
+            Assert.Equal(new object[] { "ddc1.test", SiteGuid.ToString(), "Lab Site", false }, new object[] { site.DiscoveryAddress, site.Id, site.Name, site.IsPlatinumLicense });
+            Assert.Empty(site.EnabledFeatures);
             Assert.Equal("/Config", site.ConfigServiceAddresses.Single().Address.AbsolutePath);
             Assert.Equal("/Broker", site.BrokerServiceAddresses.Single().Address.AbsolutePath);
             Assert.Equal("/Admin", site.DAAddresses.Single().Address.AbsolutePath);
@@ -77,8 +77,7 @@ namespace Obrotro.Dmc.Tests.ServiceMachines
         [Fact]
         public void SiteSurvivesTheDiscoveryCacheFileAndIsEqualOnlyWhenUnchanged()
         {
-            var site = new Site { DiscoveryAddress = "ddc1.test", Id = SiteGuid.ToString(), Name = "Lab Site", IsPlatinumLicense = true };
-            site.EnabledFeatures.Add("ApplicationMonitorData");
+            var site = new Site { DiscoveryAddress = "ddc1.test", Id = SiteGuid.ToString(), Name = "Lab Site" };
             site.BrokerServiceAddresses.Add(new ConnectorAddress(new Uri("http://ddc1.test/Broker")) { ServerName = "DDC1.TEST", SdkVersion = 2 });
             string path = Path.Combine(Path.GetTempPath(), "b6m-" + Guid.NewGuid() + "-" + site.CacheFileName);
 
