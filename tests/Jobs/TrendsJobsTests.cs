@@ -55,6 +55,7 @@ namespace Obrotro.Dmc.Tests.Jobs
 
             string[] csv = this.Download(this.Call("ExportSessionsTrend", Range(5, 240, "\"reportName\":\"Sessions\",\"format\":\"csv\",\"deliveryGroupId\":null,\"sortField\":\"SessionStartTime\",\"ascending\":true,\"exportTrendsDataType\":\"Table\"")), "application/CSV");
             Assert.Equal("Session Details", csv[0]);
+            Assert.Equal("Associated User,Machine Name,Delivery Group,Session Start Time,Session End Time,Session Duration (hh:mm:ss)", csv[3]);
             Assert.Contains(csv, line => line.Contains(",Running,"));
             Assert.DoesNotContain(csv, line => line.Contains("1970"));
         }

@@ -276,7 +276,7 @@ internal class WebServiceStrings
     }
 
     /// <summary>
-    ///   Looks up a localized string similar to csv.
+    ///   Looks up a localized string similar to Date,{0}.
     /// </summary>
     internal static string TrendsFailureChart_PopulateChart_csv
     {
@@ -342,7 +342,7 @@ internal class WebServiceStrings
     }
 
     /// <summary>
-    ///   Looks up a localized string similar to csv.
+    ///   Looks up a localized string similar to Date,Average Logon Duration (sec),Number Of Logons.
     /// </summary>
     internal static string TrendsLogOnChart_PopulateChart_CSV
     {
@@ -353,7 +353,7 @@ internal class WebServiceStrings
     }
 
     /// <summary>
-    ///   Looks up a localized string similar to CSV.
+    ///   Looks up a localized string similar to Date,Average Logon Duration (sec),{0},Number Of Logons.
     /// </summary>
     internal static string TrendsLogOnChart_PopulateChart_CSV1
     {
@@ -474,7 +474,7 @@ internal class WebServiceStrings
     }
 
     /// <summary>
-    ///   Looks up a localized string similar to csv.
+    ///   Looks up a localized string similar to Date,Total,CPU Load,Memory Load,Session Count Load,Disk Load,Connected Users.
     /// </summary>
     internal static string TrendsRDSLoadChart_PopulateChart_CSV
     {
@@ -584,7 +584,7 @@ internal class WebServiceStrings
     }
 
     /// <summary>
-    ///   Looks up a localized string similar to csv.
+    ///   Looks up a localized string similar to Application Name,Folder Path,Peak Instances,Total Instances,Total Launches,Total Usage Duration (hh:mm:ss),Total Distinct Users.
     /// </summary>
     internal static string TrendsSessionChart_AppsUsageChart_Table_CSV
     {
@@ -595,7 +595,7 @@ internal class WebServiceStrings
     }
 
     /// <summary>
-    ///   Looks up a localized string similar to csv.
+    ///   Looks up a localized string similar to Date,Peak Concurrent Application Instances.
     /// </summary>
     internal static string TrendsSessionChart_AppsUsageChart_Trends_CSV
     {
@@ -694,7 +694,7 @@ internal class WebServiceStrings
     }
 
     /// <summary>
-    ///   Looks up a localized string similar to csv.
+    ///   Looks up a localized string similar to Date,Connected sessions,Disconnected sessions,Max Concurrent Sessions.
     /// </summary>
     internal static string TrendsSessionChart_PopulateChart_CSV
     {
@@ -793,7 +793,7 @@ internal class WebServiceStrings
     }
 
     /// <summary>
-    ///   Looks up a localized string similar to csv.
+    ///   Looks up a localized string similar to Associated User,Machine Name,Delivery Group,Session Start Time,Session End Time,Session Duration (hh:mm:ss).
     /// </summary>
     internal static string TrendsSessionChart_PopulateTable_CSV
     {
@@ -804,7 +804,7 @@ internal class WebServiceStrings
     }
 
     /// <summary>
-    ///   Looks up a localized string similar to csv.
+    ///   Looks up a localized string similar to User Name,Total Instances,Total Launches,Total Usage Duration (hh:mm:ss),Average Usage Duration (hh:mm:ss).
     /// </summary>
     internal static string TrendsSessionChart_UserApplicationUsageChart_Table_CSV
     {
@@ -815,7 +815,7 @@ internal class WebServiceStrings
     }
 
     /// <summary>
-    ///   Looks up a localized string similar to csv.
+    ///   Looks up a localized string similar to Date,Peak Concurrent Application Instances.
     /// </summary>
     internal static string TrendsSessionChart_UserApplicationUsageChart_Trends_CSV
     {
@@ -826,7 +826,7 @@ internal class WebServiceStrings
     }
 
     /// <summary>
-    ///   Looks up a localized string similar to csv.
+    ///   Looks up a localized string similar to State,VMs.
     /// </summary>
     internal static string VmUsage_Chart_CSV
     {
