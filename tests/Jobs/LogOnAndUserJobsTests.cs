@@ -32,7 +32,12 @@ namespace Obrotro.Dmc.Tests.Jobs
         {
             ConsoleClient admin = new ConsoleClient(this.site.BaseUrl);
 
+            Assert.StartsWith("302 " + this.site.BaseUrl + "LogOn.aspx?ReturnUrl=", admin.Send("default.aspx", null, null));
             Assert.Equal("302 " + this.site.BaseUrl + "default.aspx?locale=en_US", admin.LogOn("dir-admin", "Adm1n!Lab"));
+            string page = admin.Send("default.aspx?locale=en_US", null, null);
+            Assert.StartsWith("200 ", page);
+            Assert.Contains("<span id=\"AdminName\">LAB\\dir-admin</span>", page);
+            Assert.Contains("<a href=\"LogOff.aspx\">", page);
             Assert.Equal("200 {}", admin.Call("KeepAlive", "{}"));
             Assert.Equal("200 {\"IsValidSessionResult\":true}", admin.Call("IsValidSession", "{\"userId\":\"dir-admin\"}"));
             Assert.Equal("200 {\"IsValidSessionResult\":false}", admin.Call("IsValidSession", "{\"userId\":\"bob\"}"));
