@@ -4,6 +4,7 @@ namespace Obrotro.Dmc.Tests.ConfigTool
     using System.ComponentModel;
     using System.IO;
     using System.Linq;
+    using System.Runtime.CompilerServices;
     using System.Text;
     using System.Xml.Linq;
     using Obrotro.Dmc.Common.Utilities;
@@ -32,6 +33,8 @@ namespace Obrotro.Dmc.Tests.ConfigTool
             }
         }
 
+        static string SourceFolder([CallerFilePath] string path = "") => Path.GetDirectoryName(path);
+
         [Fact]
         public void DdcXenAppAndRemoveEditTheDiscoverySettings()
         {
@@ -52,6 +55,31 @@ namespace Obrotro.Dmc.Tests.ConfigTool
                 Assert.Throws<CommandException>(() => new BrokerCommand().Execute(site.Name));
                 Assert.Throws<CommandException>(() => new BrokerCommand { Data = "x" }.Execute("NoSuchSite"));
             }
+        }
+
+        [Fact]
+        public void DefaultSetsTheWinRMNetworkDelayThroughWinrmCmd()
+        {
+            // The stand-in of winrm.cmd goes on PATH for this test only: the other tests share the
+            // process and expect DEFAULT not to find it.
+            var folder = Path.GetFullPath(Path.Combine(SourceFolder(), "..", "..", "stubs", "WinRMConfig"));
+            var record = Path.Combine(folder, "winrm.settings");
+            File.Delete(record);
+            var (path, stdout, output) = (Environment.GetEnvironmentVariable("PATH"), Console.Out, new StringWriter());
+            Environment.SetEnvironmentVariable("PATH", folder + Path.PathSeparator + path);
+            Console.SetOut(output);
+            try
+            {
+                new DefaultCommand().Execute("Director");
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                Console.SetOut(stdout);
+            }
+
+            Assert.Contains("winrm default configuration set successfully!", output.ToString());
+            Assert.Equal(new[] { "winrm/config/Client NetworkDelayms=6000" }, File.ReadAllLines(record));
         }
 
         [Fact]
