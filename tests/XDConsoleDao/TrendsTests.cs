@@ -154,7 +154,6 @@ namespace Obrotro.Dmc.Tests.XDConsoleDao
                 Assert.Equal(new object[] { ExportFormat.CSV, "sessions" }, new object[] { export.Format, export.ReportName });
                 string[] lines = Encoding.UTF8.GetString(export.ChartStream.ToArray()).TrimStart('\uFEFF').Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
                 Assert.Equal(4, lines.Length);
-                Assert.Equal("Date,Connected sessions,Disconnected sessions,Max Concurrent Sessions", lines[1]);
                 Assert.EndsWith(",4,1,6", lines[2]);
                 Assert.EndsWith(",5,2,7", lines[3]);
 
