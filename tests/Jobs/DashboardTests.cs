@@ -47,7 +47,7 @@ namespace Obrotro.Dmc.Tests.Jobs
         }
 
         [Fact]
-        public void CurrentMachineFailuresAreCountedByTypeAndOnlyServerMachinesHaveMaxLoad()
+        public void CurrentMachineFailuresAreCountedByTypeForTheLatestIntervalsOrFromTheStartTime()
         {
             // From behind the licence check, as the service calls its DAO.
             LogOnSession session;

@@ -4,6 +4,7 @@ namespace Obrotro.Dmc.Tests.Jobs
     using System.Collections.Generic;
     using System.Globalization;
     using System.Security.Principal;
+    using System.Text;
     using Obrotro.Dmc.Common;
     using Obrotro.Dmc.Tests.Trends;
     using Obrotro.Dmc.WebService;
@@ -38,11 +39,14 @@ namespace Obrotro.Dmc.Tests.Jobs
             return new XDConsoleDao(session);
         }
 
-        /// <summary>The lines of an export the DAO left in the session's chart cache, taken as the download page takes them.</summary>
+        /// <summary>
+        /// The lines of an export the DAO left in the session's chart cache, taken as the download
+        /// page takes them.
+        /// </summary>
         internal static string[] Lines(LogOnSession session, string reportId)
         {
             var export = session.TrendsChartCache.Remove(new Guid(reportId));
-            return System.Text.Encoding.UTF8.GetString(export.ChartStream.ToArray()).TrimStart('\uFEFF').Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
+            return Encoding.UTF8.GetString(export.ChartStream.ToArray()).TrimStart('\uFEFF').Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
         }
     }
 }

@@ -6,11 +6,9 @@ namespace Obrotro.Dmc.Tests.Jobs
     using System.IO;
     using System.Linq;
     using System.Net;
-    using System.Reflection;
     using System.Text;
     using System.Text.RegularExpressions;
     using System.Web;
-    using System.Web.SessionState;
     using DocumentFormat.OpenXml.Packaging;
     using DocumentFormat.OpenXml.Spreadsheet;
     using Obrotro.Dmc.Common;
