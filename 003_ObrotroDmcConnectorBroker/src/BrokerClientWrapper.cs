@@ -152,6 +152,10 @@ namespace Obrotro.Dmc.Connector.Broker.Wcf
         {
             Log.TraceMsg("Get Broker Desktop object");
             Desktop desktop = GetBrokerObject<Desktop>(new Dictionary<string, object> { { "Uid", desktopUid } }, null);
+            if (desktop == null)
+            {
+                return null;
+            }
             Log.TraceMsg("Successfully got desktop object with id : {0}, machine id : {1}", desktopUid, desktop.MachineUid);
             
             // This takes two round trips: the desktop lookup supplies the MachineUid that is used

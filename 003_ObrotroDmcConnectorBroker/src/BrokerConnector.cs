@@ -129,7 +129,7 @@ namespace Obrotro.Dmc.Connector.Broker
         public Machine GetMachineByMachineUid(int machineUid)
         {
             Bkr.Machine machine = this.client.GetMachineByDesktopUid(machineUid);
-            return new Machine(machine);
+            return machine == null ? null : new Machine(machine);
         }        
 
         /// <summary>

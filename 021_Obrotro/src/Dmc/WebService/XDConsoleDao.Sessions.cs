@@ -246,8 +246,11 @@ namespace Obrotro.Dmc.WebService
                         {
                             Machine machine = broker.Invoke(i => i.GetMachineByMachineUid(desktop.MachineUid));
                             DeliveryGroup deliveryGroup = GetDeliveryGroup(broker, deliveryGroups, desktop.DeliveryGroupId);
-                            AddResource(returnData.VDIMachines, returnData.ConnectedRDSMachines, returnData.VDIPublishedAppsSessions, returnData.RDSPublishedAppsSessions,
-                                CreateMachineResource(siteId, machine, deliveryGroup));
+                            if (machine != null)
+                            {
+                                AddResource(returnData.VDIMachines, returnData.ConnectedRDSMachines, returnData.VDIPublishedAppsSessions, returnData.RDSPublishedAppsSessions,
+                                    CreateMachineResource(siteId, machine, deliveryGroup));
+                            }
                         }
 
                         groupsListed.Add(desktop.DeliveryGroupId);
