@@ -436,7 +436,7 @@ namespace Obrotro.Dmc.Connector.ConfigLogging
         public DataStoreConfiguration[] GetDataStore()
         {
             DataStoreConfiguration[] dataStore = null;
-            Invoke<ReturnRecord>(i => i.GetDataStore(out dataStore), "GetDataStore", "Get-LogDataStore");
+            ThrowOnError(Invoke<ReturnRecord>(i => i.GetDataStore(out dataStore), "GetDataStore", "Get-LogDataStore"));
             return dataStore;
         }
 
@@ -522,7 +522,7 @@ namespace Obrotro.Dmc.Connector.ConfigLogging
         public ServiceInstance[] GetServiceInstances()
         {
             ServiceInstance[] instances = null;
-            Invoke<ReturnRecord>(i => i.GetServiceInstances(out instances), "GetServiceInstance", "Get-LogServiceInstance");
+            ThrowOnError(Invoke<ReturnRecord>(i => i.GetServiceInstances(out instances), "GetServiceInstance", "Get-LogServiceInstance"));
             return instances;
         }
 
