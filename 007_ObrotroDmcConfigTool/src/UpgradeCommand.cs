@@ -242,6 +242,7 @@ namespace Obrotro.Dmc.Config.Tool
                 catch (Exception exc)
                 {
                     Console.WriteLine("Error {0} in copying the file {1}", exc.Message, file.Name);
+                    throw new CommandException(exc.Message);
                 }                
             }
 
