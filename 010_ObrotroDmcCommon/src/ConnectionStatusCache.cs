@@ -31,8 +31,8 @@ namespace Obrotro.Dmc.Common
         {
             Dictionary<ConnectorAddress, ConnectorFailureStatus> addrToConnStatus;
 
-            // The per-type dictionary is created on first request and then returned to the caller.
-            // Reads of it after the lock is released are not guarded by this lock.
+            // The per-type dictionary is created on first request and a snapshot of it is returned
+            // to the caller, so reads of it after the lock is released do not race with updates.
             lock (this.lockObject)
             {
                 if (!this.store.TryGetValue(connectorType, out addrToConnStatus))
@@ -40,6 +40,7 @@ namespace Obrotro.Dmc.Common
                     addrToConnStatus = new Dictionary<ConnectorAddress, ConnectorFailureStatus>();
                     this.store[connectorType] = addrToConnStatus;
                 }
+                addrToConnStatus = new Dictionary<ConnectorAddress, ConnectorFailureStatus>(addrToConnStatus);
             }
             return addrToConnStatus;
         }
