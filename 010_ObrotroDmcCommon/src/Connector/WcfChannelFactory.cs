@@ -128,9 +128,9 @@ namespace Obrotro.Dmc.Common.Connector
             var faultedFactory = (ChannelFactory)sender;
             lock (this.factoryCreationLock)
             {
-                // Close and reset happen under the creation lock so they cannot race with a new
+                // Abort and reset happen under the creation lock so they cannot race with a new
                 // factory being built.
-                faultedFactory.Close();
+                faultedFactory.Abort();
                 this.factory = null;
             }
         }
