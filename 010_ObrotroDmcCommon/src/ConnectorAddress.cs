@@ -75,9 +75,8 @@ namespace Obrotro.Dmc.Common
         /// </summary>
         public override int GetHashCode()
         {
-            // The hash comes from Uri.GetHashCode rather than from the case-folded string that
-            // Equals compares.
-            return Address.GetHashCode();
+            // The hash comes from the same case-insensitive Address text that Equals compares.
+            return StringComparer.OrdinalIgnoreCase.GetHashCode(Address.ToString());
         }
     }
 }
