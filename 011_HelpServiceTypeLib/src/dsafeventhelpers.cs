@@ -300,6 +300,33 @@ internal sealed class DSAFCabinetEvents_EventProvider: HelpServiceTypeLib.DSAFCa
 		m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)RCWConnectionPointContainer;
 	}
 
+	~DSAFCabinetEvents_EventProvider()
+	{
+		System.Threading.Monitor.Enter(this);
+		try
+		{
+			if (m_ConnectionPoint != null)
+			{
+				int aEventSinkHelperCount = m_aEventSinkHelpers.Count;
+				for (int nIndex = 0; nIndex < aEventSinkHelperCount; nIndex++)
+				{
+					DSAFCabinetEvents_SinkHelper aEventSinkHelper = (DSAFCabinetEvents_SinkHelper)m_aEventSinkHelpers[nIndex];
+					m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
+				}
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
+		catch (System.Exception)
+		{
+		}
+		finally
+		{
+			System.Threading.Monitor.Exit(this);
+		}
+	}
+
 	public void Dispose ()
 	{
 		// Calls the Finalize method looked up on object through reflection, then suppresses
@@ -492,6 +519,33 @@ internal sealed class DSAFDataCollectionEvents_EventProvider: HelpServiceTypeLib
                     }
 				}
 			}
+		}
+		finally
+		{
+			System.Threading.Monitor.Exit(this);
+		}
+	}
+
+	~DSAFDataCollectionEvents_EventProvider()
+	{
+		System.Threading.Monitor.Enter(this);
+		try
+		{
+			if (m_ConnectionPoint != null)
+			{
+				int aEventSinkHelperCount = m_aEventSinkHelpers.Count;
+				for (int nIndex = 0; nIndex < aEventSinkHelperCount; nIndex++)
+				{
+					DSAFDataCollectionEvents_SinkHelper aEventSinkHelper = (DSAFDataCollectionEvents_SinkHelper)m_aEventSinkHelpers[nIndex];
+					m_ConnectionPoint.Unadvise(aEventSinkHelper.m_dwCookie);
+				}
+				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
+			}
+		}
+		catch (System.Exception)
+		{
 		}
 		finally
 		{
