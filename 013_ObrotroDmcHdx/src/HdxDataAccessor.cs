@@ -112,9 +112,12 @@ namespace Obrotro.Dmc.Hdx
 		/// <param name="completed">The completion routine.</param>
 		public void GetObjects(string machineName, WMIQuery wmi, string where, DataQueryCompleted completed)
 		{
-			// Unlike the other overloads, this one always overwrites wmi.Query, so a
-			// caller-supplied query is replaced by one built from ClassName and the filter.
-			wmi.Query = string.IsNullOrEmpty(where) ? string.Format(CultureInfo.InvariantCulture, WinRMQueryString, wmi.ClassName) : string.Format(CultureInfo.InvariantCulture, WinRMQueryStringWithFilter, wmi.ClassName, where);
+			// Like the other overloads, this one builds wmi.Query from ClassName and the filter
+			// only when the caller has not supplied a query.
+			if (string.IsNullOrEmpty(wmi.Query))
+			{
+				wmi.Query = string.IsNullOrEmpty(where) ? string.Format(CultureInfo.InvariantCulture, WinRMQueryString, wmi.ClassName) : string.Format(CultureInfo.InvariantCulture, WinRMQueryStringWithFilter, wmi.ClassName, where);
+			}
 
 			this.QueryObjects(machineName, wmi, completed);
 		}
