@@ -406,7 +406,7 @@ namespace Obrotro.Dmc.Hdx
         {
             if (VersionUtil.IsVersionCompatible(vdaAgentVersion))
             {
-                return VdiChannels[channelId];
+                return VdiChannels.ContainsKey(channelId) ? VdiChannels[channelId] : null;
             }
 
             System.Type providerType;
