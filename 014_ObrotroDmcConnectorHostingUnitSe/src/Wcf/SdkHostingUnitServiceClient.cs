@@ -46,13 +46,11 @@ namespace Obrotro.Dmc.Connector.HostingUnitService.Wcf {
             {
                 try
                 {
-// ReSharper disable once SuspiciousTypeConversion.Global
-                    ((System.ServiceModel.IClientChannel)this).Close();
+                    ((System.ServiceModel.ICommunicationObject)this).Close();
                 }
                 catch
                 {
-// ReSharper disable once SuspiciousTypeConversion.Global
-                    ((System.ServiceModel.IClientChannel)this).Abort();
+                    ((System.ServiceModel.ICommunicationObject)this).Abort();
                 }
             }
         }
