@@ -27,10 +27,10 @@ namespace Obrotro.Dmc.Connector.Licensing.Wcf {
         private void Dispose(bool disposing) {
             if (disposing) {
                 try {
-                    ((System.ServiceModel.IClientChannel)(this)).Close();
+                    this.Close();
                 }
                 catch {
-                    ((System.ServiceModel.IClientChannel)(this)).Abort();
+                    this.Abort();
                 }
             }
         }
