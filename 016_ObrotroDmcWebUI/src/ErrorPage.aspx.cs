@@ -25,16 +25,7 @@ namespace Obrotro.Dmc.WebUI
             // The resource base name must match the embedded resource in the assembly that holds
             // LocalizedText.
             resourceManager = new ResourceManager("DmcLogOn.Properties.LocalizedText", typeof(Resources.WebUI.LocalizedText).Assembly);
-            string acceptLanguage = "en";
-            string[] userLanguages = Request.UserLanguages;
-            if (userLanguages != null)
-            {
-                // Only the first language is used; an empty or unknown tag makes
-                // CreateSpecificCulture throw, unlike LogOn.GetRequestCulture, which skips empty
-                // entries and falls back to "en".
-                acceptLanguage = userLanguages[0];
-            }
-            culture = CultureInfo.CreateSpecificCulture(acceptLanguage);
+            culture = LogOn.GetRequestCulture(Request);
         }
 
         /// <summary>
