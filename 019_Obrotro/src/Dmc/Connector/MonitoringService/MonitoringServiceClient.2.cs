@@ -189,15 +189,15 @@ namespace Obrotro.Dmc.Connector.MonitoringService
                         // in the same request.
                         query = query.AddQueryOption("$expand", "DesktopGroup");
 
-                        // Negative skip or take values are left out of the request entirely, so
-                        // passing -1 for both returns every matching session; zero is still sent,
-                        // and a take of zero asks for no rows.
+                        // Negative skip values and a take of zero or less are left out of the
+                        // request entirely, so passing -1 for both returns every matching session;
+                        // a skip of zero is still sent.
                         if (skip >= 0)
                         {
                             query = query.AddQueryOption("$skip", skip);
                         }
 
-                        if (take >= 0)
+                        if (take > 0)
                         {
                             query = query.AddQueryOption("$top", take);
                         }
