@@ -169,7 +169,7 @@ namespace Obrotro.Dmc.Connector.MonitoringService
         {
             SessionSupportCode sessionSupportedCode = isVDA ? SessionSupportCode.SingleSession : SessionSupportCode.MultiSession;
 
-            return this.oDataClient.GetMachineFailureTrend(startDate, endDate, 1, Convert.ToInt32(failureType, CultureInfo.InvariantCulture), Convert.ToInt32(sessionSupportedCode, CultureInfo.InvariantCulture));
+            return this.oDataClient.GetMachineFailureTrend(startDate, endDate, intervalInMin, Convert.ToInt32(failureType, CultureInfo.InvariantCulture), Convert.ToInt32(sessionSupportedCode, CultureInfo.InvariantCulture));
         }
 
         /// <summary>
@@ -184,7 +184,7 @@ namespace Obrotro.Dmc.Connector.MonitoringService
         {
             SessionSupportCode sessionSupportedCode = isVDA ? SessionSupportCode.SingleSession : SessionSupportCode.MultiSession;
 
-            return this.oDataClient.GetMachineFailureTrendLatest(1, numberOfIntervals, Convert.ToInt32(failureType, CultureInfo.InvariantCulture), Convert.ToInt32(sessionSupportedCode, CultureInfo.InvariantCulture));
+            return this.oDataClient.GetMachineFailureTrendLatest(intervalInMin, numberOfIntervals, Convert.ToInt32(failureType, CultureInfo.InvariantCulture), Convert.ToInt32(sessionSupportedCode, CultureInfo.InvariantCulture));
         }
 
         /// <summary>
@@ -200,7 +200,7 @@ namespace Obrotro.Dmc.Connector.MonitoringService
         {
             SessionSupportCode sessionSupportedCode = isVDA ? SessionSupportCode.SingleSession : SessionSupportCode.MultiSession;
 
-            return this.oDataClient.GetMachineFailureDeliveryGroupBreakdown(startDate, endDate, 1, Convert.ToInt32(failureType, CultureInfo.InvariantCulture), Convert.ToInt32(sessionSupportedCode, CultureInfo.InvariantCulture));
+            return this.oDataClient.GetMachineFailureDeliveryGroupBreakdown(startDate, endDate, intervalInMin, Convert.ToInt32(failureType, CultureInfo.InvariantCulture), Convert.ToInt32(sessionSupportedCode, CultureInfo.InvariantCulture));
         }
 
         /// <summary>
@@ -215,7 +215,7 @@ namespace Obrotro.Dmc.Connector.MonitoringService
         {
             SessionSupportCode sessionSupportedCode = isVDA ? SessionSupportCode.SingleSession : SessionSupportCode.MultiSession;
 
-            return this.oDataClient.GetMachineFailureDeliveryGroupBreakdownLatest(1, numberOfIntervals, Convert.ToInt32(failureType, CultureInfo.InvariantCulture), Convert.ToInt32(sessionSupportedCode, CultureInfo.InvariantCulture));
+            return this.oDataClient.GetMachineFailureDeliveryGroupBreakdownLatest(intervalInMin, numberOfIntervals, Convert.ToInt32(failureType, CultureInfo.InvariantCulture), Convert.ToInt32(sessionSupportedCode, CultureInfo.InvariantCulture));
         }
 
         /// <summary>
