@@ -153,8 +153,8 @@ namespace Obrotro.Dmc.Connector
 
         private static string GenerateIncidentFileContents(string userName, string ticket)
         {
-            // The user name and the ticket are placed into attribute values exactly as they are
-            // passed in.
+            // The user name and the ticket are placed into attribute values with XML special
+            // characters escaped.
             const string IncidentFormat = @"<?xml version=""1.0"" ?><UPLOADINFO TYPE=""Escalated"">" +
                                           @"<UPLOADDATA USERNAME=""{0}"" RCTICKET=""{1}"" RCTICKETENCRYPTED=""0""" +
                                           @" PassStub="""" L=""0"" /></UPLOADINFO>";
@@ -162,8 +162,8 @@ namespace Obrotro.Dmc.Connector
             string incident = String.Format(
                 CultureInfo.InvariantCulture,
                 IncidentFormat,
-                userName,
-                ticket);
+                System.Security.SecurityElement.Escape(userName),
+                System.Security.SecurityElement.Escape(ticket));
             return incident;
         }
         /// <summary>
