@@ -114,11 +114,11 @@ namespace Obrotro.Dmc.WebService
             {
                 interval = 5;
             }
-            else if (dateDifference > 1 && dateDifference <= 23)
+            else if (dateDifference > 1 && dateDifference <= 24)
             {
                 interval = 1;
             }
-            else if (dateDifference > 24 && dateDifference <= 167) 
+            else if (dateDifference > 24 && dateDifference <= 191) 
             {
                 interval = 12;
             }
