@@ -155,14 +155,14 @@ internal sealed class CommonDynamicLinqHelper
                 // example, 31 March becomes the last day of February.
                 return utcDateTime.AddMonths(-1);                    
             case TimeRange.Today:
-                var startOfDay = utcDateTime.Date;
-                // Midnight UTC shifted by the offset gives the start of the caller's day in UTC.
-                // With an offset of 120 minutes, today 00:00 UTC becomes yesterday 22:00 UTC. The
-                // day boundary comes from the UTC date, not from the caller's local date.
+                var startOfDay = utcDateTime.AddMinutes(utcOffset).Date;
+                // Local midnight shifted by the offset gives the start of the caller's day in UTC.
+                // With an offset of 120 minutes, local 00:00 today becomes yesterday 22:00 UTC. The
+                // day boundary comes from the caller's local date, not from the UTC date.
                 return startOfDay.AddMinutes(-1 * utcOffset);                                            
             case TimeRange.Yesterday:
-                var startOfLastDay = utcDateTime.Date;                
-                // Same shift as Today, taken from the previous UTC midnight. With an offset of
+                var startOfLastDay = utcDateTime.AddMinutes(utcOffset).Date;                
+                // Same shift as Today, taken from the previous local midnight. With an offset of
                 // -300 minutes, yesterday 00:00 becomes yesterday 05:00 UTC.
                 return startOfLastDay.AddDays(-1).AddMinutes(-1 * utcOffset);
             default:
