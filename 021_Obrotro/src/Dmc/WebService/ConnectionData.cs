@@ -64,9 +64,9 @@ namespace Obrotro.Dmc.WebService
             }
             set
             {
-                // An empty string throws ArgumentException when parsed, so an empty value produced
-                // by the getter does not read back in.
-                ConnectionFailureReason = (ConnectionFailureReason)System.Enum.Parse(typeof(ConnectionFailureReason), value);
+                // An empty string stands for a null reason, so an empty value produced
+                // by the getter reads back as null.
+                ConnectionFailureReason = string.IsNullOrEmpty(value) ? (ConnectionFailureReason?)null : (ConnectionFailureReason)System.Enum.Parse(typeof(ConnectionFailureReason), value);
             }
         }
 
