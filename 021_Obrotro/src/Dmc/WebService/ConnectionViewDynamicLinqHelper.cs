@@ -106,7 +106,7 @@ namespace Obrotro.Dmc.WebService
                     // and skips the normal field clause. Enum.Parse above throws if the value is
                     // not a ConnectionFailureType name, and that happens before this point for
                     // every failure-type criterion that is not an IsNull test.
-                    filterBuilder.Append("Session.Failure" + CommonDynamicLinqHelper.FieldComparisonMap[FieldComparisonType.EnumIsNot] + "null");
+                    filterBuilder.Append("Session.Failure" + CommonDynamicLinqHelper.FieldComparisonMap[criterion.ComparisonType == FieldComparisonType.EnumIsNot ? FieldComparisonType.EnumIsNot : FieldComparisonType.IsNull] + "null");
                     continue;
                 }
 
