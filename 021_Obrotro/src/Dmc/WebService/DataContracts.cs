@@ -236,7 +236,7 @@ namespace Obrotro.Dmc.WebService
             // An unset value is sent as null rather than as the name of the enum's zero value, so
             // the receiver can tell "absent" from the first member.
             get { return ConnectionFailureType == null ? null : ConnectionFailureType.Value.ToString(); }
-            set { ConnectionFailureType = (ConnectionFailureType)Enum.Parse(typeof(ConnectionFailureType), value); }
+            set { ConnectionFailureType = value == null ? (Nullable<ConnectionFailureType>)null : (ConnectionFailureType)Enum.Parse(typeof(ConnectionFailureType), value); }
         }
 
         public Nullable<ConnectionFailureReason> ConnectionFailureReason { get; set; }
@@ -245,7 +245,7 @@ namespace Obrotro.Dmc.WebService
         public String ConnectionFailureReasonString
         {
             get { return ConnectionFailureReason == null ? null : ConnectionFailureReason.Value.ToString(); }
-            set { ConnectionFailureReason = (ConnectionFailureReason)Enum.Parse(typeof(ConnectionFailureReason), value); }
+            set { ConnectionFailureReason = value == null ? (Nullable<ConnectionFailureReason>)null : (ConnectionFailureReason)Enum.Parse(typeof(ConnectionFailureReason), value); }
         }
 
         [DataMember]
@@ -290,7 +290,7 @@ namespace Obrotro.Dmc.WebService
         public String SessionSupportString
         {
             get { return SessionSupport == null ? null : SessionSupport.Value.ToString(); }
-            set { SessionSupport = (SessionSupport)Enum.Parse(typeof(SessionSupport), value); }
+            set { SessionSupport = value == null ? (Nullable<SessionSupport>)null : (SessionSupport)Enum.Parse(typeof(SessionSupport), value); }
         }
     }
 
@@ -329,7 +329,7 @@ namespace Obrotro.Dmc.WebService
             // Same pattern as the other nullable enums: null when unset, otherwise the member name
             // as text.
             get { return LastPowerControlAction == null ? null : LastPowerControlAction.Value.ToString(); }
-            set { LastPowerControlAction = (PowerControlOperation)Enum.Parse(typeof(PowerControlOperation), value); }
+            set { LastPowerControlAction = value == null ? (Nullable<PowerControlOperation>)null : (PowerControlOperation)Enum.Parse(typeof(PowerControlOperation), value); }
         }
 
         [DataMember]
@@ -341,7 +341,7 @@ namespace Obrotro.Dmc.WebService
         public String LastPowerControlActionFailureReasonString
         {
             get { return LastPowerControlActionFailureReason == null ? null : LastPowerControlActionFailureReason.Value.ToString(); }
-            set { LastPowerControlActionFailureReason = (PowerControlActionFailureReason)Enum.Parse(typeof(PowerControlActionFailureReason), value); }
+            set { LastPowerControlActionFailureReason = value == null ? (Nullable<PowerControlActionFailureReason>)null : (PowerControlActionFailureReason)Enum.Parse(typeof(PowerControlActionFailureReason), value); }
         }
 
         [DataMember]
@@ -353,7 +353,7 @@ namespace Obrotro.Dmc.WebService
         public String LastSessionControlActionString
         {
             get { return LastSessionControlAction == null ? null : LastSessionControlAction.Value.ToString(); }
-            set { LastSessionControlAction = (SessionControlOperation)Enum.Parse(typeof(SessionControlOperation), value); }
+            set { LastSessionControlAction = value == null ? (Nullable<SessionControlOperation>)null : (SessionControlOperation)Enum.Parse(typeof(SessionControlOperation), value); }
         }
 
         [DataMember]
@@ -365,7 +365,7 @@ namespace Obrotro.Dmc.WebService
         public String LastSessionControlActionFailureReasonString
         {
             get { return LastSessionControlActionFailureReason == null ? null : LastSessionControlActionFailureReason.Value.ToString(); }
-            set { LastSessionControlActionFailureReason = (SessionControlActionFailureReason)Enum.Parse(typeof(SessionControlActionFailureReason), value); }
+            set { LastSessionControlActionFailureReason = value == null ? (Nullable<SessionControlActionFailureReason>)null : (SessionControlActionFailureReason)Enum.Parse(typeof(SessionControlActionFailureReason), value); }
         }
     }
 
@@ -626,7 +626,7 @@ namespace Obrotro.Dmc.WebService
         public String ProvisioningTypeString
         {
             get { return ProvisioningType == null ? null : ProvisioningType.Value.ToString(); }
-            set { ProvisioningType = (ProvisioningType)Enum.Parse(typeof(ProvisioningType), value); }
+            set { ProvisioningType = value == null ? (Nullable<ProvisioningType>)null : (ProvisioningType)Enum.Parse(typeof(ProvisioningType), value); }
         }
 
         public Nullable<DesktopKind> DesktopKind { get; set; }
@@ -635,7 +635,7 @@ namespace Obrotro.Dmc.WebService
         public String DesktopKindString
         {
             get { return DesktopKind == null ? null : DesktopKind.Value.ToString(); }
-            set { DesktopKind = (DesktopKind)Enum.Parse(typeof(DesktopKind), value); }
+            set { DesktopKind = value == null ? (Nullable<DesktopKind>)null : (DesktopKind)Enum.Parse(typeof(DesktopKind), value); }
         }
 
         public Nullable<MachineFailureType> MachineFailureType { get; set; }
@@ -644,7 +644,7 @@ namespace Obrotro.Dmc.WebService
         public String MachineFailureTypeString
         {
             get { return MachineFailureType == null ? null : MachineFailureType.Value.ToString(); }
-            set { MachineFailureType = (MachineFailureType)Enum.Parse(typeof(MachineFailureType), value); }
+            set { MachineFailureType = value == null ? (Nullable<MachineFailureType>)null : (MachineFailureType)Enum.Parse(typeof(MachineFailureType), value); }
         }
 
         public Nullable<MachineFailureReason> MachineFailureReason { get; set; }
@@ -653,7 +653,7 @@ namespace Obrotro.Dmc.WebService
         public String MachineFailureReasonString
         {
             get { return MachineFailureReason == null ? null : MachineFailureReason.Value.ToString(); }
-            set { MachineFailureReason = (MachineFailureReason)Enum.Parse(typeof(MachineFailureReason), value); }
+            set { MachineFailureReason = value == null ? (Nullable<MachineFailureReason>)null : (MachineFailureReason)Enum.Parse(typeof(MachineFailureReason), value); }
         }
 
         [DataMember]
@@ -671,7 +671,7 @@ namespace Obrotro.Dmc.WebService
         public String PowerStateString
         {
             get { return PowerState == null ? null : PowerState.Value.ToString(); }
-            set { PowerState = (MachinePowerState)Enum.Parse(typeof(MachinePowerState), value); }
+            set { PowerState = value == null ? (Nullable<MachinePowerState>)null : (MachinePowerState)Enum.Parse(typeof(MachinePowerState), value); }
         }
 
         /// <summary>
@@ -689,7 +689,7 @@ namespace Obrotro.Dmc.WebService
         public String MaintenanceModeString
         {
             get { return MaintenanceMode == null ? null : MaintenanceMode.Value.ToString(); }
-            set { MaintenanceMode = (MaintenanceMode)Enum.Parse(typeof(MaintenanceMode), value); }
+            set { MaintenanceMode = value == null ? (Nullable<MaintenanceMode>)null : (MaintenanceMode)Enum.Parse(typeof(MaintenanceMode), value); }
         }
 
         [DataMember]
@@ -704,7 +704,7 @@ namespace Obrotro.Dmc.WebService
         public String WindowsConnectionSettingString
         {
             get { return WindowsConnectionSetting == null ? null : WindowsConnectionSetting.Value.ToString(); }
-            set { WindowsConnectionSetting = (WindowsConnectionSetting)Enum.Parse(typeof(WindowsConnectionSetting), value); }
+            set { WindowsConnectionSetting = value == null ? (Nullable<WindowsConnectionSetting>)null : (WindowsConnectionSetting)Enum.Parse(typeof(WindowsConnectionSetting), value); }
         }
 
         [DataMember]
@@ -750,7 +750,7 @@ namespace Obrotro.Dmc.WebService
         public String LastPowerControlActionString
         {
             get { return LastPowerControlAction == null ? null : LastPowerControlAction.Value.ToString(); }
-            set { LastPowerControlAction = (PowerControlOperation)Enum.Parse(typeof(PowerControlOperation), value); }
+            set { LastPowerControlAction = value == null ? (Nullable<PowerControlOperation>)null : (PowerControlOperation)Enum.Parse(typeof(PowerControlOperation), value); }
         }
 
         [DataMember]
@@ -762,7 +762,7 @@ namespace Obrotro.Dmc.WebService
         public String LastPowerControlActionFailureReasonString
         {
             get { return LastPowerControlActionFailureReason == null ? null : LastPowerControlActionFailureReason.Value.ToString(); }
-            set { LastPowerControlActionFailureReason = (PowerControlActionFailureReason)Enum.Parse(typeof(PowerControlActionFailureReason), value); }
+            set { LastPowerControlActionFailureReason = value == null ? (Nullable<PowerControlActionFailureReason>)null : (PowerControlActionFailureReason)Enum.Parse(typeof(PowerControlActionFailureReason), value); }
         }
     }
 }
