@@ -392,8 +392,8 @@ namespace Obrotro.Dmc.WebService.Discovery
             ICollection<string> discoveryAddresses = new List<string>();
             foreach(string address in addresses)
             {
-                // Duplicates are kept, so the same address is queried twice in parallel. Two items
-                // with the same DiscoveryAddress would then make the ToDictionary rebuild throw.
+                // Duplicates are kept, so the same address is queried twice in parallel;
+                // UpdateItemCache keeps only the first item of each DiscoveryAddress.
                 discoveryAddresses.Add(address);
             }
 
@@ -410,7 +410,7 @@ namespace Obrotro.Dmc.WebService.Discovery
                 // Items are matched by DiscoveryAddress only. IsEqual decides whether the matched
                 // item needs replacing.
                 T cachedItem;
-                foreach (T discoveredItem in discoveredItems)
+                foreach (T discoveredItem in discoveredItems.GroupBy(item => item.DiscoveryAddress).Select(group => group.First()))
                 {
                     if (CachedItemsByDiscoveryAddress.TryGetValue(discoveredItem.DiscoveryAddress, out cachedItem))
                     {
