@@ -186,15 +186,21 @@ namespace Obrotro.Dmc.WebService
             if (primaryLineChart != null && categoryAxis1 != null && valueAxis1 != null)
             {
                 plotArea.Append(primaryLineChart.lineChart);
-                plotArea.Append(categoryAxis1);
-                plotArea.Append(valueAxis1);
+                if (primaryBarChart == null)
+                {
+                    plotArea.Append(categoryAxis1);
+                    plotArea.Append(valueAxis1);
+                }
             }
 
             if (secondaryLineChart != null && categoryAxis2 != null && valueAxis2 != null)
             {
                 plotArea.Append(secondaryLineChart.lineChart);
-                plotArea.Append(categoryAxis2);
-                plotArea.Append(valueAxis2);
+                if (secondaryBarChart == null)
+                {
+                    plotArea.Append(categoryAxis2);
+                    plotArea.Append(valueAxis2);
+                }
             }
 
             chart.Append(plotArea);
@@ -224,15 +230,21 @@ namespace Obrotro.Dmc.WebService
             if (primaryLineChart != null && dateAxis1 != null && valueAxis1 != null)
             {
                 plotArea.Append(primaryLineChart.lineChart);
-                plotArea.Append(dateAxis1);
-                plotArea.Append(valueAxis1);
+                if (primaryBarChart == null)
+                {
+                    plotArea.Append(dateAxis1);
+                    plotArea.Append(valueAxis1);
+                }
             }
 
             if (secondaryLineChart != null && dateAxis2 != null && valueAxis2 != null)
             {
                 plotArea.Append(secondaryLineChart.lineChart);
-                plotArea.Append(dateAxis2);
-                plotArea.Append(valueAxis2);
+                if (secondaryBarChart == null)
+                {
+                    plotArea.Append(dateAxis2);
+                    plotArea.Append(valueAxis2);
+                }
             }
 
             chart.Append(plotArea);
