@@ -162,6 +162,9 @@ namespace Obrotro.Dmc.WebService
 
         public void SaveAsFile(String fileName)
         {
+            // Saving flushes all parts into the stream before it is copied; the document stays open
+            // until Dispose closes it.
+            document.Save();
             // ToArray copies the whole stream content regardless of the stream's current position.
             File.WriteAllBytes(fileName, memoryStream.ToArray());
         }
@@ -169,8 +172,7 @@ namespace Obrotro.Dmc.WebService
         public MemoryStream GetMemoryStream(String fileName)
         {
             byte[] bytes = File.ReadAllBytes(fileName);
-            memoryStream.Write(bytes, 0, bytes.Length);
-            return memoryStream;
+            return new MemoryStream(bytes);
         }
 
         public void Dispose()
@@ -490,7 +492,7 @@ namespace Obrotro.Dmc.WebService
                 cell.DataType = CellValues.Number;
                 var dataValue = new CellValue();
                 cell.StyleIndex = 0; //set default cell appearance
-                dataValue.Text = cellValue.ToString();
+                dataValue.Text = Convert.ToString(cellValue, CultureInfo.InvariantCulture);
                 cell.Append(dataValue);
             }
             else
