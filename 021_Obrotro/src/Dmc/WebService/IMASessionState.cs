@@ -13,11 +13,11 @@ namespace Obrotro.Dmc.WebService
         Unknown = 0,
 
         /// <summary>
-        /// Active and Connected share the value 1. They compare equal and cannot be told apart
-        /// after conversion, and no member has the value 2.
+        /// Active and Connected have distinct values, so they can be told apart
+        /// after conversion.
         /// </summary>
         Active = 1,
-        Connected = 1,
+        Connected = 2,
 
         /// <summary>
         /// The remaining values are explicit, so they stay fixed when members are reordered.
