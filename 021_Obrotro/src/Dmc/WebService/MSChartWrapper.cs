@@ -750,6 +750,7 @@ namespace Obrotro.Dmc.WebService
             MemoryStream chartStream = new MemoryStream();
             ChartImageFormat pdfImageFormat = ChartImageFormat.Png;
             chart.SaveImage(chartStream, pdfImageFormat);
+            chartStream.Position = 0;
 
             MemoryStream pdfStream = new MemoryStream();
             PdfDocument pdfDocument = new PdfDocument();
@@ -777,6 +778,8 @@ namespace Obrotro.Dmc.WebService
 
             // false keeps pdfStream open so it can be returned; the caller owns it.
             pdfDocument.Save(pdfStream, false);
+            xImage.Dispose();
+            File.Delete(fileName);
             return pdfStream;
         }
 
