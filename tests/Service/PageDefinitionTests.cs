@@ -72,8 +72,10 @@ namespace Obrotro.Dmc.Tests.Service
             Assert.Equal(2, row.Count);
             Assert.Equal("Summary", row[0].PanelType);
             Assert.Equal(1, row[0].ColSpan);
-            Assert.Same(hdx, row[1]);
+            Assert.Equal(new object[] { "HDX", "http://h/v", 300 }, new object[] { row[1].Title, row[1].UniqueResourceLocation, row[1].Height });
             Assert.Equal(2, row[1].ColSpan);
+            // The colspan is the page's own: the plugin's definition, which every page shares, keeps none.
+            Assert.Equal(0, hdx.ColSpan);
             Assert.Equal(new[] { "hdx" }, PageDefinitionManager.GetLicensedPluginsAuthorizationList(pages));
         }
 

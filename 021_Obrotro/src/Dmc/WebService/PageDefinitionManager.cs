@@ -264,9 +264,19 @@ namespace Obrotro.Dmc.WebService
                                 Log.TraceErr("plugin file with pluginId {0} is not present", pluginIdAttribute.Value);
                                 continue;
                             }
-                            // This uses the PanelDefinitionData instance held in the plugin map,
-                            // not a new object.
-                            panelData = pluginPanelDefinitionData[pluginIdAttribute.Value];
+                            // This copies the PanelDefinitionData held in the plugin map into a
+                            // new object, so each page keeps its own colspan.
+                            PanelDefinitionData pluginPanelData = pluginPanelDefinitionData[pluginIdAttribute.Value];
+                            panelData = new PanelDefinitionData
+                            {
+                                Id = pluginPanelData.Id,
+                                PanelType = pluginPanelData.PanelType,
+                                Title = pluginPanelData.Title,
+                                UniqueResourceLocation = pluginPanelData.UniqueResourceLocation,
+                                DetailedViewUniqueResourceLocation = pluginPanelData.DetailedViewUniqueResourceLocation,
+                                Height = pluginPanelData.Height,
+                                PluginError = pluginPanelData.PluginError
+                            };
                         }
 
                         XmlAttribute colSpanAttribue = panelDefinition.Attributes["colspan"];
@@ -485,14 +495,16 @@ namespace Obrotro.Dmc.WebService
                     if (configInformation != null && configInformation.ContainsKey("machinename"))
                     {
                         machineName = configInformation["machinename"];
-                        secureConnection = configInformation["secureconnection"];
-                        if (secureConnection.Equals("1"))
+                        if (configInformation.TryGetValue("secureconnection", out secureConnection) && secureConnection.Equals("1"))
                         {
                             protocolTypeIdentifier = "https://";
                         }
 
-                        ssoLogOnInformation.UniqueResourceLocation = protocolTypeIdentifier + machineName + "/" + ssoLogOnInformation.UniqueResourceLocation;
-                        ssoLogOffInformation.UniqueResourceLocation = protocolTypeIdentifier + machineName + "/" + ssoLogOffInformation.UniqueResourceLocation;
+                        if (ssoEnabled)
+                        {
+                            ssoLogOnInformation.UniqueResourceLocation = protocolTypeIdentifier + machineName + "/" + ssoLogOnInformation.UniqueResourceLocation;
+                            ssoLogOffInformation.UniqueResourceLocation = protocolTypeIdentifier + machineName + "/" + ssoLogOffInformation.UniqueResourceLocation;
+                        }
 
                     }
                     else
@@ -905,11 +917,11 @@ namespace Obrotro.Dmc.WebService
                     requestString.Append("%2C");
                 }
 
-                // Keys and values are inserted as they are, with no JSON escaping or URL encoding.
+                // Keys are inserted as they are. Values are JSON-escaped and then URL-encoded.
                 requestString.Append("%22");
                 requestString.Append(pair.Key);
                 requestString.Append("%22%3A%22");
-                requestString.Append(pair.Value);
+                requestString.Append(HttpUtility.UrlEncode(HttpUtility.JavaScriptStringEncode(pair.Value)));
                 requestString.Append("%22");
             }
             requestString.Append("%7D");
@@ -1032,8 +1044,18 @@ namespace Obrotro.Dmc.WebService
                     foreach (string file in fileList)
                     {
                         // A plugin that failed to load is still added, carrying PluginError and
-                        // null URLs. Only unavailable plugins come back as null.
-                        PanelDefinitionData pluginPanelData = GetPanelDefinition(file, culture, pluginLogOffInformationList, ssoLogOnInformationMap, unavailablePluginsList);
+                        // null URLs. Only unavailable plugins come back as null. A file that
+                        // cannot be read is logged and skipped.
+                        PanelDefinitionData pluginPanelData;
+                        try
+                        {
+                            pluginPanelData = GetPanelDefinition(file, culture, pluginLogOffInformationList, ssoLogOnInformationMap, unavailablePluginsList);
+                        }
+                        catch (Common.ConfigurationException e)
+                        {
+                            Log.TraceErr("Loading plugin panel file {0} failed with exception {1}", file, e.Message);
+                            continue;
+                        }
                         if (null != pluginPanelData)
                         {
                             // When an id repeats, the first file found wins. Its logon has already
