@@ -67,7 +67,10 @@ namespace Obrotro.Dmc.WebService
         {
             get
             {
-                return lastGuid;
+                lock (collectionLock)
+                {
+                    return lastGuid;
+                }
             }
         }
         /// <summary>
@@ -76,8 +79,8 @@ namespace Obrotro.Dmc.WebService
         /// </summary>
         public RATicketDataContext this[Guid key]
         {
-            set { collection[key] = value; }
-            get { return collection[key]; }
+            set { lock (collectionLock) { collection[key] = value; } }
+            get { lock (collectionLock) { return collection[key]; } }
         }
 
     }
