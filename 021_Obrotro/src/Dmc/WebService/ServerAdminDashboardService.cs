@@ -35,11 +35,10 @@ namespace Obrotro.Dmc.WebService
             // The enum itself is not a data member. It goes over the wire under its own name as
             // this string, and the string is null while the value is unset.
             get { return (SessionState.HasValue) ? SessionState.Value.ToString() : null; }
-            // Enum.Parse is case-sensitive. An unknown name throws ArgumentException and a null
-            // value throws ArgumentNullException, so a client cannot clear the field by sending
-            // null. A numeric string such as "2" is also accepted, even if it matches no named
-            // member.
-            set { SessionState = (SessionState)Enum.Parse(typeof(SessionState), value); }
+            // Enum.Parse is case-sensitive. An unknown name throws ArgumentException, and a null
+            // value leaves the field unset. A numeric string such as "2" is also accepted, even
+            // if it matches no named member.
+            set { SessionState = (value == null) ? (SessionState?)null : (SessionState)Enum.Parse(typeof(SessionState), value); }
         }
 
         [DataMember]
@@ -70,7 +69,7 @@ namespace Obrotro.Dmc.WebService
         {
             // Follows the same null-when-unset pattern as SessionStateString.
             get { return (SessionSupport.HasValue) ? SessionSupport.Value.ToString() : null; }
-            set { SessionSupport = (SessionSupport)Enum.Parse(typeof(SessionSupport), value); }
+            set { SessionSupport = (value == null) ? (SessionSupport?)null : (SessionSupport)Enum.Parse(typeof(SessionSupport), value); }
         }
 
 
@@ -117,9 +116,9 @@ namespace Obrotro.Dmc.WebService
             // Follows the same pattern: null when no action has been recorded, and the name of the
             // operation otherwise.
             get { return (LastSessionControlAction.HasValue) ? LastSessionControlAction.Value.ToString() : null; }
-            // A null or unrecognised name throws here, so it fails the whole message rather than
-            // leaving the field unset.
-            set { LastSessionControlAction = (SessionControlOperation)Enum.Parse(typeof(SessionControlOperation), value); }
+            // An unrecognised name throws here, so it fails the whole message; a null leaves the
+            // field unset.
+            set { LastSessionControlAction = (value == null) ? (SessionControlOperation?)null : (SessionControlOperation)Enum.Parse(typeof(SessionControlOperation), value); }
         }
 
         [DataMember]
@@ -140,7 +139,7 @@ namespace Obrotro.Dmc.WebService
             {
                 // The enum name must match exactly, including case.
                 LastSessionControlActionFailureReason =
-                    (SessionControlActionFailureReason)Enum.Parse(typeof(SessionControlActionFailureReason), value);
+                    (value == null) ? (SessionControlActionFailureReason?)null : (SessionControlActionFailureReason)Enum.Parse(typeof(SessionControlActionFailureReason), value);
             }
         }
 
@@ -166,9 +165,9 @@ namespace Obrotro.Dmc.WebService
         public string PersistUserChangesString
         {
             // Each nullable enum below follows the same rule: the wire string is null when unset,
-            // and setting it parses the name strictly.
+            // setting null leaves it unset, and setting a name parses it strictly.
             get { return (PersistUserChanges.HasValue) ? PersistUserChanges.Value.ToString() : null; }
-            set { PersistUserChanges = (PersistUserChanges)Enum.Parse(typeof(PersistUserChanges), value); }
+            set { PersistUserChanges = (value == null) ? (PersistUserChanges?)null : (PersistUserChanges)Enum.Parse(typeof(PersistUserChanges), value); }
         }
 
         public ProvisioningType? ProvisioningType { set; get; }
@@ -177,7 +176,7 @@ namespace Obrotro.Dmc.WebService
         public string ProvisioningTypeString
         {
             get { return (ProvisioningType.HasValue) ? ProvisioningType.Value.ToString() : null; }
-            set { ProvisioningType = (ProvisioningType)Enum.Parse(typeof(ProvisioningType), value); }
+            set { ProvisioningType = (value == null) ? (ProvisioningType?)null : (ProvisioningType)Enum.Parse(typeof(ProvisioningType), value); }
         }
         public DesktopKind? DesktopKind { set; get; }
 
@@ -185,7 +184,7 @@ namespace Obrotro.Dmc.WebService
         public string DesktopKindString
         {
             get { return (DesktopKind.HasValue) ? DesktopKind.Value.ToString() : null; }
-            set { DesktopKind = (DesktopKind)Enum.Parse(typeof(DesktopKind), value); }
+            set { DesktopKind = (value == null) ? (DesktopKind?)null : (DesktopKind)Enum.Parse(typeof(DesktopKind), value); }
         }
 
         [DataMember]
@@ -203,7 +202,7 @@ namespace Obrotro.Dmc.WebService
             set
             {
                 // Throws for names that are not members of MachineFailureType.
-                MachineFailureType = (MachineFailureType)
+                MachineFailureType = (value == null) ? (MachineFailureType?)null : (MachineFailureType)
                                      Enum.Parse(typeof (MachineFailureType), value);
             }
         }
@@ -216,7 +215,7 @@ namespace Obrotro.Dmc.WebService
             get { return (MachineFailureReason.HasValue) ? MachineFailureReason.Value.ToString() : null; }
             set
             {
-                MachineFailureReason = (MachineFailureReason)
+                MachineFailureReason = (value == null) ? (MachineFailureReason?)null : (MachineFailureReason)
                                        Enum.Parse(typeof (MachineFailureReason), value);
             }
         }
@@ -235,7 +234,7 @@ namespace Obrotro.Dmc.WebService
             get { return (PowerState.HasValue) ? PowerState.Value.ToString() : null; }
             // The cast and typeof name the Broker namespace enum explicitly. Keep both in step
             // with the property type at the declaration above.
-            set { PowerState = (Obrotro.Dmc.Connector.Broker.MachinePowerState)Enum.Parse(typeof(Obrotro.Dmc.Connector.Broker.MachinePowerState), value); }
+            set { PowerState = (value == null) ? (Obrotro.Dmc.Connector.Broker.MachinePowerState?)null : (Obrotro.Dmc.Connector.Broker.MachinePowerState)Enum.Parse(typeof(Obrotro.Dmc.Connector.Broker.MachinePowerState), value); }
         }
 
         [DataMember]
@@ -259,7 +258,7 @@ namespace Obrotro.Dmc.WebService
         public string MaintenanceModeString
         {
             get { return (MaintenanceMode.HasValue) ? MaintenanceMode.Value.ToString() : null; }
-            set { MaintenanceMode = (MaintenanceMode)Enum.Parse(typeof(MaintenanceMode), value); }
+            set { MaintenanceMode = (value == null) ? (MaintenanceMode?)null : (MaintenanceMode)Enum.Parse(typeof(MaintenanceMode), value); }
         }
 
         [DataMember]
@@ -302,8 +301,8 @@ namespace Obrotro.Dmc.WebService
         public string LastPowerControlActionString
         {
             get { return (LastPowerControlAction.HasValue) ? LastPowerControlAction.Value.ToString() : null; }
-            // A null or unknown operation name throws ArgumentException or ArgumentNullException.
-            set { LastPowerControlAction = (PowerControlOperation)Enum.Parse(typeof(PowerControlOperation), value); }
+            // An unknown operation name throws ArgumentException; a null leaves the field unset.
+            set { LastPowerControlAction = (value == null) ? (PowerControlOperation?)null : (PowerControlOperation)Enum.Parse(typeof(PowerControlOperation), value); }
         }
         
         [DataMember]
@@ -323,7 +322,7 @@ namespace Obrotro.Dmc.WebService
             set
             {
                 LastPowerControlActionFailureReason =
-                    (PowerControlActionFailureReason)Enum.Parse(typeof(PowerControlActionFailureReason), value);
+                    (value == null) ? (PowerControlActionFailureReason?)null : (PowerControlActionFailureReason)Enum.Parse(typeof(PowerControlActionFailureReason), value);
             }
         }
     }
