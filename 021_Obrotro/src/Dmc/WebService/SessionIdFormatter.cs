@@ -29,7 +29,10 @@ namespace Obrotro.Dmc.WebService
         /// </summary>
         public void SetThreadInfo(int threadId, string sessionId)
         {
-            this.sessionIds[threadId] = sessionId;
+            lock (this.sessionIds)
+            {
+                this.sessionIds[threadId] = sessionId;
+            }
         }
 
 
@@ -48,7 +51,11 @@ namespace Obrotro.Dmc.WebService
             int threadId = Thread.CurrentThread.ManagedThreadId;
             
             // A thread with no recorded session is logged as "unknown".
-            string sessionId = sessionIds.ContainsKey(threadId) ? sessionIds[threadId] : "unknown";
+            string sessionId;
+            lock (sessionIds)
+            {
+                sessionId = sessionIds.ContainsKey(threadId) ? sessionIds[threadId] : "unknown";
+            }
             
             // Example output: "[t:12, s:abc] ".
             message.AppendFormat(CultureInfo.InvariantCulture, "[t:{0}, s:{1}] ", threadId, sessionId);        
