@@ -46,6 +46,7 @@ namespace Obrotro.Dmc.WebService
             if (searchGroupData == null)
             {
             string filePath = XmlHelper.GetXmlFilePath(supportXmlPath);
+            Collection<SiteGroupsData> loadedData;
             if (!File.Exists(filePath))
             {
                 Log.TraceErr("SiteGroups.xml is not present in config folder. Endpoint search will fail to search the endpoint ID.");
@@ -54,7 +55,7 @@ namespace Obrotro.Dmc.WebService
 
             try
             {
-                searchGroupData = XmlHelper.GetDataFromXml<Collection<SiteGroupsData>>(filePath);
+                loadedData = XmlHelper.GetDataFromXml<Collection<SiteGroupsData>>(filePath);
             }
             catch (Exception ex)
             {
@@ -62,9 +63,9 @@ namespace Obrotro.Dmc.WebService
                 return null;
             }
 
-            if (searchGroupData != null)
+            if (loadedData != null)
             {
-                foreach (SiteGroupsData groupData in searchGroupData)
+                foreach (SiteGroupsData groupData in loadedData)
                 {
                     if (groupData.SiteAddresses != null)
                     {
@@ -103,6 +104,7 @@ namespace Obrotro.Dmc.WebService
                        }
                     }
                }
+            searchGroupData = loadedData;
             }
                 return searchGroupData;
             }
