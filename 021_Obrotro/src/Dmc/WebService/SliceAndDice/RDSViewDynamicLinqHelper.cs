@@ -160,14 +160,14 @@ namespace Obrotro.Dmc.WebService.SliceAndDice
                 {
                     // wrap MachineFailureType.Any into OR statement
                     stringBuilder.Append("(");
-                    // Despite its name, this flag turns true after the first term, so " or " goes
-                    // before every term but the first.
+                    // Despite its name, this flag turns true after the first term, so the joiner
+                    // (" and " for EnumIsNot, else " or ") goes before every term but the first.
                     bool isFirst = false;
                     foreach (var failureType in machineFailureTypeCollectionForAny)
                     {
                         if (isFirst)
                         {
-                            stringBuilder.Append(" or ");
+                            stringBuilder.Append(searchCriterion.ComparisonType == FieldComparisonType.EnumIsNot ? " and " : " or ");
                         }
                         else
                         {
