@@ -126,21 +126,21 @@ namespace Obrotro.Dmc.WebService.SliceAndDice
                         break;
                     default:
                         // The Any value matches no stored code of its own, so it is expanded into
-                        // a parenthesised OR of the four types in
+                        // a parenthesised OR (AND for is-not) of the four types in
                         // machineFailureTypeCollectionForAny, each using the same comparison.
                         // IsNull is tested first so that Enum.Parse is never run on that
                         // comparison's value.
                         if (searchCriterion.Field == VDIMachineField.MachineFailureType && searchCriterion.ComparisonType != FieldComparisonType.IsNull && (MachineFailureType)Enum.Parse(typeof(MachineFailureType), searchCriterion.Value) == MachineFailureType.Any)
                         {
                             filterString.Append("(");
-                            // The flag turns true after the first term is written, so " or " goes
+                            // The flag turns true after the first term is written, so the joiner goes
                             // only between terms. For example, four types give "(a or b or c or
-                            // d)".
+                            // d)", with "and" in place of "or" for is-not.
                             bool isFirstIteration = false;
                             foreach (MachineFailureType machineFailureType in machineFailureTypeCollectionForAny)
                             {
                                 if (isFirstIteration)
-                                    filterString.Append(" or ");
+                                    filterString.Append(searchCriterion.ComparisonType == FieldComparisonType.EnumIsNot ? " and " : " or ");
                                 else
                                     isFirstIteration = true;
 
