@@ -199,11 +199,15 @@ namespace Obrotro.Dmc.WebService
         }
 
         /// <summary>
-        /// Places and sizes the Excel line chart from the data range. It needs appsUsageTrends to
-        /// enumerate.
+        /// Places and sizes the Excel line chart from the data range. No chart is added when
+        /// appsUsageTrends is null or empty.
         /// </summary>
         private static void InsertChartIntoWorksheet(IEnumerable<HostedAppsUsageTrendItem> appsUsageTrends, long localTimeOffset, DateTime startDate, DateTime endDate, DataTable appsUsageTrendsTable, IExcelFile excelFile, string sheetName, uint sheetId, string[] filtersName)
         {
+            if (appsUsageTrends == null || !appsUsageTrends.Any())
+            {
+                return;
+            }
             int yaxisMax = appsUsageTrends.Max(t => t.MaxConcurrentAppsInstances);
 
             // Works on the adjusted maximum, so the row count and axis scale both use the rounded
@@ -304,7 +308,7 @@ namespace Obrotro.Dmc.WebService
                 table.Columns.Add(header.ToString(CultureInfo.CurrentCulture), typeof(string));
             }
             
-            foreach (HostedAppsUsageStatisticsData appUsage in appsUsageStats)
+            foreach (HostedAppsUsageStatisticsData appUsage in appsUsageStats ?? Enumerable.Empty<HostedAppsUsageStatisticsData>())
             {
                 string totalUsageDuration = ConvertToHourMin(appUsage.TotalUsageDurationInMinutes);
 
@@ -336,7 +340,7 @@ namespace Obrotro.Dmc.WebService
         {
             MemoryStream tablePdfStream = null;
             // An empty collection yields a null table stream instead of an empty PDF.
-            if (hostedAppsUsageStats.Count()>=1)
+            if (hostedAppsUsageStats != null && hostedAppsUsageStats.Count()>=1)
             {
                 tablePdfStream = new MemoryStream();
 
