@@ -198,6 +198,21 @@ namespace Obrotro.Dmc.WebService
         {
             return string.IsNullOrEmpty(name) ? WebServiceStrings.XDConsoleDao_ExportTrend_NotAvailable : name.ToString(System.Globalization.CultureInfo.CurrentCulture);
         }
+
+        /// <summary>
+        /// Quotes a CSV field that holds a comma, quote or line break, doubling its quotes.
+        /// </summary>
+        /// <param name="value">Field text</param>
+        /// <returns>The field as it goes into a CSV line</returns>
+        public static string CsvField(string value)
+        {
+            if (value == null || value.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) < 0)
+            {
+                return value;
+            }
+
+            return "\"" + value.Replace("\"", "\"\"") + "\"";
+        }
         
         /// <summary>
         /// Used to get formatted date

@@ -481,25 +481,25 @@ namespace Obrotro.Dmc.WebService
                 string dateTimeLocal = ChartHelper.ReturnLanguageFullDateTimeString(DateTimeHelper.ConvertEpochMillisecondsToDateTime(failureStatistic.FailureTime + localTimeOffset));
                 if (failureType == typeof(ConnectionFailureType))
                 {
-                    // Fields are joined with commas without quoting, so a value containing a comma
-                    // or line break spills into the following columns or rows.
+                    // Fields are joined with commas; name and reason fields are quoted when they
+                    // contain a comma, quote or line break.
                     csvWriter.WriteLine("{0},{1},{2},{3},{4},{5}",
-                                               ChartHelper.VerifyAndReturnString(failureStatistic.AssociatedUserName),
-                                               ChartHelper.VerifyAndReturnString(failureStatistic.MachineName),
-                                               ChartHelper.VerifyAndReturnString(failureStatistic.DeliveryGroupName),
+                                               ChartHelper.CsvField(ChartHelper.VerifyAndReturnString(failureStatistic.AssociatedUserName)),
+                                               ChartHelper.CsvField(ChartHelper.VerifyAndReturnString(failureStatistic.MachineName)),
+                                               ChartHelper.CsvField(ChartHelper.VerifyAndReturnString(failureStatistic.DeliveryGroupName)),
                                                dateTimeLocal,
                                                failureStatistic.FailureType.ToString(),
-                                               (failureStatistic.FailureReason == null ? string.Empty : failureStatistic.FailureReason.ToString()));
+                                               ChartHelper.CsvField(failureStatistic.FailureReason == null ? string.Empty : failureStatistic.FailureReason.ToString()));
 
                 }
                 else
                 {
                     csvWriter.WriteLine("{0},{1},{2},{3},{4}",
-                                               ChartHelper.VerifyAndReturnString(failureStatistic.MachineName),
-                                              ChartHelper.VerifyAndReturnString(failureStatistic.DeliveryGroupName),
+                                               ChartHelper.CsvField(ChartHelper.VerifyAndReturnString(failureStatistic.MachineName)),
+                                              ChartHelper.CsvField(ChartHelper.VerifyAndReturnString(failureStatistic.DeliveryGroupName)),
                                                dateTimeLocal,
                                                failureStatistic.FailureType.ToString(),
-                                               ((failureStatistic.FailureReason == null) ? string.Empty : failureStatistic.FailureReason.ToString()));
+                                               ChartHelper.CsvField((failureStatistic.FailureReason == null) ? string.Empty : failureStatistic.FailureReason.ToString()));
                 }
             }
         }
