@@ -168,9 +168,8 @@ namespace Obrotro.Dmc.WebService.Wmi
         };
 
         /// <summary>
-        /// elementNames is not used. Every child of the document's first node is returned, keyed by
-        /// name without the "p:" prefix. If that first node is an XML declaration or comment, it
-        /// has no children and the result is empty.
+        /// elementNames is not used. Every child of the document's root element is returned, keyed by
+        /// name without the "p:" prefix; an XML declaration or comment before the root is skipped.
         /// </summary>
         internal static Dictionary<string, object> GetXmlElementValue(string[] elementNames, string xmlBuffer)
         {
@@ -181,7 +180,7 @@ namespace Obrotro.Dmc.WebService.Wmi
             doc.LoadXml(xmlBuffer);
 
             // Always begin with the result element.
-            XmlNode root_node = doc.FirstChild;
+            XmlNode root_node = doc.DocumentElement;
 
             // Repeated element names become a string[] and single ones a string, so callers must
             // check the type of each value.
@@ -345,8 +344,8 @@ namespace Obrotro.Dmc.WebService.Wmi
         }
 
         /// <summary>
-        /// Returns one reply per record from the query response. Each record is parsed with index
-        /// 0, so the first matching element is used per attribute.
+        /// Returns one reply per record from the query response. Each record is read whole, a
+        /// repeated element name becoming a string[].
         /// </summary>
         public List<WmiProxySelectReply> ExecuteSelectQuery(string resourceUri, string className, 
             string[] attributes, string whereClause, int? timeoutInSec)
@@ -406,8 +405,8 @@ namespace Obrotro.Dmc.WebService.Wmi
             }
             else
             {
-                // With no timeout, flags are ignored and 0 is sent in their place.
-                response = this.winRMConnector.Invoke(i => i.WinRMInvoke(resourceUri, methodName, xmlInput, 0));
+                // With no timeout, only the caller's flags are sent.
+                response = this.winRMConnector.Invoke(i => i.WinRMInvoke(resourceUri, methodName, xmlInput, flags));
             }
             return response;
         }
