@@ -10,7 +10,7 @@ namespace Obrotro.Dmc.WebService
         /// </summary>
         Unknown = 0,
         Active = 1,
-        Connected = 1,
+        Connected = 2,
         Connecting = 3,
         Shadowing = 4,
         Disconnected = 5,
