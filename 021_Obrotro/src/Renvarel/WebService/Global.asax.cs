@@ -38,9 +38,9 @@ namespace Obrotro.Dmc.WebService
             string[] assemblies = System.IO.Directory.GetFiles(pluginDirectory, "*.dll");
             foreach (string assemblyFullPath in assemblies)
             {
-                // This is a substring match on the full path, so the first DLL whose path contains
-                // the name is loaded, even when that is a different assembly.
-                if (assemblyFullPath.Contains(assemblyInfo[0]))
+                // Only a DLL whose file name (without extension) equals the simple assembly name
+                // is loaded.
+                if (string.Equals(System.IO.Path.GetFileNameWithoutExtension(assemblyFullPath), assemblyInfo[0], StringComparison.OrdinalIgnoreCase))
                 {
                     return System.Reflection.Assembly.LoadFrom(assemblyFullPath);
                 }
