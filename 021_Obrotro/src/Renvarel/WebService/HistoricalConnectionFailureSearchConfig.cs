@@ -36,7 +36,7 @@ namespace Obrotro.Dmc.WebService
             }
             set
             {
-                MachineType = (MachineType)System.Enum.Parse(typeof(MachineType), value);
+                MachineType = value == null ? (MachineType?)null : (MachineType)System.Enum.Parse(typeof(MachineType), value);
             }
         }
 
@@ -61,7 +61,7 @@ namespace Obrotro.Dmc.WebService
             }
             set
             {
-                FailureType = (ConnectionFailureType)System.Enum.Parse(typeof(ConnectionFailureType), value);
+                FailureType = value == null ? (ConnectionFailureType?)null : (ConnectionFailureType)System.Enum.Parse(typeof(ConnectionFailureType), value);
             }
         }
 
