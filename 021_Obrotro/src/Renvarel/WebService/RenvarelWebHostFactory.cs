@@ -60,7 +60,7 @@ namespace Obrotro.Dmc.WebService
             foreach (Uri baseAddress in baseAddresses)
             {
                 // Stays null when the scheme is neither http nor https, so such a base address
-                // still gets an endpoint, with a null binding.
+                // gets no endpoint here.
                 Binding binding = null;
                 string endpointAddress = null;
 
@@ -98,6 +98,11 @@ namespace Obrotro.Dmc.WebService
                     binding = new WebHttpBinding(WebHttpSecurityMode.Transport);
                     binding.Name = "Secure_WebHttp";
                     endpointAddress = baseAddress.ToString() + RenvarelWebEndpointAddress;
+                }
+
+                if (binding == null)
+                {
+                    continue;
                 }
 
                 // contract descriptions
