@@ -84,9 +84,12 @@ public class TrendsChartCache
     public bool ChartExists(Guid key)
     {
         bool isGenerated = false;
-        if (collection.ContainsKey(key))
+        lock (collectionLock)
         {
-            isGenerated = true;
+            if (collection.ContainsKey(key))
+            {
+                isGenerated = true;
+            }
         }
         return isGenerated;
     }
@@ -94,10 +97,13 @@ public class TrendsChartCache
     public bool IsChartStreamNull(Guid key)
     {
         bool isChartDataNull = false;
-        // Throws KeyNotFoundException when the id was never added or was already removed.
-        if (collection[key] == null)
+        lock (collectionLock)
         {
-            isChartDataNull = true;
+            // Throws KeyNotFoundException when the id was never added or was already removed.
+            if (collection[key] == null)
+            {
+                isChartDataNull = true;
+            }
         }
         return isChartDataNull;
     }
@@ -114,11 +120,17 @@ public class TrendsChartCache
     {
         get
         {
-            return this.collection[key];
+            lock (collectionLock)
+            {
+                return this.collection[key];
+            }
         }
         set
         {
-            this.collection[key] = value;
+            lock (collectionLock)
+            {
+                this.collection[key] = value;
+            }
         }
     }
 }
