@@ -226,11 +226,9 @@ namespace Obrotro.Dmc.Hdx
         /// <returns></returns>
         public static ChannelDetailedMetaData GetVdiChannelMetadata(string channelId, Version vdaAgentVersion)
         {
-            // For compatible agents the indexer throws KeyNotFoundException on an unknown channel
-            // id, whereas the other branch returns null for the same case.
             if (VersionUtil.IsVersionCompatible(vdaAgentVersion))
             {
-                return VdiChannelDetailedMetadata[channelId];
+                return VdiChannelDetailedMetadata.ContainsKey(channelId) ? VdiChannelDetailedMetadata[channelId] : null;
             }
 
             ChannelDetailedMetaData metadata = null;
