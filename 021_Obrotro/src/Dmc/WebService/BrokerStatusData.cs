@@ -53,9 +53,9 @@ namespace Obrotro.Dmc.WebService
 
             set
             {
-                // A null or unknown name throws during deserialization, so a null status sent by
-                // the server cannot be read back through this setter. Matching is case-sensitive.
-                OnlineStatus = (BrokerStatus)System.Enum.Parse(typeof(BrokerStatus), value);
+                // An unknown name throws during deserialization, and a null gives a null status.
+                // Matching is case-sensitive.
+                OnlineStatus = value == null ? (BrokerStatus?)null : (BrokerStatus)System.Enum.Parse(typeof(BrokerStatus), value);
             }
         }
 
@@ -77,7 +77,7 @@ namespace Obrotro.Dmc.WebService
 
             set
             {
-                DBAccessStatus = (BrokerStatus)System.Enum.Parse(typeof(BrokerStatus), value);
+                DBAccessStatus = value == null ? (BrokerStatus?)null : (BrokerStatus)System.Enum.Parse(typeof(BrokerStatus), value);
             }
         }
 
@@ -99,7 +99,7 @@ namespace Obrotro.Dmc.WebService
 
             set
             {
-                LicensesStatus = (BrokerStatus)System.Enum.Parse(typeof(BrokerStatus), value);
+                LicensesStatus = value == null ? (BrokerStatus?)null : (BrokerStatus)System.Enum.Parse(typeof(BrokerStatus), value);
             }
         }
 
@@ -121,7 +121,7 @@ namespace Obrotro.Dmc.WebService
 
             set
             {
-                LoggingDBStatus = (BrokerStatus)System.Enum.Parse(typeof(BrokerStatus), value);
+                LoggingDBStatus = value == null ? (BrokerStatus?)null : (BrokerStatus)System.Enum.Parse(typeof(BrokerStatus), value);
             }
         }
 
@@ -143,7 +143,7 @@ namespace Obrotro.Dmc.WebService
 
             set
             {
-                MonitoringDBStatus = (BrokerStatus)System.Enum.Parse(typeof(BrokerStatus), value);
+                MonitoringDBStatus = value == null ? (BrokerStatus?)null : (BrokerStatus)System.Enum.Parse(typeof(BrokerStatus), value);
             }
         }
     }
