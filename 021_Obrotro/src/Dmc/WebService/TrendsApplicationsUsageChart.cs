@@ -435,8 +435,8 @@ namespace Obrotro.Dmc.WebService
                  foreach (HostedAppsUsageStatisticsData appUsage in appUsageStats)
                  {                    
                      csvWriter.WriteLine("{0},{1},{2},{3},{4},{5},{6}",
-                         ChartHelper.VerifyAndReturnString(appUsage.AppName),
-                         ChartHelper.VerifyAndReturnString(appUsage.FolderPath),
+                         ChartHelper.CsvField(ChartHelper.VerifyAndReturnString(appUsage.AppName)),
+                         ChartHelper.CsvField(ChartHelper.VerifyAndReturnString(appUsage.FolderPath)),
                          appUsage.MaxConcurrentInstances,
                          appUsage.TotalInstances,
                          appUsage.TotalLaunches,

@@ -459,7 +459,7 @@ namespace Obrotro.Dmc.WebService
                 foreach (var appUsage in desktopOsVmUsageStats)
                 {
                     csvWriter.WriteLine("{0},{1},{2},{3},{4},{5},{6}",
-                        ChartHelper.VerifyAndReturnString(appUsage.DeliveryGroupName),
+                        ChartHelper.CsvField(ChartHelper.VerifyAndReturnString(appUsage.DeliveryGroupName)),
                         appUsage.Connected,
                         appUsage.Disconnected,
                         appUsage.Available,

@@ -356,8 +356,8 @@ namespace Obrotro.Dmc.WebService
         }
 
         /// <summary>
-        /// Writes a header line, then one line per delivery group. Values are joined with commas
-        /// and not quoted, so a comma inside a group name shifts the columns.
+        /// Writes a header line, then one line per delivery group. Values are joined with commas;
+        /// a group name holding a comma, quote or line break is quoted.
         /// </summary>
         private static void WriteCSVTableData(StreamWriter csvWriter, IEnumerable<ServerOSVMUsageStatisticsData> serverOsVmUsageStats)
         {
@@ -375,7 +375,7 @@ namespace Obrotro.Dmc.WebService
                 {
                     csvWriter.WriteLine(
                                     "{0},{1},{2},{3},{4}",
-                                    ChartHelper.VerifyAndReturnString(usageData.DeliveryGroupName),
+                                    ChartHelper.CsvField(ChartHelper.VerifyAndReturnString(usageData.DeliveryGroupName)),
                                     usageData.InUse,
                                     usageData.Available,
                                     usageData.Unavailable,

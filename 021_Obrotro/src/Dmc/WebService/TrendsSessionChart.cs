@@ -504,9 +504,9 @@ namespace Obrotro.Dmc.WebService
             foreach (var item in historicalSessions)
             {
                 csvWriter.WriteLine("{0},{1},{2},{3},{4},{5}",
-                    ChartHelper.VerifyAndReturnString(item.AssociatedUserName),
-                    ChartHelper.VerifyAndReturnString(item.MachineName),
-                    ChartHelper.VerifyAndReturnString(item.DeliveryGroupName),
+                    ChartHelper.CsvField(ChartHelper.VerifyAndReturnString(item.AssociatedUserName)),
+                    ChartHelper.CsvField(ChartHelper.VerifyAndReturnString(item.MachineName)),
+                    ChartHelper.CsvField(ChartHelper.VerifyAndReturnString(item.DeliveryGroupName)),
                     item.SessionStartTime,
                     item.SessionEndTime,
                     item.SessionDuration);

@@ -517,7 +517,7 @@ namespace Obrotro.Dmc.WebService
                 {
                     csvWriter.WriteLine(
                         "{0},{1},{2},{3},{4}",
-                        ChartHelper.VerifyAndReturnString(appUsage.UserName),
+                        ChartHelper.CsvField(ChartHelper.VerifyAndReturnString(appUsage.UserName)),
                         appUsage.TotalAppInstances,
                         appUsage.TotalAppLaunches,
                         ConvertToHourMin(appUsage.TotalAppUsageDurationInMinutes),
