@@ -162,6 +162,9 @@ namespace Obrotro.Dmc.Tests.Jobs
             XElement failures = this.Result("SearchHistoricalConnectionFailures", "{\"searchConfig\":{" + range + ",\"Offset\":0,\"Limit\":10,\"SortField\":\"FailureTime\",\"Ascending\":false,\"FailureType\":\"ClientConnectionFailures\",\"MachineType\":\"VDI\"}}");
             Assert.Equal(Items(failures).Count().ToString(), failures.Element("TotalLength").Value);
             Assert.All(Items(failures), i => Assert.Equal("ClientConnectionFailures", i.Element("FailureType").Value));
+            // A null type filter is no filter.
+            XElement anyFailure = this.Result("SearchHistoricalConnectionFailures", "{\"searchConfig\":{" + range + ",\"Offset\":0,\"Limit\":10,\"SortField\":\"FailureTime\",\"Ascending\":false,\"FailureType\":null,\"MachineType\":null}}");
+            Assert.True(Items(anyFailure).Select(i => i.Element("FailureType").Value).Distinct().Count() > 1);
 
             XElement vdi = this.Result("SearchHistoricalVDIMachineFailures", "{\"searchConfig\":{" + range + ",\"Offset\":0,\"Limit\":10,\"SortField\":\"MachineName\",\"Ascending\":true,\"FailureType\":\"Unregistered\"}}");
             Assert.Equal(new[] { "LAB\\W10-PERS-02", "LAB\\W10-POOL-03" }, Items(vdi).Select(i => i.Element("MachineName").Value));

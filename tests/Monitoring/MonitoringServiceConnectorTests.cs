@@ -39,13 +39,13 @@ namespace Obrotro.Dmc.Tests.Monitoring
                 var all = connector.GetMachineFailureTrend(true, Start, null, 60, MachineFaultStateCode.Unknown);
                 Assert.Contains("/methods/GetMachineFailureTrendsByType", service.Last);
                 Assert.Contains("startDate=datetime'2026-03-05T14:07:09'", service.Last);
-                Assert.Contains("endDate=&", service.Last);
+                Assert.Contains("endDate=&intervalLength=60&", service.Last);
                 Assert.Contains("machineFailureType=0&sessionSupport=1", service.Last);
                 Assert.Contains("$expand=FailureTrend", service.Last);
                 Assert.Equal(7.0, all.Single().Value);
 
                 var missing = connector.GetMachineFailureTrendLatest(false, 60, 24, MachineFaultStateCode.StuckOnBoot);
-                Assert.Contains("numberOfIntervals=24&machineFailureType=3&sessionSupport=2", service.Last);
+                Assert.Contains("intervalLength=60&numberOfIntervals=24&machineFailureType=3&sessionSupport=2", service.Last);
                 Assert.Null(missing);
             }
         }

@@ -9,7 +9,7 @@ namespace Obrotro.Dmc.Tests.Site
 
     /// <summary>
     /// The started site through nginx and fastcgi-mono-server4: the server check, the session fault
-    /// of service calls made without a log-on, and the log-on page.
+    /// of service calls made without a log-on, the log-on page and the error page.
     /// </summary>
     [Collection("Site")]
     public class SiteTests
@@ -55,6 +55,15 @@ namespace Obrotro.Dmc.Tests.Site
 
             Assert.StartsWith("200 ", reply);
             Assert.Contains("<span id=\"FailureText\">The logon failed.</span>", reply);
+        }
+
+        [Fact]
+        public void ErrorPageFallsBackToEnglishForALanguageItDoesNotKnow()
+        {
+            string page = this.Send("ErrorPage.aspx", null, null, "zz-ZZ");
+
+            Assert.StartsWith("200 ", page);
+            Assert.Contains("An error occurred. Please try again later.", page);
         }
 
         private static string Hidden(string page, string name)

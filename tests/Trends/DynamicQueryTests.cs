@@ -83,6 +83,26 @@ namespace Obrotro.Dmc.Tests.Trends
             Assert.Equal("client-b", row.Fields.ClientName);
             Assert.Equal(20L, row.Fields.BrokeringDurationInMS);
             Assert.Equal(DateTimeHelper.ConvertToEpochMilliseconds(now.AddMinutes(-20)), row.Fields.ConnectionStartTime);
+
+            // No failure is a connection whose session has none; "is not None" is one that has one.
+            config.Filters = new Collection<SearchCriterion<ConnectionField>> { C(ConnectionField.ConnectionFailureType, FieldComparisonType.EnumIs, "None") };
+            Assert.EndsWith(" and Session.Failure == null", Internals.Call<DynamicQueryInput>("ConnectionViewDynamicLinqHelper", "ConvertToDynamicLinqQuery", config, 0).Filter);
+            config.Filters[0].ComparisonType = FieldComparisonType.EnumIsNot;
+            Assert.EndsWith(" and Session.Failure != null", Internals.Call<DynamicQueryInput>("ConnectionViewDynamicLinqHelper", "ConvertToDynamicLinqQuery", config, 0).Filter);
+        }
+
+        [Fact]
+        public void TodayStartsAtTheCallersLocalMidnight()
+        {
+            // Fourteen hours ahead of UTC and twelve behind: at any time of day one of them is on
+            // another date than UTC.
+            foreach (int utcOffset in new[] { 840, -720 })
+            {
+                DateTime start = Internals.Call<DateTime>("CommonDynamicLinqHelper", "ConvertToUtcDateTime", "Today", utcOffset);
+                TimeSpan sinceStart = DateTime.UtcNow - start;
+                Assert.True(sinceStart >= TimeSpan.Zero && sinceStart < TimeSpan.FromDays(1), utcOffset + ": " + start.ToString("o"));
+                Assert.Equal(TimeSpan.Zero, start.AddMinutes(utcOffset).TimeOfDay);
+            }
         }
 
         [Fact]
@@ -124,6 +144,22 @@ namespace Obrotro.Dmc.Tests.Trends
             }.AsQueryable();
             Assert.Empty(machines.Where(filter));
             Assert.Equal("a", machines.Where(filter.Substring(0, filter.LastIndexOf(" and ", StringComparison.Ordinal))).Single().Name);
+
+            // "Is not Any" keeps the machines without a failure, on desktop and server OS alike.
+            var notFailed = new[]
+            {
+                new Machine { Name = "failed", FaultState = 3, DesktopGroup = new DesktopGroup { SessionSupport = 1 } },
+                new Machine { Name = "healthy", FaultState = 1, DesktopGroup = new DesktopGroup { SessionSupport = 1 } },
+            }.AsQueryable();
+            Assert.Equal("healthy", notFailed.Where(Internals.Call<string>("SliceAndDice.VDIViewDynamicLinqHelper", "GetFilterString",
+                new Collection<SearchCriterion<VDIMachineField>> { C(VDIMachineField.MachineFailureType, FieldComparisonType.EnumIsNot, "Any") }, 0)).Single().Name);
+            foreach (Machine machine in notFailed)
+            {
+                machine.DesktopGroup.SessionSupport = 2;
+            }
+
+            Assert.Equal("healthy", notFailed.Where(Internals.Call<string>("SliceAndDice.RDSViewDynamicLinqHelper", "GetFilterString",
+                new Collection<SearchCriterion<RDSMachineField>> { C(RDSMachineField.MachineFailureType, FieldComparisonType.EnumIsNot, "Any") }, 0)).Single().Name);
         }
     }
 }

@@ -34,7 +34,7 @@ namespace Obrotro.Dmc.Tests.Trends
             Thread.CurrentThread.CurrentCulture = previous;
         }
 
-        private static MemoryStream Export(ExportFormat format, ExportTrendsCsvDataType csv)
+        private static MemoryStream Export(ExportFormat format, ExportTrendsCsvDataType csv, string deliveryGroup = "DG")
         {
             var trend = new TrendData<SessionsTrendItem>
             {
@@ -47,7 +47,7 @@ namespace Obrotro.Dmc.Tests.Trends
             };
             var sessions = new Collection<HistoricalSessionData>
             {
-                new HistoricalSessionData { AssociatedUserName = "ann", MachineName = "vda1", DeliveryGroupName = "DG", SessionStartTime = Ten, SessionEndTime = Ten + 62 * 60 * 1000 },
+                new HistoricalSessionData { AssociatedUserName = "ann", MachineName = "vda1", DeliveryGroupName = deliveryGroup, SessionStartTime = Ten, SessionEndTime = Ten + 62 * 60 * 1000 },
             };
             using (var chart = new TrendsSessionChart())
             {
@@ -71,6 +71,7 @@ namespace Obrotro.Dmc.Tests.Trends
             Assert.Equal("Delivery group: DG", table[1]);
             Assert.Equal("3/5/2026 11:00:00 AM - 3/5/2026 2:00:00 PM", table[2]);
             Assert.Equal("ann,vda1,DG,3/5/2026 11:00:00 AM,3/5/2026 12:02:00 PM,1:2", table.Last());
+            Assert.Equal("ann,vda1,\"Sales, EMEA\",3/5/2026 11:00:00 AM,3/5/2026 12:02:00 PM,1:2", Lines(Export(ExportFormat.CSV, ExportTrendsCsvDataType.Table, "Sales, EMEA")).Last());
 
             Assert.Empty(Lines(Export(ExportFormat.CSV, ExportTrendsCsvDataType.None)));
         }
