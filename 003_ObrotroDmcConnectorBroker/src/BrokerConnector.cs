@@ -59,10 +59,10 @@ namespace Obrotro.Dmc.Connector.Broker
         /// <returns>Collection of resources</returns>
         public Collection<object> GetResources(string userSid, IEnumerable<string> userRoleSids)
         {
-            object[] privateDesktops = this.client.GetResources(userSid, userRoleSids);
+            object[] resources = this.client.GetResources(userSid, userRoleSids);
             var resourceList = new Collection<object>();
 
-            foreach (object resource in privateDesktops)
+            foreach (object resource in resources)
             {
                 Type type = resource.GetType();
                 // The type test is exact, so a subclass of a known broker type is not matched and
