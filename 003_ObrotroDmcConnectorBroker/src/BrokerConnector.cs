@@ -907,9 +907,9 @@ namespace Obrotro.Dmc.Connector.Broker
         {
             Utilities.Log.TraceEntryExit("GetHypervisorConnections called");
             ICollection<HypervisorConnection> hypervisorConnectionCollection = new Collection<HypervisorConnection>();
-            Bkr.HypervisorConnection[] arrline = this.client.GetBrokerObjects<Bkr.HypervisorConnection>();
+            Bkr.HypervisorConnection[] hypervisorConnections = this.client.GetBrokerObjects<Bkr.HypervisorConnection>();
 
-            foreach (Bkr.HypervisorConnection hypervisorConnection in arrline)
+            foreach (Bkr.HypervisorConnection hypervisorConnection in hypervisorConnections)
             {
                 hypervisorConnectionCollection.Add(new HypervisorConnection(hypervisorConnection));
             }
