@@ -805,10 +805,10 @@ namespace Obrotro.Dmc.Connector.Broker.Wcf
         /// <returns>Returns an instance of the specified broker object that was returned from the service call.</returns>
         public T TryGetBrokerObject<T>(Dictionary<string, object> arguments, string[] properties) where T : class
         {
-            int unused;
+            int totalAvailableResultCount;
             // Only one object is fetched, but the total match count is requested so that an
             // ambiguous filter can be logged. The first result is still returned.
-            var results = GetBrokerObjects<T>(arguments, null, properties, 0, 1, true, out unused);
+            var results = GetBrokerObjects<T>(arguments, null, properties, 0, 1, true, out totalAvailableResultCount);
             // No match returns null rather than throwing, and GetBrokerObject passes that null on
             // to its callers.
             if (results.Length == 0)
@@ -816,9 +816,9 @@ namespace Obrotro.Dmc.Connector.Broker.Wcf
                 return null;
             }
 
-            if (unused > 1)
+            if (totalAvailableResultCount > 1)
             {
-                Log.TraceErr("Amiguous match found. Result count = {0}", unused);
+                Log.TraceErr("Amiguous match found. Result count = {0}", totalAvailableResultCount);
                 Log.TraceMsg("Returning first result");
             }
             return results[0];
@@ -876,23 +876,23 @@ namespace Obrotro.Dmc.Connector.Broker.Wcf
         /// <returns>Returns all objects of the specified type that was returned from the service call.</returns>
         public T[] GetBrokerObjects<T>(Dictionary<string, object> arguments, string[] properties, bool getAllResults = false) where T : class
         {
-            int unused;
+            int totalAvailableResultCount;
             var list = new List<T>();
             // Only the first page asks the service for the total count, because the paging loop
             // below needs it. Without getAllResults the result stops at MaxBrokerResultCount
             // objects.
-            list.AddRange(this.GetBrokerObjects<T>(arguments, null, properties, 0, BrokerClientWrapper.MaxBrokerResultCount, true, out unused));
+            list.AddRange(this.GetBrokerObjects<T>(arguments, null, properties, 0, BrokerClientWrapper.MaxBrokerResultCount, true, out totalAvailableResultCount));
             int maxCount = BrokerClientWrapper.MaxBrokerResultCount;
 
             if (getAllResults)
             {
                 // The total is read once from the first page, which asked for it; later pages pass
-                // false and overwrite unused, but the loop bound does not change. For example, a
+                // false and overwrite totalAvailableResultCount, but the loop bound does not change. For example, a
                 // total of 2500 gives offsets 1000 and 2000, so three calls return 1000 + 1000 +
                 // 500 objects.
-                for (int offset = maxCount, total = unused; offset < total; offset = offset + maxCount)
+                for (int offset = maxCount, total = totalAvailableResultCount; offset < total; offset = offset + maxCount)
                 {
-                    list.AddRange(this.GetBrokerObjects<T>(arguments, null, properties, offset, BrokerClientWrapper.MaxBrokerResultCount, false, out unused));
+                    list.AddRange(this.GetBrokerObjects<T>(arguments, null, properties, offset, BrokerClientWrapper.MaxBrokerResultCount, false, out totalAvailableResultCount));
                 }
             }
             return list.ToArray();
