@@ -180,7 +180,7 @@ namespace Obrotro.Dmc.Connector.CentralConfiguration
             List<ConnectorAddress> brokerList = new List<ConnectorAddress>();
             List<ConnectorAddress> desktopHyperVisorList = new List<ConnectorAddress>();
             List<ConnectorAddress> dsaAdList = new List<ConnectorAddress>();
-            List<ConnectorAddress> husList = new List<ConnectorAddress>();
+            List<ConnectorAddress> dasList = new List<ConnectorAddress>();
             List<ConnectorAddress> monitorSdkServicesList = new List<ConnectorAddress>();
             List<ConnectorAddress> monitoringList = new List<ConnectorAddress>();
             List<ConnectorAddress> configLoggingList = new List<ConnectorAddress>();
@@ -267,7 +267,7 @@ namespace Obrotro.Dmc.Connector.CentralConfiguration
                                 break;
                             }
 
-                            husList.Add(serviceAddress);
+                            dasList.Add(serviceAddress);
                             break;
                         case "Monitor":
                             // Monitor is the only service type whose OData interface is kept, and
@@ -330,7 +330,7 @@ namespace Obrotro.Dmc.Connector.CentralConfiguration
                 ConfigLoggingAddresses = configLoggingList.GroupBy(uri => uri.Address.Host).ToDictionary(
                     machineAddress => machineAddress.Key.ToUpperInvariant(),
                     machineAddress => machineAddress.OrderByDescending(sdkVersion => sdkVersion.SdkVersion).First()),
-                DasAddresses = husList.GroupBy(uri => uri.Address.Host).ToDictionary(
+                DasAddresses = dasList.GroupBy(uri => uri.Address.Host).ToDictionary(
                     machineAddress => machineAddress.Key.ToUpperInvariant(),
                     machineAddress => machineAddress.OrderByDescending(sdkVersion => sdkVersion.SdkVersion).First()),
                 HusAddresses = desktopHyperVisorList.GroupBy(uri => uri.Address.Host).ToDictionary(
