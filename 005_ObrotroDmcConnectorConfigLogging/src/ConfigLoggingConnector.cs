@@ -238,7 +238,7 @@ namespace Obrotro.Dmc.Connector.ConfigLogging
             ReturnRecord record;
             // The service function name comes from the type name. For example, HighLevelOperation
             // calls "GetHighLevelOperation", and the trace shows "Get-AdminHighLevelOperation".
-            string zdFn = "Get" + typeof(T).Name;
+            string operationName = "Get" + typeof(T).Name;
             object[] objects;
 
 
@@ -252,7 +252,7 @@ namespace Obrotro.Dmc.Connector.ConfigLogging
                     {
                         record = service.CommonGet(out totalAvailableResultCount,
                                                    out objects,
-                                                   zdFn,
+                                                   operationName,
                                                    arguments,
                                                    parameters,
                                                    properties,
