@@ -48,8 +48,7 @@ namespace Obrotro.Dmc.Vda.Command
                     var knownTypes = new List<Type> { typeof(string[]) };
 
                     DataContractSerializer ser = new DataContractSerializer(typeof(T), knownTypes);
-                    T gsw = (T)ser.ReadObject(stream);
-                    return gsw;
+                    return (T)ser.ReadObject(stream);
                 }
             }
         }
