@@ -70,28 +70,20 @@ namespace Obrotro.Dmc.Config.Tool
 
                                 process.StartInfo.FileName = filename;
 
-                                string argss = "-ir";
-                                process.StartInfo.Arguments = argss;
+                                process.StartInfo.Arguments = "-ir";
                             }
                             else if (os.Version.Minor == 1)
                             {
                                 // windows server 2008 R2
-                                var fileName1 = Path.Combine(windir, "Microsoft.NET\\Framework64\\v4.0.30319\\aspnet_regiis.exe");
+                                process.StartInfo.FileName = Path.Combine(windir, "Microsoft.NET\\Framework64\\v4.0.30319\\aspnet_regiis.exe");
 
-                                process.StartInfo.FileName = fileName1;
-
-                                string argss1 = "-ir";
-                                process.StartInfo.Arguments = argss1;
+                                process.StartInfo.Arguments = "-ir";
                             }
                             else if (os.Version.Minor >= 2)
                             {
                                 // windows 2012, windows 2012 R2
-                                string filename2 = Path.Combine(windir, "system32\\Dism.exe");
-
-                                process.StartInfo.FileName = filename2;
-                                string arguments2 = "/Online /Enable-Feature /FeatureName:IIS-NetFxExtensibility45 /FeatureName:IIS-ASPNET45 /FeatureName:WCF-HTTP-Activation45";
-
-                                process.StartInfo.Arguments = arguments2;
+                                process.StartInfo.FileName = Path.Combine(windir, "system32\\Dism.exe");
+                                process.StartInfo.Arguments = "/Online /Enable-Feature /FeatureName:IIS-NetFxExtensibility45 /FeatureName:IIS-ASPNET45 /FeatureName:WCF-HTTP-Activation45";
                             }
                             else
                             {
