@@ -1161,7 +1161,7 @@ namespace Obrotro.Dmc.Connector.Broker
             args.Add("ObjectType", Bkr.ScopedObjectType.DesktopGroup);
             int totalRecords = 0;
             // At most 1000 scoped objects are read for the group.
-            Bkr.ScopedObject[] scopedObject = this.client.GetBrokerObjects<Bkr.ScopedObject>(args, (Dictionary<string, object>)null, (string[])null, 0, 1000, false, out totalRecords);
+            Bkr.ScopedObject[] scopedObject = this.client.GetBrokerObjects<Bkr.ScopedObject>(args, null, null, 0, 1000, false, out totalRecords);
             foreach (var result in scopedObject)
             {
                 // The HashSet drops repeated scope names, so each name is returned once.
@@ -1254,7 +1254,7 @@ namespace Obrotro.Dmc.Connector.Broker
                 Bkr.GroupInfo[] result = this.client.GroupBrokerObjectsByProperty<Bkr.Session>(
                          "ClientName",
                          args,
-                         (Dictionary<string, object>)null,
+                         null,
                          limit,
                          out totalRecords);
 
@@ -1396,7 +1396,7 @@ namespace Obrotro.Dmc.Connector.Broker
                 Bkr.GroupInfo[] result = this.client.GroupBrokerObjectsByProperty<Bkr.Session>(
                          "ClientName",
                          args,
-                         (Dictionary<string, object>)null,
+                         null,
                          1,
                          out totalRecords);
 

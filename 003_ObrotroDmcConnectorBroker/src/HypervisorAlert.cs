@@ -28,9 +28,9 @@ namespace Obrotro.Dmc.Connector.Broker
             // A missing trigger value becomes zero, so callers cannot tell an unset interval,
             // level, period or value from a real zero.
             TriggerInterval = alert.TriggerInterval.HasValue ? alert.TriggerInterval.Value : TimeSpan.Zero;
-            TriggerLevel = alert.TriggerLevel.HasValue ? (double)alert.TriggerLevel.Value : 0.0;
+            TriggerLevel = alert.TriggerLevel.HasValue ? alert.TriggerLevel.Value : 0.0;
             TriggerPeriod = alert.TriggerPeriod.HasValue ? alert.TriggerPeriod.Value : TimeSpan.Zero;
-            TriggerValue = alert.TriggerValue.HasValue ? (double)alert.TriggerValue.Value : 0.0;
+            TriggerValue = alert.TriggerValue.HasValue ? alert.TriggerValue.Value : 0.0;
         }
 
         /// <summary>
