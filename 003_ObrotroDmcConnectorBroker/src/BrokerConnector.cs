@@ -748,7 +748,7 @@ namespace Obrotro.Dmc.Connector.Broker
                     new Dictionary<string, object> { { "$0", sessionKeys } },
                     new string[] { "Uid" },
                     0,
-                    1000,
+                    BrokerClientWrapper.MaxBrokerResultCount,
                     false,
                     out totalRecords);
 
@@ -777,7 +777,7 @@ namespace Obrotro.Dmc.Connector.Broker
                     new Dictionary<string, object> { { "$0", sessionKeys } },
                     attributes,
                     0,
-                    1000,
+                    BrokerClientWrapper.MaxBrokerResultCount,
                     false,
                     out totalRecords);
 
@@ -1161,7 +1161,7 @@ namespace Obrotro.Dmc.Connector.Broker
             args.Add("ObjectType", Bkr.ScopedObjectType.DesktopGroup);
             int totalRecords = 0;
             // At most 1000 scoped objects are read for the group.
-            Bkr.ScopedObject[] scopedObject = this.client.GetBrokerObjects<Bkr.ScopedObject>(args, null, null, 0, 1000, false, out totalRecords);
+            Bkr.ScopedObject[] scopedObject = this.client.GetBrokerObjects<Bkr.ScopedObject>(args, null, null, 0, BrokerClientWrapper.MaxBrokerResultCount, false, out totalRecords);
             foreach (var result in scopedObject)
             {
                 // The HashSet drops repeated scope names, so each name is returned once.
@@ -1188,7 +1188,7 @@ namespace Obrotro.Dmc.Connector.Broker
                     new Dictionary<string, object> { { "$0", machineSids } },
                     new string[] { "SessionKey" },
                     0,
-                    1000,
+                    BrokerClientWrapper.MaxBrokerResultCount,
                     false,
                     out totalRecords);
             return sessions.Select(session => session.SessionKey.ToString()).ToArray();
@@ -1462,7 +1462,7 @@ namespace Obrotro.Dmc.Connector.Broker
                                                          propertyName,
                                                          args,
                                                          resultArgs,
-                                                         1000,
+                                                         BrokerClientWrapper.MaxBrokerResultCount,
                                                          out totalRecords);
             Utilities.Log.TraceEntryExit("GetMachinePropertyValues returning");
             return result;
