@@ -5,7 +5,7 @@ namespace Obrotro.Dmc.Hdx
 	/// <summary>
 	/// Contains details for a specified channel in a session, including the channel ID, process ID, and session ID to which it pertains.
 	/// Section of details are indexed by data section name. If any details are not available, the section is omitted. Callers should handle
-	/// missing sections gracefully. Spec reference: DMC-1146.
+	/// missing sections gracefully.
 	/// </summary>
     [DataContract]
 	public class ChannelDetailsData
