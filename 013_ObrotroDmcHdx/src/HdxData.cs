@@ -255,7 +255,7 @@ namespace Obrotro.Dmc.Hdx
                 // channel, in metadata order.
                 if (providers.TryGetValue(metaData.Id, out typeValue))
                 {
-                    BaseDataProvider provider = (BaseDataProvider)manager.GetProvider(typeValue);
+                    BaseDataProvider provider = manager.GetProvider(typeValue);
                     var attributes = GetAttributes(provider, sessionUid);
                     var summary = GetSummary(provider, sessionUid);
                     summaryInfo = GetState(summary);
@@ -354,7 +354,7 @@ namespace Obrotro.Dmc.Hdx
                 return null;
             }
 
-            BaseDataProvider baseProvider = (BaseDataProvider)manager.GetProvider(provider);
+            BaseDataProvider baseProvider = manager.GetProvider(provider);
             // A provider that has not loaded yields null rather than a partial details object.
             if (!baseProvider.Loaded)
             {
@@ -446,7 +446,7 @@ namespace Obrotro.Dmc.Hdx
         /// <returns>ChannelStatusData.</returns>
         private ChannelStatusData GetChannelStatusData(uint? sessionId, string channelId, Type provider)
         {
-            BaseDataProvider baseProvider = (BaseDataProvider)manager.GetProvider(provider);
+            BaseDataProvider baseProvider = manager.GetProvider(provider);
             var attributes = new Collection<NameValueData>();
             var providerAttributes = GetAttributes(baseProvider, sessionId);
             foreach (var item in providerAttributes)
@@ -706,7 +706,7 @@ namespace Obrotro.Dmc.Hdx
         /// <returns>ChannelServerSideRenderedUrlsData.</returns>
         private ChannelServerSideRenderedUrlsData GetRenderedUrls(uint? sessionId, string channelId, Type provider)
         {
-            BaseDataProvider baseProvider = (BaseDataProvider)manager.GetProvider(provider);
+            BaseDataProvider baseProvider = manager.GetProvider(provider);
             var urls = new Collection<string>();
             // Only the Flash channel has server-rendered URLs. Any other id, or a missing record,
             // gives an empty collection.
@@ -737,7 +737,7 @@ namespace Obrotro.Dmc.Hdx
         /// <returns>A collection of printer names</returns>
         private ChannelMappedPrintersData GetMappedPrinters(string channelId, Type provider)
         {
-            BaseDataProvider baseProvider = (BaseDataProvider)manager.GetProvider(provider);
+            BaseDataProvider baseProvider = manager.GetProvider(provider);
             var printerNames = new Collection<string>();
             if (string.Compare(channelId, "PrintingDataProvider", StringComparison.OrdinalIgnoreCase) == 0)
             {
@@ -763,7 +763,7 @@ namespace Obrotro.Dmc.Hdx
         /// <returns>Data structure with name and value pairs</returns>
         private ComponentVersionsData GetComponentVersions(string channelId, Type provider)
         {
-            BaseDataProvider baseProvider = (BaseDataProvider)manager.GetProvider(provider);
+            BaseDataProvider baseProvider = manager.GetProvider(provider);
             var versions = new Collection<NameValueData>();
             // Only the VDA channel reports component versions; other ids get an empty collection.
             if (string.Compare(channelId, "VDADataProvider", StringComparison.OrdinalIgnoreCase) == 0)
@@ -790,7 +790,7 @@ namespace Obrotro.Dmc.Hdx
         /// <returns>ChannelDevicesData.</returns>
         private ChannelDevicesData GetChannelDevices(string channelId, Type provider)
         {
-            BaseDataProvider baseProvider = (BaseDataProvider)manager.GetProvider(provider);
+            BaseDataProvider baseProvider = manager.GetProvider(provider);
             Collection<DeviceData> devices = new Collection<DeviceData>();
             // Only the USB channel lists devices; each key and value pair becomes one DeviceData.
             if (string.Compare(channelId, "USBDevicesDataProvider", StringComparison.OrdinalIgnoreCase) == 0)
@@ -816,7 +816,7 @@ namespace Obrotro.Dmc.Hdx
         /// <returns>ChannelRedirectionRulesData.</returns>
         private ChannelRedirectionRulesData GetChannelRedirectionRules(uint? sessionId, string channelId, Type provider)
         {
-            BaseDataProvider baseProvider = (BaseDataProvider)manager.GetProvider(provider);
+            BaseDataProvider baseProvider = manager.GetProvider(provider);
             var channelRedirectionRules = new Collection<RedirectionRuleData>();
             if (string.Compare(channelId, "USBDevicesDataProvider", StringComparison.OrdinalIgnoreCase) == 0)
             {
@@ -929,7 +929,7 @@ namespace Obrotro.Dmc.Hdx
                 // Only the network provider merges new data points on this event. Exceptions,
                 // including a sender of another type, are recorded and not rethrown, so the code
                 // raising the event never sees them.
-                BaseDataProvider p = (BaseDataProvider)((MonitorDataManager)manager).GetProvider<NetworkDataProvider>();
+                BaseDataProvider p = ((MonitorDataManager)manager).GetProvider<NetworkDataProvider>();
                 p.MergeNewDataPoints();
             }
             catch (Exception ex)
@@ -1052,7 +1052,7 @@ namespace Obrotro.Dmc.Hdx
         private AlertStatus GetStatus(Type providerType, List<ProviderAttributeInfo> attributes, List<ProviderSummaryInfo> summary)
         {
             AlertStatus alertInfo = AlertStatus.Unavailable;
-            BaseDataProvider provider = (BaseDataProvider)manager.GetProvider(providerType);
+            BaseDataProvider provider = manager.GetProvider(providerType);
             // A missing or unloaded provider reports Unavailable whatever its attributes say.
             if (provider != null && provider.Loaded)
             {
