@@ -110,7 +110,7 @@ namespace Obrotro.Dmc.Connector
         public GetFarmResults GetFarm()
         {
             // This queries with default parameters, so no filter is sent.
-            return this.Invoke<IFarmTasksMockable, GetFarmResults>(i => ((IFarmTasks)i).GetFarm(new GetFarmParams()), "GetFarm", "Get-XAFarm");
+            return this.Invoke<IFarmTasksMockable, GetFarmResults>(i => i.GetFarm(new GetFarmParams()), "GetFarm", "Get-XAFarm");
         }
 
         /// <summary>
@@ -140,7 +140,7 @@ namespace Obrotro.Dmc.Connector
                 string powershellCommand = (serverName != null) ?
                     string.Format(CultureInfo.InvariantCulture, "Get-XAServer -Name {0} {1}", serverName, parameters.CommonDataOnly ? string.Empty : "-Full") :
                     "Get-XAServer" + (parameters.CommonDataOnly ? string.Empty : " -Full");
-                return this.Invoke<IServerTasksMockable, GetServerResults>(i => ((IServerTasks)i).GetServer(parameters), "GetServer(serverName)", powershellCommand);
+                return this.Invoke<IServerTasksMockable, GetServerResults>(i => i.GetServer(parameters), "GetServer(serverName)", powershellCommand);
             }
             catch (Exception e)
             {
@@ -157,7 +157,7 @@ namespace Obrotro.Dmc.Connector
                     string powershellCommand = (serverName != null) ?
                         string.Format(CultureInfo.InvariantCulture, "Get-XAServer -Name {0}", serverName) : 
                         "Get-XAServer";
-                    return this.Invoke<IServerTasksMockable, GetServerResults>(i => ((IServerTasks)i).GetServer(parameters), "GetServer(serverName)", powershellCommand);
+                    return this.Invoke<IServerTasksMockable, GetServerResults>(i => i.GetServer(parameters), "GetServer(serverName)", powershellCommand);
                 }
 
                 // else rethrow
@@ -174,7 +174,7 @@ namespace Obrotro.Dmc.Connector
         {
             // Zones are read first because the online-server query filters by zone name. Errors
             // from this step are reported under "GetOnlineServers".
-            var zones = this.Invoke<IZoneTasksMockable, GetZoneResults>(i => ((IZoneTasks)i).GetZone(new GetZoneParams()), "GetOnlineServers", "Get-XAZone").Zones;
+            var zones = this.Invoke<IZoneTasksMockable, GetZoneResults>(i => i.GetZone(new GetZoneParams()), "GetOnlineServers", "Get-XAZone").Zones;
             List<string> zoneNameList = new List<string>();
             foreach (XAZone z in zones)
             {
@@ -196,7 +196,7 @@ namespace Obrotro.Dmc.Connector
                 "Get-XAServer -OnlineOnly -ZoneName {0} {1}",
                 zoneNameList.Aggregate((a, b) => a + "," + b),
                 parameters.CommonDataOnly ? string.Empty : "-Full"); 
-            return this.Invoke<IServerTasksMockable, GetServerResults>(i => ((IServerTasks)i).GetServer(parameters), "GetOnlineServers(isFullDataRequired)", powershellCommand);
+            return this.Invoke<IServerTasksMockable, GetServerResults>(i => i.GetServer(parameters), "GetOnlineServers(isFullDataRequired)", powershellCommand);
         }
 
         /// <summary>
@@ -213,7 +213,7 @@ namespace Obrotro.Dmc.Connector
                 Current = true
             };
 
-            return this.Invoke<IAdministratorTasksMockable, GetAdministratorResults>(i => ((IAdministratorTasks)i).GetAdministrator(param), "GetAdministrators", "Get-XAAdministrator -Current");
+            return this.Invoke<IAdministratorTasksMockable, GetAdministratorResults>(i => i.GetAdministrator(param), "GetAdministrators", "Get-XAAdministrator -Current");
         }
 
         /// <summary>
@@ -232,7 +232,7 @@ namespace Obrotro.Dmc.Connector
             };
 
             string powershellCommand = string.Format(CultureInfo.InvariantCulture, "Get-XAServerHotfix -Server {0}", serverName);
-            return this.Invoke<IServerTasksMockable, GetServerHotfixResults>(i => ((IServerTasks)i).GetServerHotfix(param), "GetServerHotFixes(serverName)", powershellCommand);
+            return this.Invoke<IServerTasksMockable, GetServerHotfixResults>(i => i.GetServerHotfix(param), "GetServerHotFixes(serverName)", powershellCommand);
         }
 
         /// <summary>
@@ -253,7 +253,7 @@ namespace Obrotro.Dmc.Connector
             };
 
             string powershellCommand = string.Format(CultureInfo.InvariantCulture, "Get-XASessionProfile -ServerName {0} -SessionId {1}", serverName, sessionId);
-            return this.Invoke<ISessionTasksMockable, GetSessionProfileResults>(i => ((ISessionTasks)i).GetSessionProfile(param), "GetSessionProfile(serverName, sessionId)", powershellCommand);
+            return this.Invoke<ISessionTasksMockable, GetSessionProfileResults>(i => i.GetSessionProfile(param), "GetSessionProfile(serverName, sessionId)", powershellCommand);
         }
 
         /// <summary>
@@ -294,7 +294,7 @@ namespace Obrotro.Dmc.Connector
 
             // Unlike the three-argument Invoke, this forwards the caller's timeout, which may be
             // null.
-            return this.Invoke<ISessionTasksMockable, GetSessionResults>(i => ((ISessionTasks)i).GetSession(sessionParameters), fnName, powershellCommand.ToString(), timeout);
+            return this.Invoke<ISessionTasksMockable, GetSessionResults>(i => i.GetSession(sessionParameters), fnName, powershellCommand.ToString(), timeout);
         }
 
         /// <summary>
@@ -407,7 +407,7 @@ namespace Obrotro.Dmc.Connector
                 Sessions = session 
             };
 
-            return this.Invoke<ISessionTasksMockable, TaskResults>(i => ((ISessionTasks)i).StopSession(param), "StopSession(session)", powershellCommand);
+            return this.Invoke<ISessionTasksMockable, TaskResults>(i => i.StopSession(param), "StopSession(session)", powershellCommand);
         }
 
         /// <summary>
@@ -441,7 +441,7 @@ namespace Obrotro.Dmc.Connector
                 Sessions = session,
             };
 
-            return this.Invoke<ISessionTasksMockable, TaskResults>(i => ((ISessionTasks)i).DisconnectSession(param), "DisconnectSession(session)", powershellCommand);
+            return this.Invoke<ISessionTasksMockable, TaskResults>(i => i.DisconnectSession(param), "DisconnectSession(session)", powershellCommand);
         }
 
         /// <summary>
@@ -482,7 +482,7 @@ namespace Obrotro.Dmc.Connector
                 Timeout = timeout
             };
 
-            return this.Invoke<ISessionTasksMockable, TaskResults>(i => ((ISessionTasks)i).SendSessionMessage(param), "SendMessageToSession(session,message,title,timeout)", powershellCommand);
+            return this.Invoke<ISessionTasksMockable, TaskResults>(i => i.SendSessionMessage(param), "SendMessageToSession(session,message,title,timeout)", powershellCommand);
         }
 
         /// <summary>
@@ -526,7 +526,7 @@ namespace Obrotro.Dmc.Connector
                 powershellCommand.AppendFormat(" -BrowserName {0}", string.Join(",", applicationParameters.Name));
             }
 
-            return this.Invoke<IAppTasksMockable, GetAppResults>(i => ((IAppTasks)i).GetApp(applicationParameters), fnName, powershellCommand.ToString());
+            return this.Invoke<IAppTasksMockable, GetAppResults>(i => i.GetApp(applicationParameters), fnName, powershellCommand.ToString());
         }
 
         /// <summary>
@@ -561,7 +561,7 @@ namespace Obrotro.Dmc.Connector
                 Name = new string[] { applicationName }
             };
 
-            return this.Invoke<IAppTasksMockable, GetAppIconResults>(i => ((IAppTasks)i).GetAppIcon(param), "GetApplicationIcon(applicationName)", powershellCommand);
+            return this.Invoke<IAppTasksMockable, GetAppIconResults>(i => i.GetAppIcon(param), "GetApplicationIcon(applicationName)", powershellCommand);
         }
 
         /// <summary>
@@ -581,7 +581,7 @@ namespace Obrotro.Dmc.Connector
                 Servers = new string[] { serverName }
             };
 
-            return this.Invoke<IServerTasksMockable, GetServerLoadResults>(i => ((IServerTasks)i).GetServerLoad(param), "GetServerLoad(serverName)", powershellCommand);
+            return this.Invoke<IServerTasksMockable, GetServerLoadResults>(i => i.GetServerLoad(param), "GetServerLoad(serverName)", powershellCommand);
         }
 
         #region Connection Management
