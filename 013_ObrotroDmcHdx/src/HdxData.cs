@@ -1064,13 +1064,13 @@ namespace Obrotro.Dmc.Hdx
                     // which later items can raise but never lower. Levels 2, 5 and 3 give Warning;
                     // 5 then 8 gives Error.
                     var level = item.ErrorLevel;
-                    if (level >= 7)
+                    if (level >= (int)AlertLevel.Error)
                     {
                         alertInfo = AlertStatus.Error;
                         break;
                     }
 
-                    if (level >= 4)
+                    if (level >= (int)AlertLevel.Warning)
                     {
                         alertInfo = AlertStatus.Warning;
                     }
@@ -1086,13 +1086,13 @@ namespace Obrotro.Dmc.Hdx
                     foreach (var item in triggeredAlerts)
                     {
                         var level = (int)item.Level;
-                        if (level >= 7)
+                        if (level >= (int)AlertLevel.Error)
                         {
                             alertInfo = AlertStatus.Error;
                             break;
                         }
 
-                        if (level >= 4)
+                        if (level >= (int)AlertLevel.Warning)
                         {
                             alertInfo = AlertStatus.Warning;
                         }
@@ -1104,13 +1104,13 @@ namespace Obrotro.Dmc.Hdx
                     foreach (var item in summary)
                     {
                         var level = item.ErrorLevel;
-                        if (level >= 7)
+                        if (level >= (int)AlertLevel.Error)
                         {
                             alertInfo = AlertStatus.Error;
                             break;
                         }
 
-                        if (level >= 4)
+                        if (level >= (int)AlertLevel.Warning)
                         {
                             alertInfo = AlertStatus.Warning;
                         }
