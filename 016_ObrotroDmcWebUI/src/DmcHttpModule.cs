@@ -141,7 +141,7 @@ namespace Obrotro.Dmc.WebUI
                             context.Response.TrySkipIisCustomErrors = true;
 
                             // Code 101 is the value the client side sees for an expired session.
-                            DmcServiceFault dmcFault = new DmcServiceFault(101, "Session expired. Please logon to continue");
+                            DmcServiceFault dmcFault = new DmcServiceFault((int)ExceptionCode.Session_expired, "Session expired. Please logon to continue");
                             System.Web.Script.Serialization.JavaScriptSerializer javaScriptSerializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                             context.Response.Write(javaScriptSerializer.Serialize(dmcFault));
                         }
