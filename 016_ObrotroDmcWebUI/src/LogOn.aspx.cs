@@ -271,17 +271,17 @@ namespace Obrotro.Dmc.WebUI
                 int errorCode = faultEx.Detail.Error.ErrorCode;
                 switch (errorCode)
                 {
-                    case 103:
-                    case 107:
+                    case (int)ExceptionCode.Authentication_failed:
+                    case (int)ExceptionCode.Logon_not_permitted:
                         failureReason = resourceManager.GetString("AuthenticationErrorMessage", culture);
                         break;
-                    case 109:
+                    case (int)ExceptionCode.Account_locked:
                         failureReason = resourceManager.GetString("UserAccountLockedErrorMessage", culture);
                         break;
-                    case 102:
+                    case (int)ExceptionCode.Unauthorized_access:
                         failureReason = resourceManager.GetString("AuthorizationErrorMessage", culture);
                         break;
-                    case 108:
+                    case (int)ExceptionCode.Data_source_incompatible:
                         // The message resource holds a format placeholder filled with the
                         // incompatible data source name.
                         failureReason = string.Format(
