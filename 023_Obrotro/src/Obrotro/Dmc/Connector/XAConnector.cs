@@ -287,7 +287,7 @@ namespace Obrotro.Dmc.Connector
 
             // DataLevel 2 means the full-detail query and is the only level reflected in the
             // command text, as " -Full".
-            if (sessionParameters.DataLevel == 2)
+            if (sessionParameters.DataLevel == (int)SessionDataLevel.Full)
             {
                 powershellCommand.Append(" -Full");
             }
@@ -357,7 +357,7 @@ namespace Obrotro.Dmc.Connector
                     ParameterSetName = "ByServerName",
                     ServerName = serverName,
                     SessionId = new int[] { sessionId }, 
-                    DataLevel = 2  // array index 2 will be "Full" -- include this hardcoded value
+                    DataLevel = (int)SessionDataLevel.Full  // array index 2 will be "Full"
                 };
 
                 return this.GetSessions(param, "GetSessions(serverName,sessionId)", null);
