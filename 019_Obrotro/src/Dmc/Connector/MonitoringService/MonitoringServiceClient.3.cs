@@ -366,8 +366,8 @@ namespace Obrotro.Dmc.Connector.MonitoringService
                 context =>
                 {
                     // Machines of the group in lifecycle state 0 or 1 (active or deleted).
-                    int LifeCycleStateAct = 0;
-                    int LifeCycleStateDel = 1;
+                    int LifeCycleStateAct = (int)LifecycleState.Active;
+                    int LifeCycleStateDel = (int)LifecycleState.Deleted;
                     IQueryable<Machine> query;
                     // Before Arthur the model has no machine role to filter on.
                     if (VersionUtil.IsVersionBelowArthur(Version))
@@ -377,7 +377,7 @@ namespace Obrotro.Dmc.Connector.MonitoringService
                     }
                     else
                     {
-                        query = context.Machines.Where(m => m.DesktopGroup.Id.Equals(deliveryGroupId) && m.MachineRole == 0 &&
+                        query = context.Machines.Where(m => m.DesktopGroup.Id.Equals(deliveryGroupId) && m.MachineRole == (int)MachineRole.Vda &&
                         (m.LifecycleState == LifeCycleStateAct || m.LifecycleState == LifeCycleStateDel));
                     }
 
