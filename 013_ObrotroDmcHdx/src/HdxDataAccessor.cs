@@ -154,12 +154,12 @@ namespace Obrotro.Dmc.Hdx
 
 			// The DAO reports through useWinRM which transport answered, and that choice decides
 			// the wrapper type for every row.
-			System.Collections.ObjectModel.Collection<Dictionary<string, object>> u = dao.RunQuery(wmi.Query, resourceUri, out useWinRM);
+			System.Collections.ObjectModel.Collection<Dictionary<string, object>> rows = dao.RunQuery(wmi.Query, resourceUri, out useWinRM);
 			// A null or empty result yields an empty list, never null, so callers can enumerate
 			// without a check.
-			if (u != null && u.Count > 0)
+			if (rows != null && rows.Count > 0)
 			{
-				foreach (Dictionary<string, object> dict in u)
+				foreach (Dictionary<string, object> dict in rows)
 				{
 					if (useWinRM)
 					{
