@@ -69,7 +69,7 @@ namespace Obrotro.Dmc.Tests.Jobs
         public void InitializationDataHasTheSitesAdministratorPagesAndSavedViews()
         {
             ConsoleClient admin = this.LogOnAsAdministrator();
-            string view = admin.Call("CreateSessionsViewDefinition", "{\"viewDefinition\":{\"Id\":null,\"Name\":\"J1 view\",\"PageView\":\"Sessions\"," +
+            string view = admin.Call("CreateSessionsViewDefinition", "{\"viewDefinition\":{\"Id\":null,\"Name\":\"Saved view\",\"PageView\":\"Sessions\"," +
                 "\"SortField\":\"StartTime\",\"Ascending\":true,\"VisibleFields\":[\"AssociatedUserName\"],\"Filters\":[]}}");
             string id = Regex.Match(view, "\"Id\":\"([^\"]+)\"").Groups[1].Value;
             try
@@ -84,7 +84,7 @@ namespace Obrotro.Dmc.Tests.Jobs
                 Assert.Contains("\"VersionInfo\":{", data);
                 Assert.Contains("\"Dashboard\":{\"__type\":\"PageDefinitionData", data);
                 Assert.Contains("\"XASessionDetails\":{\"__type\":\"PageDefinitionData", data);
-                Assert.Contains("\"Name\":\"J1 view\"", data);
+                Assert.Contains("\"Name\":\"Saved view\"", data);
             }
             finally
             {

@@ -79,7 +79,7 @@ namespace Obrotro.Dmc.Tests.ServiceMachines
         {
             var site = new Site { DiscoveryAddress = "ddc1.test", Id = SiteGuid.ToString(), Name = "Lab Site" };
             site.BrokerServiceAddresses.Add(new ConnectorAddress(new Uri("http://ddc1.test/Broker")) { ServerName = "DDC1.TEST", SdkVersion = 2 });
-            string path = Path.Combine(Path.GetTempPath(), "b6m-" + Guid.NewGuid() + "-" + site.CacheFileName);
+            string path = Path.Combine(Path.GetTempPath(), "dmc-sites-" + Guid.NewGuid() + "-" + site.CacheFileName);
 
             XmlHelper.WriteToXmlFile(new Collection<Site> { site }, path);
             Site loaded = XmlHelper.GetDataFromXml<Collection<Site>>(path).Single();
