@@ -17,7 +17,6 @@ namespace Obrotro.Dmc.WebService
         }
 
         #region public members
-        //<M1c>
         /// <summary>
         /// Throw exception based on the passed one.
         /// </summary>
@@ -41,8 +40,7 @@ namespace Obrotro.Dmc.WebService
             throw faultEx;
 
         }
-        //</M1c>
-        //<M1a>
+
         /// <summary>
         /// Record event based on the passed exception.
         /// </summary>
@@ -85,9 +83,7 @@ namespace Obrotro.Dmc.WebService
             }
             Log.TraceEntryExit("RecordEvent returning");
         }
-        //</M1a>
 
-        //<M1c>
         /// <summary>
         /// Records the event for unknown exception.
         /// </summary>

@@ -36,7 +36,7 @@ namespace Obrotro.Dmc.WebService
             // Default fault for a case that sets no other fault.
             Object serviceFault = new DmcServiceFault(ErrorMessages.UnknownException);
 
-            // <M1c> Check for Exception types and then assign the right Message
+            // Check for Exception types and then assign the right Message
             if (error != null && error.GetType().Equals(typeof(FaultException<DmcServiceFault>)))
             {
                 // The match is on the exact closed generic type, so the detail is read through
@@ -59,7 +59,6 @@ namespace Obrotro.Dmc.WebService
                 // Any other exception's message is sent to the client as it stands.
                 serviceFault = new DmcServiceFault(error.Message);
             }
-            // <M1c>  End of change
 
             fault = System.ServiceModel.Channels.Message.CreateMessage(version, "", serviceFault, new DataContractJsonSerializer(serviceFault.GetType()));
             // Marks the body as JSON so the web encoder writes it as JSON and not as XML.
