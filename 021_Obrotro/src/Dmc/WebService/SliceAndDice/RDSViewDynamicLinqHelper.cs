@@ -160,18 +160,18 @@ namespace Obrotro.Dmc.WebService.SliceAndDice
                 {
                     // wrap MachineFailureType.Any into OR statement
                     stringBuilder.Append("(");
-                    // Despite its name, this flag turns true after the first term, so the joiner
+                    // This flag turns true after the first term, so the joiner
                     // (" and " for EnumIsNot, else " or ") goes before every term but the first.
-                    bool isFirst = false;
+                    bool termWritten = false;
                     foreach (var failureType in machineFailureTypeCollectionForAny)
                     {
-                        if (isFirst)
+                        if (termWritten)
                         {
                             stringBuilder.Append(searchCriterion.ComparisonType == FieldComparisonType.EnumIsNot ? " and " : " or ");
                         }
                         else
                         {
-                            isFirst = true;
+                            termWritten = true;
                         }
                         // A copy is made for each failure type so the caller's criterion keeps
                         // "Any" as its value while each term gets its own value.

@@ -136,13 +136,13 @@ namespace Obrotro.Dmc.WebService.SliceAndDice
                             // The flag turns true after the first term is written, so the joiner goes
                             // only between terms. For example, four types give "(a or b or c or
                             // d)", with "and" in place of "or" for is-not.
-                            bool isFirstIteration = false;
+                            bool termWritten = false;
                             foreach (MachineFailureType machineFailureType in machineFailureTypeCollectionForAny)
                             {
-                                if (isFirstIteration)
+                                if (termWritten)
                                     filterString.Append(searchCriterion.ComparisonType == FieldComparisonType.EnumIsNot ? " and " : " or ");
                                 else
-                                    isFirstIteration = true;
+                                    termWritten = true;
 
                                 // Each expanded term gets a fresh criterion carrying the numeric
                                 // code of one failure type. This lets GetComparisonString map that
