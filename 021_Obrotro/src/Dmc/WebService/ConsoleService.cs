@@ -1555,14 +1555,14 @@ namespace Obrotro.Dmc.WebService
                 // Number of intervals used for the "latest" query, and for the time-range check
                 // when startTime is 0. For example, with intervalInMin 60 the window is 60 × 60 =
                 // 3600 minutes.
-                const int MachineDataHistoryIntervalInMin = 60;
+                const int MachineDataHistoryIntervals = 60;
                 CheckForNullOrEmpty("siteId", siteId);
                 CheckForNullOrEmpty("failureType", failureType);
 
                 ValidateSession();
                 // Runs before the feature check, so an over-long range is reported ahead of a
                 // missing VDI license.
-                ValidateTimeRange(siteId, startTime, intervalInMin, MachineDataHistoryIntervalInMin);
+                ValidateTimeRange(siteId, startTime, intervalInMin, MachineDataHistoryIntervals);
                 ValidateFeatureAvailability(siteId, LicensableFeature.VDIMachines);
 
                 VDIMachineFailureType failureTypeEnum =
@@ -1573,7 +1573,7 @@ namespace Obrotro.Dmc.WebService
                 if (startTime == 0)
                 {
                     data = dao.GetFailedVDIMachinesDetailsByTypeLatest(siteId, failureTypeEnum,
-                        intervalInMin, MachineDataHistoryIntervalInMin);
+                        intervalInMin, MachineDataHistoryIntervals);
                 }
                 else
                 {
@@ -1622,12 +1622,12 @@ namespace Obrotro.Dmc.WebService
                 Log.TraceEntryExit("ENTRY: GetFailedRDSMachinesDetailsByType service called");
                 // Same 60-interval rule as the VDI version. With intervalInMin 1440, the "latest"
                 // window is 86400 minutes and needs ExtendedTimeRange.
-                const int MachineDataHistoryIntervalInMin = 60;
+                const int MachineDataHistoryIntervals = 60;
                 CheckForNullOrEmpty("siteId", siteId);
                 CheckForNullOrEmpty("failureType", failureType);
 
                 ValidateSession();
-                ValidateTimeRange(siteId, startTime, intervalInMin, MachineDataHistoryIntervalInMin);
+                ValidateTimeRange(siteId, startTime, intervalInMin, MachineDataHistoryIntervals);
                 ValidateFeatureAvailability(siteId, LicensableFeature.RDSMachines);
 
                 RDSMachineFailureType failureTypeEnum =
@@ -1636,7 +1636,7 @@ namespace Obrotro.Dmc.WebService
                 if (startTime == 0)
                 {
                     data = dao.GetFailedRDSMachinesDetailsByTypeLatest(siteId, failureTypeEnum,
-                        intervalInMin, MachineDataHistoryIntervalInMin);
+                        intervalInMin, MachineDataHistoryIntervals);
                 }
                 else
                 {
@@ -1684,14 +1684,14 @@ namespace Obrotro.Dmc.WebService
             try
             {
                 Log.TraceEntryExit("ENTRY: GetConnectionFailuresDetailsByType service called");
-                const int ConnectionsDataHistoryIntervalInMin = 60;
+                const int ConnectionsDataHistoryIntervals = 60;
                 CheckForNullOrEmpty("siteId", siteId);
                 CheckForNullOrEmpty("failureType", failureType);
 
                 ValidateSession();
                 // There is no feature check for connection data. Only the time range is
                 // license-gated.
-                ValidateTimeRange(siteId, startTime, intervalInMin, ConnectionsDataHistoryIntervalInMin);
+                ValidateTimeRange(siteId, startTime, intervalInMin, ConnectionsDataHistoryIntervals);
 
                 ConnectionFailureType failureTypeEnum =
                     (ConnectionFailureType)Enum.Parse(typeof(ConnectionFailureType), failureType, true);
@@ -1699,7 +1699,7 @@ namespace Obrotro.Dmc.WebService
                 if (startTime == 0)
                 {
                     data = dao.GetConnectionFailuresDetailsByTypeLatest(siteId, failureTypeEnum,
-                        intervalInMin, ConnectionsDataHistoryIntervalInMin);
+                        intervalInMin, ConnectionsDataHistoryIntervals);
                 }
                 else
                 {
@@ -1724,15 +1724,15 @@ namespace Obrotro.Dmc.WebService
                 Log.TraceEntryExit("ENTRY: GetConnectedSessionsData service called");
                 // As with failures: with startTime 0, the range is intervalInMin × 60. A 15-minute
                 // interval gives 900 minutes and is always allowed.
-                const int ConnectionsDataHistoryIntervalInMin = 60;
+                const int ConnectionsDataHistoryIntervals = 60;
                 CheckForNullOrEmpty("siteId", siteId);
 
                 ValidateSession();
-                ValidateTimeRange(siteId, startTime, intervalInMin, ConnectionsDataHistoryIntervalInMin);
+                ValidateTimeRange(siteId, startTime, intervalInMin, ConnectionsDataHistoryIntervals);
                 IXDConsoleDao dao = new XDConsoleDao(LogOnSessionFactory.Instance.GetCurrent());
                 if (startTime == 0)
                 {
-                    data = dao.GetConnectedSessionsDataLatest(siteId, intervalInMin, ConnectionsDataHistoryIntervalInMin);
+                    data = dao.GetConnectedSessionsDataLatest(siteId, intervalInMin, ConnectionsDataHistoryIntervals);
                 }
                 else
                 {
@@ -1754,16 +1754,16 @@ namespace Obrotro.Dmc.WebService
             try
             {
                 Log.TraceEntryExit("ENTRY: GetAverageLogonDurationData service called");
-                const int ConnectionsDataHistoryIntervalInMin = 60;
+                const int ConnectionsDataHistoryIntervals = 60;
                 CheckForNullOrEmpty("siteId", siteId);
 
                 ValidateSession();
-                ValidateTimeRange(siteId, startTime, intervalInMin, ConnectionsDataHistoryIntervalInMin);
+                ValidateTimeRange(siteId, startTime, intervalInMin, ConnectionsDataHistoryIntervals);
                 IXDConsoleDao dao = new XDConsoleDao(LogOnSessionFactory.Instance.GetCurrent());
                 if (startTime == 0)
                 {
                     data = dao.GetAverageLogonDurationDataLatest(siteId, intervalInMin,
-                        ConnectionsDataHistoryIntervalInMin);
+                        ConnectionsDataHistoryIntervals);
                 }
                 else
                 {
