@@ -252,15 +252,15 @@ namespace Obrotro.Dmc.WebService
                 true,
                 true);
 
-            // Zero or empty settings leave the label angle, alignment, number interval and unit
-            // names at their defaults.
-            int xaxisLabelAngle = default(int);
-            var yaxisUnitName = string.Empty;
-            var xaxisUnitName = string.Empty;
-            int HorizontaTileAlignment = 0;
-            int xaxisNumberInterval = default(int);
+            // Zero or empty settings leave the y-axis minimum, the secondary axis and the axis
+            // titles at their defaults.
+            int yaxisMin = default(int);
+            var xaxisTitle = string.Empty;
+            var yaxisTitle = string.Empty;
+            int secondaryYaxisMax = 0;
+            int secondaryYaxisMajorUnit = default(int);
 
-            excelFile.SetChartAxis(chartId, maxValue, xaxisLabelAngle, yaxisInterval, nXaxisCategoryGroupingValue, HorizontaTileAlignment, 0, xaxisNumberInterval, null, null, false, yaxisUnitName, xaxisUnitName, string.Empty);
+            excelFile.SetChartAxis(chartId, maxValue, yaxisMin, yaxisInterval, nXaxisCategoryGroupingValue, secondaryYaxisMax, 0, secondaryYaxisMajorUnit, null, null, false, xaxisTitle, yaxisTitle, string.Empty);
         }
 
         /// <summary>

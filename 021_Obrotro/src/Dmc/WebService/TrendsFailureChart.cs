@@ -227,17 +227,17 @@ namespace Obrotro.Dmc.WebService
             int xMajorUnit = ChartHelper.GetXaxisInterval(startDate, endDate);
 
             string chartTitle = seriesName;
-            // With the two trend columns (date and count), the chart starts at row 3. Its top edge
+            // With the two trend columns (date and count), the chart starts at column 3. Its top edge
             // sits below the filter lines plus a fixed margin of 4 rows.
-            int chartSecondRow = failureTrendTable.Columns.Count + 1;
-            int chartBottomRow = filtersName.Count() + 4;
+            int chartColumn = failureTrendTable.Columns.Count + 1;
+            int chartRow = filtersName.Count() + 4;
             // Chart height grows with the number of y-axis steps but is never under 16 rows. For
             // example, max 40 with unit 5 gives 8 steps, so 16 rows are used.
-            int maxRows = (maxValue / majorUnit > 16) ? maxValue / majorUnit : 16;
+            int chartHeight = (maxValue / majorUnit > 16) ? maxValue / majorUnit : 16;
             // Chart width grows with the number of x-axis labels but is never under 26. A zero
             // xMajorUnit would throw on this division.
-            int minRows = (failureTrendTable.Rows.Count / xMajorUnit > 26) ? failureTrendTable.Rows.Count / xMajorUnit : 26;
-            int chartID = excelFile.CreateChart(chartTitle, sheetId, chartSecondRow, chartBottomRow, maxRows, minRows);
+            int chartWidth = (failureTrendTable.Rows.Count / xMajorUnit > 26) ? failureTrendTable.Rows.Count / xMajorUnit : 26;
+            int chartID = excelFile.CreateChart(chartTitle, sheetId, chartColumn, chartRow, chartHeight, chartWidth);
 
             Dictionary<object, string> originalAxisValues = GetAxisDataForFailure(failureData, localTimeOffset);
 

@@ -223,18 +223,18 @@ namespace Obrotro.Dmc.WebService
 
             var maxValueOfYAxis = avgMaxY > baseLineMaxY ? avgMaxY : baseLineMaxY;
             // Holds the logon-count maximum, which scales the second axis in SetChartAxis.
-            var maxValueOfXAxis = numberOfLogonsMax;
+            var maxValueOfSecondaryYAxis = numberOfLogonsMax;
 
             maxValueOfYAxis = ChartHelper.GetYaxisMax(maxValueOfYAxis);
             var yAxisMajorUnit = ChartHelper.GetYaxisMajorUnit(maxValueOfYAxis);
-            maxValueOfXAxis = ChartHelper.GetYaxisMax(maxValueOfXAxis);
+            maxValueOfSecondaryYAxis = ChartHelper.GetYaxisMax(maxValueOfSecondaryYAxis);
             var xAxisInterval = ChartHelper.GetXaxisInterval(startDate, endDate);
 
             // Anchors the chart one column to the right of the table.
             var left = logOnTrendTable.Columns.Count + 1;
             // With 3 filter lines the chart starts at row offset 7, below the filter text and the
             // table heading.
-            var appendwidth = filtersName.Count() + 4;     // 2 roles for chart data heading, 2 rows for empty and date range
+            var top = filtersName.Count() + 4;     // 2 roles for chart data heading, 2 rows for empty and date range
             // Chart size has a floor of 16 by 26. A 40-second axis with a 5-second unit gives 8,
             // so the height stays 16. 168 rows at an interval of 4 give a width of 42.
             int height = maxValueOfYAxis / yAxisMajorUnit > 16 ? maxValueOfYAxis / yAxisMajorUnit :
@@ -243,12 +243,12 @@ namespace Obrotro.Dmc.WebService
                 26;
 
             String chartName = WebServiceStrings.TrendsLogOnChart_PopulateChart_Logon_Performance;
-            var chartId = excelFile.CreateChart(chartName, sheetId, left, appendwidth, height, width);
-            var xAxis = GetAxisDataForLogons(logOnTrends, localTimeOffset);
+            var chartId = excelFile.CreateChart(chartName, sheetId, left, top, height, width);
+            var logons = GetAxisDataForLogons(logOnTrends, localTimeOffset);
             var avg = GetAxisDataForAvgDuration(logOnTrends, localTimeOffset);
             // Series indexes 0, 1 and 2 must stay distinct. Colours are hex without a leading '#'.
             excelFile.AddBarChartSeries(chartId, WebServiceStrings.TrendsLogOnChart_PopulateChart_AvgLogonDuration, avg, 0, 0, "0070C0", true, false);
-            excelFile.AddLineChartSeries(chartId, WebServiceStrings.TrendsLogOnChart_PopulateChart_Number_Of_Logons, xAxis, 1, 1, "606060", false);
+            excelFile.AddLineChartSeries(chartId, WebServiceStrings.TrendsLogOnChart_PopulateChart_Number_Of_Logons, logons, 1, 1, "606060", false);
 
             if (baselineTimeRange.HasValue)
             {
@@ -256,27 +256,27 @@ namespace Obrotro.Dmc.WebService
                 excelFile.AddBarChartSeries(chartId, avgString, baselineData, 2, 2, "3399FF", true, false);
             }
 
-            var maxYAxisInterval = ChartHelper.GetYaxisMajorUnit(maxValueOfXAxis);
+            var secondaryYAxisMajorUnit = ChartHelper.GetYaxisMajorUnit(maxValueOfSecondaryYAxis);
             var xAxisTitle="";
             var y_axisTitle = WebServiceStrings.TrendsLogOnChart_PopulateChart_AvgLogonDurationInSec;
             var y_axis2Title = WebServiceStrings.TrendsLogOnChart_PopulateChart_Number_Of_Logons;
-            var Y_axis_major_unit = 0;
-            var Y_axis2_major_unit = 0;
+            var yAxisMin = 0;
+            var yAxis2Min = 0;
             
-            excelFile.SetChartAxis(chartId, maxValueOfYAxis, Y_axis_major_unit, yAxisMajorUnit, xAxisInterval,
-                maxValueOfXAxis, Y_axis2_major_unit, maxYAxisInterval,startDate,endDate,true,xAxisTitle,y_axisTitle,y_axis2Title); 
+            excelFile.SetChartAxis(chartId, maxValueOfYAxis, yAxisMin, yAxisMajorUnit, xAxisInterval,
+                maxValueOfSecondaryYAxis, yAxis2Min, secondaryYAxisMajorUnit,startDate,endDate,true,xAxisTitle,y_axisTitle,y_axis2Title); 
         }
 
         private static Dictionary<object, string> GetAxisDataForLogons(TrendData<LogonPerformanceTrendItem> logOnTrends, long localTimeOffset)
         {
-            Dictionary<object, string> xAxis = new Dictionary<object, string>();
+            Dictionary<object, string> ChartPoints = new Dictionary<object, string>();
             foreach (LogonPerformanceTrendItem row in logOnTrends.TrendItems)
             {
                 var x = DateTimeHelper.ConvertEpochMillisecondsToDateTime(row.Date + localTimeOffset);
                 // Add throws if two rows map to the same local time.
-                xAxis.Add(x, row.NumberOfLogons.ToString(CultureInfo.InvariantCulture));
+                ChartPoints.Add(x, row.NumberOfLogons.ToString(CultureInfo.InvariantCulture));
             }
-            return xAxis;
+            return ChartPoints;
         }
 
         private static Dictionary<object, string> GetAxisDataForBaseLine(TrendData<LogonPerformanceTrendItem> logOnTrends, long localTimeOffset)

@@ -463,24 +463,24 @@ namespace Obrotro.Dmc.WebService
             yAxisMaxConnectedUsers = ChartHelper.GetYaxisMax(yAxisMaxConnectedUsers);
             int yAxisMajorUnitConnectedUsers = ChartHelper.GetYaxisMajorUnit(yAxisMaxConnectedUsers);
             int interval = ChartHelper.GetXaxisInterval(startDate, endDate);
-            // One column wider than the table, so the three-column tables give 4.
-            int width = (trendTable.Columns.Count) + 1;
+            // One column past the table, so the three-column tables give 4.
+            int chartColumn = (trendTable.Columns.Count) + 1;
             // Integer division gives one row per major unit, with at least 16 rows; e.g., a
             // maximum of 100 with a unit of 10 gives 10, so 16 rows, while 400 with a unit of 20
             // gives 20 rows. A zero major unit would throw DivideByZeroException.
             int height = yAxisMaxTotalLoad/yAxisMajorUnitTotalLoad >16? yAxisMaxTotalLoad/yAxisMajorUnitTotalLoad : 16;
             int chartRowOffset = tableOffset;
 
-            int chartId = TotalChart.CreateChart(chartTitle, sheetId, width, chartRowOffset, height, 26);
+            int chartId = TotalChart.CreateChart(chartTitle, sheetId, chartColumn, chartRowOffset, height, 26);
             // The table name doubles as the bar series name, so the series is labelled with the
             // name set on the DataTable.
             TotalChart.AddBarChartSeries(chartId, trendTable.TableName, axisData, 0, 0, "0070C0", true, false);
             TotalChart.AddLineChartSeries(chartId, Resources.Service.WebServiceStrings.TrendsRDSLoadChart_PopulateChart_Connected_Users, connectedUserAxisData, 2, 2, "606060", false);
             // The category axis gets no title.
-            string yAxisTitle = "";
+            string xAxisTitle = "";
             string yOneAxisTitle = Resources.Service.WebServiceStrings.TrendsRDSLoadChart_PopulateChart_LEI1;
             string yTwoAxisTitle = Resources.Service.WebServiceStrings.TrendsRDSLoadChart_PopulateChart_Connected_Users;
-            TotalChart.SetChartAxis(chartId, yAxisMaxTotalLoad, 0, yAxisMajorUnitTotalLoad, interval, yAxisMaxConnectedUsers, 0, yAxisMajorUnitConnectedUsers, startDate, endDate, true, yAxisTitle, yOneAxisTitle, yTwoAxisTitle);
+            TotalChart.SetChartAxis(chartId, yAxisMaxTotalLoad, 0, yAxisMajorUnitTotalLoad, interval, yAxisMaxConnectedUsers, 0, yAxisMajorUnitConnectedUsers, startDate, endDate, true, xAxisTitle, yOneAxisTitle, yTwoAxisTitle);
         }
 
         #endregion

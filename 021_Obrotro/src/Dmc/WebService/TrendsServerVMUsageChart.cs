@@ -175,29 +175,29 @@ namespace Obrotro.Dmc.WebService
             yAxisMax = ChartHelper.GetYaxisMax(yAxisMax);
             int yAxisMajorUnit = ChartHelper.GetYaxisMajorUnit(yAxisMax);
             const int seriesCount = 1;
-            const int anchorColumn = 0;
-            // The chart is anchored one row below the series count. With four series that is row
+            const int secondaryYMin = 0;
+            // The chart starts one column past the series values. With four values that is column
             // 5.
-            int anchorRow = seriesData.Keys.Count + 1;
-            // The chart widens with the number of filter lines. For example, 3 filter lines give a
-            // width of 7.
-            int chartWidth = filtersName.Count() + 4;
+            int chartColumn = seriesData.Keys.Count + 1;
+            // The chart starts four rows below the filter lines. For example, 3 filter lines give
+            // row 7.
+            int chartRow = filtersName.Count() + 4;
             // Height is the number of major gridlines, at least 16. For example, a maximum of 100
             // with a unit of 5 gives 20.
             int chartHeight = (yAxisMax / yAxisMajorUnit) > 16 ? (yAxisMax / yAxisMajorUnit) : 16;
             // With four values and one series this is always the floor of 26.
             int plotAreaChartWidth = ((seriesData.Values.Count / seriesCount) > 26) ? (seriesData.Values.Count / seriesCount) : 26;
             string chartName = WebServiceStrings.XDConsoleDao_Export_ServerOSVMUsage;
-            int chartId = excelFile.CreateChart(chartName, sheetId, anchorRow, chartWidth, chartHeight, plotAreaChartWidth);
+            int chartId = excelFile.CreateChart(chartName, sheetId, chartColumn, chartRow, chartHeight, plotAreaChartWidth);
             // The colour is passed as hex digits without a leading '#', unlike the PDF chart
             // colour.
             excelFile.AddBarChartSeries(chartId, WebServiceStrings.VMUsageChart_Server, seriesData, 0, 0, "0070C0", true, true);
             int yMin = 0;
             string xTitle = string.Empty;
             string yTitle = string.Empty;
-            int xMin = 0;
-            int xMax = 0;
-            excelFile.SetChartAxis(chartId, yAxisMax, yMin, yAxisMajorUnit, seriesCount, xMin, anchorColumn, xMax, null, null, false, xTitle, yTitle, string.Empty);
+            int secondaryYMax = 0;
+            int secondaryYMajorUnit = 0;
+            excelFile.SetChartAxis(chartId, yAxisMax, yMin, yAxisMajorUnit, seriesCount, secondaryYMax, secondaryYMin, secondaryYMajorUnit, null, null, false, xTitle, yTitle, string.Empty);
         }
 
         /// <summary>

@@ -214,7 +214,7 @@ namespace Obrotro.Dmc.WebService
             // from it.
             maxSessions = ChartHelper.GetYaxisMax(maxSessions);
             int yMajorUnit = ChartHelper.GetYaxisMajorUnit(maxSessions);
-            int yMinorUnit = ChartHelper.GetYaxisMajorUnit(minYValue);
+            int secondaryYMajorUnit = ChartHelper.GetYaxisMajorUnit(minYValue);
             int xIntervalMajorUnit = ChartHelper.GetXaxisInterval(startDate, endDate);
 
             // Place the chart to the right of the trend table, below the filter lines.
@@ -261,9 +261,9 @@ namespace Obrotro.Dmc.WebService
                 true);
 
             //set the axes for the chart
-            var mainTitle = "";
-            var yAxisTitle = "";
             var xAxisTitle = "";
+            var yAxisTitle = "";
+            var secondaryYAxisTitle = "";
             excelFile.SetChartAxis(chartId,
                 maxSessions,
                 minYValue,
@@ -271,13 +271,13 @@ namespace Obrotro.Dmc.WebService
                 xIntervalMajorUnit,
                 0,
                 0,
-                yMinorUnit,
+                secondaryYMajorUnit,
                 startDate,
                 endDate,
                 false,
-                mainTitle,
+                xAxisTitle,
                 yAxisTitle,
-                xAxisTitle);
+                secondaryYAxisTitle);
         }
 
         /// <summary>

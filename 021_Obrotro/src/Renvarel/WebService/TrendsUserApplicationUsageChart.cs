@@ -249,15 +249,15 @@ namespace Obrotro.Dmc.WebService
 
             int xAxisInterval = ChartHelper.GetXaxisInterval(startDate, endDate);
 
-            const int xAxisOffset = 0;
+            const int yAxisMin = 0;
 
             // The chart is given a minimum size of 16 by 26, and it grows with the number of y
             // gridlines or x labels, using integer division. For example, yAxisMax 40 with major
             // unit 5 gives 8, so 16 is used. 300 rows at x interval 10 gives 30, so 30 is used.
-            var resizeXvalue = (yAxisMax / yAxisMajorUnit) > 16 ? (yAxisMax / yAxisMajorUnit) : 16;
+            var chartHeight = (yAxisMax / yAxisMajorUnit) > 16 ? (yAxisMax / yAxisMajorUnit) : 16;
             // GetXaxisInterval must return a non-zero value, or this division throws
             // DivideByZeroException.
-            var resizeYvalue = (appUsageTrendsTable.Rows.Count / xAxisInterval) > 26 ? (appUsageTrendsTable.Rows.Count / xAxisInterval) : 26;
+            var chartWidth = (appUsageTrendsTable.Rows.Count / xAxisInterval) > 26 ? (appUsageTrendsTable.Rows.Count / xAxisInterval) : 26;
 
             // The chart sits one column to the right of the trends table, so a two-column table
             // puts it at column 3. It sits below the filter lines plus 4 rows, so three filter
@@ -266,7 +266,7 @@ namespace Obrotro.Dmc.WebService
             var fromRow = filtersName.Count() + 4;
 
             // Insert chart into Worksheet
-            var chartId = excelFile.CreateChart(chartTitle, sheetId, fromCol, fromRow, resizeXvalue, resizeYvalue);
+            var chartId = excelFile.CreateChart(chartTitle, sheetId, fromCol, fromRow, chartHeight, chartWidth);
 
             // Get axis data for chart insertion.
             var axisData = GetAxisData(appUsageTrends, localTimeOffset);
@@ -280,15 +280,15 @@ namespace Obrotro.Dmc.WebService
                 "3399FF",
                 true);
 
-            // Configuration for Min DateTime.
-            string minDateFormat = string.Empty;
-            string majorAxisDateFormat = string.Empty;
+            // Axis titles.
+            string xAxisTitle = string.Empty;
+            string yAxisTitle = string.Empty;
 
             // Set the defaul configuration of the chart.
             excelFile.SetChartAxis(
                 chartId,
                 yAxisMax,
-                xAxisOffset,
+                yAxisMin,
                 yAxisMajorUnit,
                 xAxisInterval,
                 0,
@@ -297,8 +297,8 @@ namespace Obrotro.Dmc.WebService
                 startDate,
                 endDate,
                 false,
-                minDateFormat,
-                majorAxisDateFormat,
+                xAxisTitle,
+                yAxisTitle,
                 string.Empty);
         }
 
