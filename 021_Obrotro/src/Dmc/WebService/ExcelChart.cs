@@ -310,7 +310,7 @@ namespace Obrotro.Dmc.WebService
             var varyColors = new VaryColors() { Val = false };
 
 
-            var varyColors2 = new Smooth() { Val = false };
+            var smooth = new Smooth() { Val = false };
             if (isPrimary)
             {
                 var axisId1 = new AxisId() { Val = 1U };
@@ -322,7 +322,7 @@ namespace Obrotro.Dmc.WebService
                 primaryBarChart.barChart.Append(barGrp);
                 primaryBarChart.barChart.Append(varyColors);
                 primaryBarChart.barChart.Append(barDir);
-                primaryBarChart.barChart.Append(varyColors2);
+                primaryBarChart.barChart.Append(smooth);
                 primaryBarChart.barChart.Append(axisId1);
                 primaryBarChart.barChart.Append(axisId2);
             }
@@ -338,7 +338,7 @@ namespace Obrotro.Dmc.WebService
                 secondaryBarChart.barChart.Append(barGrp);
                 secondaryBarChart.barChart.Append(varyColors);
                 secondaryBarChart.barChart.Append(barDir);
-                secondaryBarChart.barChart.Append(varyColors2);
+                secondaryBarChart.barChart.Append(smooth);
                 secondaryBarChart.barChart.Append(axisId1);
                 secondaryBarChart.barChart.Append(axisId2);
             }
@@ -649,21 +649,21 @@ namespace Obrotro.Dmc.WebService
         /// becomes a 0–10 scale. A missing minimum becomes 0. The int arguments from the shown
         /// callers always have a value.
         /// </summary>
-        private static void SetValueAxis(ValueAxis valueAxis, int Xaxis, int Yaxis, int? MaxConnectedSession, int? minConnectedSession, int valueInterval, string titleName = "Y-Axis Title", CrossesValues _crossesval = CrossesValues.AutoZero)
+        private static void SetValueAxis(ValueAxis valueAxis, int Xaxis, int Yaxis, int? maxValue, int? minValue, int valueInterval, string titleName = "Y-Axis Title", CrossesValues _crossesval = CrossesValues.AutoZero)
         {
-            if (!MaxConnectedSession.HasValue || MaxConnectedSession < 10)
+            if (!maxValue.HasValue || maxValue < 10)
             {
-                MaxConnectedSession = 10;
+                maxValue = 10;
             }
 
-            if (!minConnectedSession.HasValue)
+            if (!minValue.HasValue)
             {
-                minConnectedSession = 0;
+                minValue = 0;
             }
 
             var orientation = new Orientation() { Val = OrientationValues.MinMax };
-            var maxAxisValue = new MaxAxisValue() { Val = MaxConnectedSession.Value };
-            var minAxisValue = new MinAxisValue() { Val = minConnectedSession.Value };
+            var maxAxisValue = new MaxAxisValue() { Val = maxValue.Value };
+            var minAxisValue = new MinAxisValue() { Val = minValue.Value };
 
             var scaling = new Scaling();
             scaling.Append(orientation);
