@@ -45,14 +45,14 @@ namespace Obrotro.Dmc.WebService
             System.Globalization.CultureInfo defaultCulture)
         {
             Obrotro.Dmc.Common.Utilities.Log.TraceEntryExit("TrendsApplicationsUsageChart:PopulateChart() Called...");
-            MemoryStream pdfStream = null;
+            MemoryStream result = null;
             // utcOffset is in minutes and epoch values are in milliseconds, e.g. 330 minutes gives
             // 19,800,000 ms. The 60L keeps the product in long arithmetic.
             long localTimeOffset = utcOffset * 60L * 1000L;
             // Every timestamp below gets the same shift, so headers, chart points and rows all
             // show the same local time.
-            DateTime pdfStartDate = DateTimeHelper.ConvertEpochMillisecondsToDateTime(startTime + localTimeOffset);
-            DateTime pdfEndDate = DateTimeHelper.ConvertEpochMillisecondsToDateTime(endTime + localTimeOffset);
+            DateTime startDate = DateTimeHelper.ConvertEpochMillisecondsToDateTime(startTime + localTimeOffset);
+            DateTime endDate = DateTimeHelper.ConvertEpochMillisecondsToDateTime(endTime + localTimeOffset);
             string[] columnHeaders = new string[]{WebServiceStrings.XDConsoleDao_Export_AppName,
                     WebServiceStrings.XDConsoleDao_Export_FolderPath,
                     WebServiceStrings.XDConsoleDao_Export_PeakInstances,
@@ -67,7 +67,7 @@ namespace Obrotro.Dmc.WebService
                 if (appsUsageTrends == null && appsUsageStats == null)
                 {
                     Obrotro.Dmc.Common.Utilities.Log.TraceMsg("Input arguments should not be NULL. Invalid arguments {appsUsageTrends, appsUsageStats}");
-                    return pdfStream;
+                    return result;
                 }
                 Obrotro.Dmc.Common.Utilities.Log.TraceMsg("TrendsApplicationsUsageChart:PopulateChart() Export as PDF interval={0}", interval);
                 Dictionary<DateTime, int?> appsUsageTrendsForChart = new Dictionary<DateTime, int?>();
@@ -89,12 +89,12 @@ namespace Obrotro.Dmc.WebService
                 appsUsageChart.CreateChart(1200, 225, 1, WebServiceStrings.TrendsSessionChart_AppUsage_All_Hosted_Applications);
                 string appsUsageChartRegionName = WebServiceStrings.TrendsSessionChart_AppUsage_All_Hosted_Applications;
                 appsUsageChart.CreateChartArea(appsUsageChartRegionName, string.Empty, null);
-                appsUsageChart.AddLineSeries<int>(appsUsageChartRegionName, WebServiceStrings.TrendsSessionChart_PopulateChart_Peak_Concurrent_Applications_Instances, ColorTranslator.FromHtml("#217cc0"), appsUsageTrendsForChart, pdfStartDate, pdfEndDate, false);
+                appsUsageChart.AddLineSeries<int>(appsUsageChartRegionName, WebServiceStrings.TrendsSessionChart_PopulateChart_Peak_Concurrent_Applications_Instances, ColorTranslator.FromHtml("#217cc0"), appsUsageTrendsForChart, startDate, endDate, false);
                 // Values are int?, so Max returns null rather than throwing when there are no
                 // trend points, and the axis then gets no default maximum.
                 int? appsUsageMax = appsUsageTrendsForChart.Values.Max();
                 appsUsageChart.SetYAxisDefault(appsUsageChartRegionName, appsUsageMax == null ? (double?)null : (double)appsUsageMax.GetValueOrDefault(), true);
-                appsUsageChart.SetFilterNames(appsUsageChartRegionName, filters, pdfStartDate, pdfEndDate);
+                appsUsageChart.SetFilterNames(appsUsageChartRegionName, filters, startDate, endDate);
 
                 MemoryStream graphPdfStream = appsUsageChart.GetGraphPdfStream();
                 MemoryStream tablePdfStream = GetTablePdfStream(appsUsageStats, columnHeaders, defaultCulture);
@@ -102,14 +102,14 @@ namespace Obrotro.Dmc.WebService
                 pdfStreams.Add(graphPdfStream);
                 pdfStreams.Add(tablePdfStream);
                 // Stream order sets page order: the chart comes first, then the statistics table.
-                pdfStream = appsUsageChart.GeneratePdfStream(pdfStreams);
+                result = appsUsageChart.GeneratePdfStream(pdfStreams);
             }
             else if (format == ExportFormat.CSV)
             {
                 if (appsUsageStats == null && appsUsageTrends==null)
                 {
                     Obrotro.Dmc.Common.Utilities.Log.TraceMsg("Input arguments should not be NULL. Invalid arguments {appsUsageTrends, appsUsageStats}");
-                    return pdfStream;
+                    return result;
                 }
                 Obrotro.Dmc.Common.Utilities.Log.TraceMsg("TrendsApplicationsUsageChart:PopulateChart() Export as CSV...");
 
@@ -121,7 +121,7 @@ namespace Obrotro.Dmc.WebService
                 {
                     csvWriter.WriteLine(reportName);
                     csvWriter.WriteLine(filters);
-                    csvWriter.WriteLine(pdfStartDate.ToString() + " - " + pdfEndDate.ToString());
+                    csvWriter.WriteLine(startDate.ToString() + " - " + endDate.ToString());
                     csvWriter.WriteLine(WebServiceStrings.TrendsSessionChart_AppsUsageChart_Trends_CSV);
                     if (appsUsageTrends != null)
                     {
@@ -141,20 +141,20 @@ namespace Obrotro.Dmc.WebService
                 {
                     csvWriter.WriteLine(WebServiceStrings.XDConsoleDao_Export_AppBasedUsage);
                     csvWriter.WriteLine(filters);
-                    csvWriter.WriteLine(pdfStartDate.ToString() + " - " + pdfEndDate.ToString());  
+                    csvWriter.WriteLine(startDate.ToString() + " - " + endDate.ToString());  
                     WriteCSVTableData(csvWriter, appsUsageStats);
                 }
                 // Pushes buffered text into csvStream. Without it, the returned stream could be
                 // missing its last lines.
                 csvWriter.Flush();
-                pdfStream = csvStream;
+                result = csvStream;
             }
             else if (format == ExportFormat.Excel)
             {
                 if (appsUsageTrends == null && appsUsageStats == null)
                 {
                     Obrotro.Dmc.Common.Utilities.Log.TraceMsg("Input arguments should not be NULL. Invalid arguments {appsUsageTrends, appsUsageStats}");
-                    return pdfStream;
+                    return result;
                 }
                 Obrotro.Dmc.Common.Utilities.Log.TraceMsg("TrendsApplicationsUsageChart:PopulateChart() Export as Excel interval={0}", interval);
 
@@ -166,7 +166,7 @@ namespace Obrotro.Dmc.WebService
 
                     uint sheetId = excelFile.AddWorksheet(sheetName);
 
-                    string dateRange = pdfStartDate.ToString() + " - " + pdfEndDate.ToString();
+                    string dateRange = startDate.ToString() + " - " + endDate.ToString();
                     string filterAndDateRange = String.Format(System.Globalization.CultureInfo.CurrentCulture, WebServiceStrings.MSChartWrapper_SetFilterNames_TimePeriod, filters, dateRange);
                     // Each non-empty line of the filter and date text becomes one worksheet row.
                     // The number of lines also decides the chart's top row.
@@ -180,13 +180,13 @@ namespace Obrotro.Dmc.WebService
                     
                     // Must run after the trends table is built, because the chart's column and
                     // width come from that table's column and row counts.
-                    InsertChartIntoWorksheet(appsUsageTrends, localTimeOffset, pdfStartDate, pdfEndDate, appsUsageTrendsTable, excelFile, sheetName, sheetId, filtersName);
+                    InsertChartIntoWorksheet(appsUsageTrends, localTimeOffset, startDate, endDate, appsUsageTrendsTable, excelFile, sheetName, sheetId, filtersName);
                     
                     DataTable appsUsageTable = CreateTableFromCollection(appsUsageStats, columnHeaders);
                      
                     excelFile.InsertDataInWorksheet(appsUsageTable, sheetId);
 
-                    pdfStream = excelFile.SaveAsMemoryStream();
+                    result = excelFile.SaveAsMemoryStream();
                 }
             }
             else
@@ -195,7 +195,7 @@ namespace Obrotro.Dmc.WebService
                 throw new ArgumentException("Unknown export format");
             }
             Obrotro.Dmc.Common.Utilities.Log.TraceEntryExit("TrendsApplicationsUsageChart:PopulateChart() exiting...");
-            return pdfStream;
+            return result;
         }
 
         /// <summary>

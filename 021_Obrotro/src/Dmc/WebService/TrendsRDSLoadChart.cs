@@ -265,7 +265,7 @@ namespace Obrotro.Dmc.WebService
 
                 // The workbook is disposed when this block ends, so it has to be saved to the
                 // stream inside it.
-                using (IExcelFile logonChart = new ExcelFile())
+                using (IExcelFile excelFile = new ExcelFile())
                 {
 
                     //generate Excel Chart
@@ -281,9 +281,9 @@ namespace Obrotro.Dmc.WebService
                     // Worksheet names come from resource strings, and Excel requires them to be
                     // unique within a workbook and at most 31 characters long. Sheet order is
                     // Total, Session count, CPU, Memory, Disk, which differs from the PDF order.
-                    uint sheetId = logonChart.AddWorksheet(worksheetName);
-                    logonChart.InsertDataInWorksheet(filterStrings, sheetId);
-                    logonChart.InsertDataInWorksheet(totalTable, sheetId);
+                    uint sheetId = excelFile.AddWorksheet(worksheetName);
+                    excelFile.InsertDataInWorksheet(filterStrings, sheetId);
+                    excelFile.InsertDataInWorksheet(totalTable, sheetId);
 
                     //create Axis data
                     Dictionary<object, string> totalLoadAxisData = null;
@@ -307,42 +307,42 @@ namespace Obrotro.Dmc.WebService
                     // Every sheet's chart gets the same title; only the worksheet name and the bar
                     // series name tell them apart.
                     string chartTitle = Resources.Service.WebServiceStrings.TrendsRDSLoadChart_PopulateChart_LEI;
-                    CreateChart(chartTitle, startDate, endDate, totalTable, logonChart, sheetId,
+                    CreateChart(chartTitle, startDate, endDate, totalTable, excelFile, sheetId,
                         totalLoadMax, maxValue, offset, totalLoadAxisData, connectedUserAxisData);
 
-                    sheetId = logonChart.AddWorksheet(Resources.Service.WebServiceStrings.TrendsRDSLoadChart_PopulateChart_Session_Count_Load);
-                    logonChart.InsertDataInWorksheet(filterStrings, sheetId);
-                    logonChart.InsertDataInWorksheet(sessionCountLoadTable, sheetId);
+                    sheetId = excelFile.AddWorksheet(Resources.Service.WebServiceStrings.TrendsRDSLoadChart_PopulateChart_Session_Count_Load);
+                    excelFile.InsertDataInWorksheet(filterStrings, sheetId);
+                    excelFile.InsertDataInWorksheet(sessionCountLoadTable, sheetId);
                     double sessionCountLoadMax = rdsLoadTrends.TrendItems.Max(t => t.LoadEvaluatorData == null ? 0 : t.LoadEvaluatorData.SessionCountLoad);
                     chartTitle = Resources.Service.WebServiceStrings.TrendsRDSLoadChart_PopulateChart_LEI;
-                    CreateChart(chartTitle, startDate, endDate, sessionCountLoadTable, logonChart, sheetId,
+                    CreateChart(chartTitle, startDate, endDate, sessionCountLoadTable, excelFile, sheetId,
                         sessionCountLoadMax, maxValue, offset, SessionCountLoadAxisData, connectedUserAxisData);
 
-                    sheetId = logonChart.AddWorksheet(Resources.Service.WebServiceStrings.TrendsRDSLoadChart_PopulateChart_CPU_Load);
-                    logonChart.InsertDataInWorksheet(filterStrings, sheetId);
-                    logonChart.InsertDataInWorksheet(cpuLoadTable, sheetId);
+                    sheetId = excelFile.AddWorksheet(Resources.Service.WebServiceStrings.TrendsRDSLoadChart_PopulateChart_CPU_Load);
+                    excelFile.InsertDataInWorksheet(filterStrings, sheetId);
+                    excelFile.InsertDataInWorksheet(cpuLoadTable, sheetId);
                     double cpuLoadDataMax = rdsLoadTrends.TrendItems.Max(t => t.LoadEvaluatorData == null ? 0 : t.LoadEvaluatorData.CPULoad);
                     chartTitle = Resources.Service.WebServiceStrings.TrendsRDSLoadChart_PopulateChart_LEI;
-                    CreateChart(chartTitle, startDate, endDate, cpuLoadTable, logonChart, sheetId,
+                    CreateChart(chartTitle, startDate, endDate, cpuLoadTable, excelFile, sheetId,
                         cpuLoadDataMax, maxValue, offset, cpuLoadAxisData, connectedUserAxisData);
 
-                    sheetId = logonChart.AddWorksheet(Resources.Service.WebServiceStrings.TrendsRDSLoadChart_PopulateChart_Memory_Load);
-                    logonChart.InsertDataInWorksheet(filterStrings, sheetId);
-                    logonChart.InsertDataInWorksheet(memoryLoadTable, sheetId);
+                    sheetId = excelFile.AddWorksheet(Resources.Service.WebServiceStrings.TrendsRDSLoadChart_PopulateChart_Memory_Load);
+                    excelFile.InsertDataInWorksheet(filterStrings, sheetId);
+                    excelFile.InsertDataInWorksheet(memoryLoadTable, sheetId);
                     double memLoadDataMax = rdsLoadTrends.TrendItems.Max(t => t.LoadEvaluatorData == null ? 0 : t.LoadEvaluatorData.MemoryLoad);
                     chartTitle = Resources.Service.WebServiceStrings.TrendsRDSLoadChart_PopulateChart_LEI;
-                    CreateChart(chartTitle, startDate, endDate, memoryLoadTable, logonChart, sheetId,
+                    CreateChart(chartTitle, startDate, endDate, memoryLoadTable, excelFile, sheetId,
                         memLoadDataMax, maxValue, offset, memoryLoadAxisData, connectedUserAxisData);
                 
-                    sheetId = logonChart.AddWorksheet(Resources.Service.WebServiceStrings.TrendsRDSLoadChart_PopulateChart_Disk_Load);
-                    logonChart.InsertDataInWorksheet(filterStrings, sheetId);
-                    logonChart.InsertDataInWorksheet(diskLoadTable, sheetId);
+                    sheetId = excelFile.AddWorksheet(Resources.Service.WebServiceStrings.TrendsRDSLoadChart_PopulateChart_Disk_Load);
+                    excelFile.InsertDataInWorksheet(filterStrings, sheetId);
+                    excelFile.InsertDataInWorksheet(diskLoadTable, sheetId);
                     double diskLoadDataMax = rdsLoadTrends.TrendItems.Max(t => t.LoadEvaluatorData == null ? 0 : t.LoadEvaluatorData.DiskLoad);
                     chartTitle = Resources.Service.WebServiceStrings.TrendsRDSLoadChart_PopulateChart_LEI;
-                    CreateChart(chartTitle, startDate, endDate, diskLoadTable, logonChart, sheetId,
+                    CreateChart(chartTitle, startDate, endDate, diskLoadTable, excelFile, sheetId,
                         diskLoadDataMax, maxValue, offset, diskLoadAxisData, connectedUserAxisData);
 
-                    memoryStream = logonChart.SaveAsMemoryStream();
+                    memoryStream = excelFile.SaveAsMemoryStream();
                 }
             }
             else
@@ -452,7 +452,7 @@ namespace Obrotro.Dmc.WebService
         /// Draws one chart on a sheet, with the load as bars and connected users as a line. Both
         /// axes start at 0, and their maxima are rounded by ChartHelper before use.
         /// </summary>
-        private static void CreateChart(string chartTitle, DateTime startDate, DateTime endDate, DataTable trendTable, IExcelFile TotalChart, uint sheetId, double TotalLoadMax,
+        private static void CreateChart(string chartTitle, DateTime startDate, DateTime endDate, DataTable trendTable, IExcelFile excelFile, uint sheetId, double TotalLoadMax,
             double connectedUserMax, int tableOffset, Dictionary<object, string> axisData, Dictionary<object, string> connectedUserAxisData)
         {
             int yAxisMaxConnectedUsers = (int)connectedUserMax;
@@ -471,16 +471,16 @@ namespace Obrotro.Dmc.WebService
             int height = yAxisMaxTotalLoad/yAxisMajorUnitTotalLoad >16? yAxisMaxTotalLoad/yAxisMajorUnitTotalLoad : 16;
             int chartRowOffset = tableOffset;
 
-            int chartId = TotalChart.CreateChart(chartTitle, sheetId, chartColumn, chartRowOffset, height, 26);
+            int chartId = excelFile.CreateChart(chartTitle, sheetId, chartColumn, chartRowOffset, height, 26);
             // The table name doubles as the bar series name, so the series is labelled with the
             // name set on the DataTable.
-            TotalChart.AddBarChartSeries(chartId, trendTable.TableName, axisData, 0, 0, "0070C0", true, false);
-            TotalChart.AddLineChartSeries(chartId, Resources.Service.WebServiceStrings.TrendsRDSLoadChart_PopulateChart_Connected_Users, connectedUserAxisData, 2, 2, "606060", false);
+            excelFile.AddBarChartSeries(chartId, trendTable.TableName, axisData, 0, 0, "0070C0", true, false);
+            excelFile.AddLineChartSeries(chartId, Resources.Service.WebServiceStrings.TrendsRDSLoadChart_PopulateChart_Connected_Users, connectedUserAxisData, 2, 2, "606060", false);
             // The category axis gets no title.
             string xAxisTitle = "";
             string yOneAxisTitle = Resources.Service.WebServiceStrings.TrendsRDSLoadChart_PopulateChart_LEI1;
             string yTwoAxisTitle = Resources.Service.WebServiceStrings.TrendsRDSLoadChart_PopulateChart_Connected_Users;
-            TotalChart.SetChartAxis(chartId, yAxisMaxTotalLoad, 0, yAxisMajorUnitTotalLoad, interval, yAxisMaxConnectedUsers, 0, yAxisMajorUnitConnectedUsers, startDate, endDate, true, xAxisTitle, yOneAxisTitle, yTwoAxisTitle);
+            excelFile.SetChartAxis(chartId, yAxisMaxTotalLoad, 0, yAxisMajorUnitTotalLoad, interval, yAxisMaxConnectedUsers, 0, yAxisMajorUnitConnectedUsers, startDate, endDate, true, xAxisTitle, yOneAxisTitle, yTwoAxisTitle);
         }
 
         #endregion
