@@ -124,8 +124,8 @@ namespace Obrotro.Dmc.WebService
                         Log.TraceMsg("Machine name: {0} passed to get desktop name is not valid.", machineName);
 
                         //Format the exception and throw it
-                        string ex = string.Format(CultureInfo.CurrentCulture, ErrorMessages.InvalidMachineName);
-                        throw new NotFoundException(ex);
+                        string message = string.Format(CultureInfo.CurrentCulture, ErrorMessages.InvalidMachineName);
+                        throw new NotFoundException(message);
                     }
                     string[] nameParts = machineName.Split('\\');
                     // More than one backslash, as in "A\B\C", is rejected rather than guessed at.
@@ -134,8 +134,8 @@ namespace Obrotro.Dmc.WebService
                         Log.TraceMsg("Machine name: {0} passed to get desktop name is not valid.", machineName);
 
                         //Format the exception and throw it
-                        string ex = string.Format(CultureInfo.CurrentCulture, ErrorMessages.InvalidMachineName);
-                        throw new NotFoundException(ex);
+                        string message = string.Format(CultureInfo.CurrentCulture, ErrorMessages.InvalidMachineName);
+                        throw new NotFoundException(message);
                     }
                     retVal = nameParts[nameParts.Length - 1];
                 }

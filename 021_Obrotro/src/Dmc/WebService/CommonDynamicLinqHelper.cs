@@ -31,9 +31,9 @@ internal sealed class CommonDynamicLinqHelper
     internal const string NewString = "New(";
 
     /// <summary>
-    /// Colon string used in querying data.
+    /// Comma string used in querying data.
     /// </summary>
-    internal const string ColonString = ", ";
+    internal const string CommaString = ", ";
 
     /// <summary>
     /// Right parenthesis string used in querying data.

@@ -268,13 +268,13 @@ namespace Obrotro.Dmc.WebService
             curConnectionDetailsData.SessionId = machineData.GetType().GetProperty("SessionKey").GetValue(machineData, null).ToString();
             curConnectionDetailsData.MachineId = machineData.GetType().GetProperty("Sid").GetValue(machineData, null).ToString();
             
-            object tempConnectionHolder;
+            object columnValue;
 
             foreach (ConnectionField column in searchConfig.VisibleColumns)
             {
                 // A column missing from the projection makes GetProperty return null and the
                 // GetValue call throw, so VisibleColumns must match those used to build the query.
-                tempConnectionHolder = machineData.GetType().GetProperty(column.ToString()).GetValue(machineData, null);
+                columnValue = machineData.GetType().GetProperty(column.ToString()).GetValue(machineData, null);
 
                 switch (column)
                 {
@@ -297,26 +297,26 @@ namespace Obrotro.Dmc.WebService
                         {
                             // Empty strings are normalised to null, so callers see a single "no
                             // value" form.
-                            if (String.IsNullOrEmpty((string)tempConnectionHolder))
+                            if (String.IsNullOrEmpty((string)columnValue))
                             {
-                                tempConnectionHolder = null;
+                                columnValue = null;
                             }
 
                             // The result property is found by the column name, so the Fields type
                             // must have a settable property with each listed column's name.
-                            curConnectionDetailsData.Fields.GetType().GetProperty(column.ToString()).SetValue(curConnectionDetailsData.Fields, tempConnectionHolder, null);
+                            curConnectionDetailsData.Fields.GetType().GetProperty(column.ToString()).SetValue(curConnectionDetailsData.Fields, columnValue, null);
 
                             break;
                         }
                     case ConnectionField.BrokeringDurationInMS:
                         {
-                            curConnectionDetailsData.Fields.BrokeringDurationInMS = (long?)tempConnectionHolder;
+                            curConnectionDetailsData.Fields.BrokeringDurationInMS = (long?)columnValue;
 
                             break;
                         }
                     case ConnectionField.SecureICAActive:
                         {
-                            curConnectionDetailsData.Fields.SecureICAActive = (bool?)tempConnectionHolder;
+                            curConnectionDetailsData.Fields.SecureICAActive = (bool?)columnValue;
 
                             break;
                         }
@@ -325,19 +325,19 @@ namespace Obrotro.Dmc.WebService
                             // The row holds the repository enum; the reverse table maps it back to
                             // the service enum. A value missing from the table throws
                             // KeyNotFoundException.
-                            curConnectionDetailsData.Fields.ConnectionFailureType = tempConnectionHolder == null ? null : (ConnectionFailureType?)WebService.SliceAndDice.Converters.ConnectionFailureTypeEnumRev[(Monitoring.Repository.Enums.ConnectionFailureType)tempConnectionHolder];
+                            curConnectionDetailsData.Fields.ConnectionFailureType = columnValue == null ? null : (ConnectionFailureType?)WebService.SliceAndDice.Converters.ConnectionFailureTypeEnumRev[(Monitoring.Repository.Enums.ConnectionFailureType)columnValue];
 
                             break;
                         }
                     case ConnectionField.ConnectionFailureReason:
                         {
-                            curConnectionDetailsData.Fields.ConnectionFailureReason = tempConnectionHolder == null ? null : (ConnectionFailureReason?)WebService.SliceAndDice.Converters.ConnectionFailureReasonEnumRev[(Monitoring.Repository.Enums.SessionFailureCode)tempConnectionHolder];
+                            curConnectionDetailsData.Fields.ConnectionFailureReason = columnValue == null ? null : (ConnectionFailureReason?)WebService.SliceAndDice.Converters.ConnectionFailureReasonEnumRev[(Monitoring.Repository.Enums.SessionFailureCode)columnValue];
 
                             break;
                         }
                     case ConnectionField.SessionSupport:
                         {
-                            curConnectionDetailsData.Fields.SessionSupport = tempConnectionHolder == null ? null : (SessionSupport?)WebService.SliceAndDice.Converters.SessionSupportEnumRev[(Monitoring.Repository.Enums.SessionSupportCode)tempConnectionHolder];
+                            curConnectionDetailsData.Fields.SessionSupport = columnValue == null ? null : (SessionSupport?)WebService.SliceAndDice.Converters.SessionSupportEnumRev[(Monitoring.Repository.Enums.SessionSupportCode)columnValue];
 
                             break;
                         }
@@ -345,17 +345,17 @@ namespace Obrotro.Dmc.WebService
                         {
                             // Null stays null here, and ConvertToEpochMilliseconds receives the
                             // nullable value as is.
-                            DateTime? tempFromStringToDate = (DateTime?)tempConnectionHolder;
+                            DateTime? time = (DateTime?)columnValue;
 
-                            curConnectionDetailsData.Fields.ConnectionFailureTime = DateTimeHelper.ConvertToEpochMilliseconds(tempFromStringToDate);
+                            curConnectionDetailsData.Fields.ConnectionFailureTime = DateTimeHelper.ConvertToEpochMilliseconds(time);
 
                             break;
                         }
                     case ConnectionField.ConnectionStartTime:
                         {
-                            DateTime? tempFromStringToDate = (DateTime?)tempConnectionHolder;
+                            DateTime? time = (DateTime?)columnValue;
 
-                            curConnectionDetailsData.Fields.ConnectionStartTime = DateTimeHelper.ConvertToEpochMilliseconds(tempFromStringToDate);
+                            curConnectionDetailsData.Fields.ConnectionStartTime = DateTimeHelper.ConvertToEpochMilliseconds(time);
 
                             break;
                         }

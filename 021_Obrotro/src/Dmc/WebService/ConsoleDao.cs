@@ -378,14 +378,14 @@ namespace Obrotro.Dmc.WebService
                     {
                         // One more record than the limit is asked for so the code can tell that
                         // more results exist, for example 21 fetched when the limit is 20.
-                        foreach (UserEntry search in connector.Invoke(x => x.SearchUsers(token, NumberOfRecords + 1)))
+                        foreach (UserEntry user in connector.Invoke(x => x.SearchUsers(token, NumberOfRecords + 1)))
                         {
-                            Log.TraceMsg("Found user {0}, {1}", search.SidString, search.DisplayName);
-                            UserSearchResultData data = new UserSearchResultData(search);
+                            Log.TraceMsg("Found user {0}, {1}", user.SidString, user.DisplayName);
+                            UserSearchResultData data = new UserSearchResultData(user);
                             // Entries with no domain are dropped.
                             if (data.UserDomain != null)
                             {
-                                dict[search.SidString] = data;
+                                dict[user.SidString] = data;
                             }
                         }
                     }

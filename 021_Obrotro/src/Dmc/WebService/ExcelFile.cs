@@ -238,14 +238,14 @@ namespace Obrotro.Dmc.WebService
             String toCol = (chartColOffset + width).ToString(CultureInfo.InvariantCulture);
             String toRow = (chartRowOffset + height).ToString(CultureInfo.InvariantCulture);
             nextCellToUse.col = chartColOffset;
-            int m_row = 0;
+            int toRowNumber = 0;
             // Leaves five rows between the chart's bottom edge and the next write. Example: a row
             // offset of 2 and a height of 15 end at row 17, so the next write starts at row 22.
             // The row only ever moves down here.
-            if ((Int32.TryParse(toRow, out m_row)) && (nextCellToUse.row < m_row))
+            if ((Int32.TryParse(toRow, out toRowNumber)) && (nextCellToUse.row < toRowNumber))
             {
                 //space between charts
-                nextCellToUse.row = m_row + 5;
+                nextCellToUse.row = toRowNumber + 5;
             }
 
             SetColumnRow(fromCol, fromRow, out columnId, out columnOffset, out rowId, out rowOffset);

@@ -710,9 +710,9 @@ namespace Obrotro.Dmc.WebService
             string timeDuration = ChartHelper.ReturnLanguageFullDateTimeString(startDate) + " - " + ChartHelper.ReturnLanguageFullDateTimeString(endDate);
             // The resource string gets the filter names as argument 0 and the joined start and end
             // text as argument 1.
-            var legend = chart1.Titles.Add(string.Format(CultureInfo.CurrentCulture, WebServiceStrings.MSChartWrapper_SetFilterNames_TimePeriod, filterNames, timeDuration));
+            var filtersTitle = chart1.Titles.Add(string.Format(CultureInfo.CurrentCulture, WebServiceStrings.MSChartWrapper_SetFilterNames_TimePeriod, filterNames, timeDuration));
             
-            this.SetFilterProperties(legend); 
+            this.SetFilterProperties(filtersTitle); 
         }
 
        public void SetFilterNames(string chartAreaName, string filterNames)
@@ -720,9 +720,9 @@ namespace Obrotro.Dmc.WebService
            var chart1 = chart;
            // filterNames itself is the format string, with no arguments. Any brace in it must be
            // doubled or string.Format throws FormatException.
-           var legend = chart1.Titles.Add(string.Format(CultureInfo.CurrentCulture, filterNames));
+           var filtersTitle = chart1.Titles.Add(string.Format(CultureInfo.CurrentCulture, filterNames));
            
-           this.SetFilterProperties(legend); 
+           this.SetFilterProperties(filtersTitle); 
        }
 
         private void SetFilterProperties(Title filters)

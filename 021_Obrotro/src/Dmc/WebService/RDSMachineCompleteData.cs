@@ -103,28 +103,28 @@ namespace Obrotro.Dmc.WebService
                     {
                         // Only the first two parts are used, so anything after a second colon is
                         // ignored.
-                        string[] startAndendDate = loadIndex.Split(':');
+                        string[] loadIndexParts = loadIndex.Split(':');
                         try
                         {
                             // Unknown names are skipped without a log entry; a repeated name
                             // leaves the last value parsed.
-                            if (startAndendDate[0].Equals("cpu", stringComparison) || startAndendDate[0].Equals("$cpu$", stringComparison))
+                            if (loadIndexParts[0].Equals("cpu", stringComparison) || loadIndexParts[0].Equals("$cpu$", stringComparison))
                             {
                                 // The invariant culture keeps "12.5" parsing the same on servers
                                 // whose locale uses a comma for decimals.
-                                loadEvaluatorData.CPULoad = (Convert.ToDouble(startAndendDate[1], CultureInfo.InvariantCulture)) / 100;
+                                loadEvaluatorData.CPULoad = (Convert.ToDouble(loadIndexParts[1], CultureInfo.InvariantCulture)) / 100;
                             }
-                            else if (startAndendDate[0].Equals("memory", stringComparison) || startAndendDate[0].Equals("$memory$", stringComparison))
+                            else if (loadIndexParts[0].Equals("memory", stringComparison) || loadIndexParts[0].Equals("$memory$", stringComparison))
                             {
-                                loadEvaluatorData.MemoryLoad = (Convert.ToDouble(startAndendDate[1], CultureInfo.InvariantCulture)) / 100;
+                                loadEvaluatorData.MemoryLoad = (Convert.ToDouble(loadIndexParts[1], CultureInfo.InvariantCulture)) / 100;
                             }
-                            else if (startAndendDate[0].Equals("disk", stringComparison) || startAndendDate[0].Equals("$disk$", stringComparison))
+                            else if (loadIndexParts[0].Equals("disk", stringComparison) || loadIndexParts[0].Equals("$disk$", stringComparison))
                             {
-                                loadEvaluatorData.DiskLoad = (Convert.ToDouble(startAndendDate[1], CultureInfo.InvariantCulture)) / 100;
+                                loadEvaluatorData.DiskLoad = (Convert.ToDouble(loadIndexParts[1], CultureInfo.InvariantCulture)) / 100;
                             }
-                            else if (startAndendDate[0].Equals("sessioncount", stringComparison) || startAndendDate[0].Equals("$sessioncount$", stringComparison))
+                            else if (loadIndexParts[0].Equals("sessioncount", stringComparison) || loadIndexParts[0].Equals("$sessioncount$", stringComparison))
                             {
-                                loadEvaluatorData.SessionCountLoad = (Convert.ToDouble(startAndendDate[1], CultureInfo.InvariantCulture)) / 100;
+                                loadEvaluatorData.SessionCountLoad = (Convert.ToDouble(loadIndexParts[1], CultureInfo.InvariantCulture)) / 100;
                             }
                         }
                         catch (Exception exception)

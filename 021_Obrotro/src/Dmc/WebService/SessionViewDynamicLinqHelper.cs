@@ -239,11 +239,11 @@ namespace Obrotro.Dmc.WebService
             curSessionDetailsData.MachineId = String.IsNullOrEmpty((string)mid) ? null : mid.ToString();
 
 
-            object tempConnectionHolder;
+            object columnValue;
 
             foreach (SessionField column in searchConfig.VisibleColumns)
             {
-                tempConnectionHolder = machineData.GetType().GetProperty(column.ToString()).GetValue(machineData, null);
+                columnValue = machineData.GetType().GetProperty(column.ToString()).GetValue(machineData, null);
 
                 switch (column)
                 {
@@ -262,11 +262,11 @@ namespace Obrotro.Dmc.WebService
                     case SessionField.OSType:
                         {
                             // Empty text is stored as null for consistency.
-                            if (String.IsNullOrEmpty((string)tempConnectionHolder))
+                            if (String.IsNullOrEmpty((string)columnValue))
                             {
-                                tempConnectionHolder = null;
+                                columnValue = null;
                             }
-                            curSessionDetailsData.Fields.GetType().GetProperty(column.ToString()).SetValue(curSessionDetailsData.Fields, tempConnectionHolder, null);
+                            curSessionDetailsData.Fields.GetType().GetProperty(column.ToString()).SetValue(curSessionDetailsData.Fields, columnValue, null);
 
 
                             break;
@@ -275,10 +275,10 @@ namespace Obrotro.Dmc.WebService
                         {
                             // ClientName keeps empty strings as they are, unlike the group above,
                             // and also supplies EndpointId; null gives a null EndpointId.
-                            curSessionDetailsData.Fields.GetType().GetProperty(column.ToString()).SetValue(curSessionDetailsData.Fields, tempConnectionHolder, null);
+                            curSessionDetailsData.Fields.GetType().GetProperty(column.ToString()).SetValue(curSessionDetailsData.Fields, columnValue, null);
 
                             //set the endpoint id as well in in the session.
-                            curSessionDetailsData.EndpointId = tempConnectionHolder != null ? tempConnectionHolder.ToString() : null;
+                            curSessionDetailsData.EndpointId = columnValue != null ? columnValue.ToString() : null;
 
                             break;
                         }
@@ -286,33 +286,33 @@ namespace Obrotro.Dmc.WebService
                         {
                             // The reverse table maps the repository connection state to the
                             // service enum; an unmapped value throws KeyNotFoundException.
-                            curSessionDetailsData.Fields.SessionState = tempConnectionHolder == null ? null : (SessionState?)WebService.SliceAndDice.Converters.SessionStateEnumRev[(Monitoring.Repository.Enums.ConnectionState)tempConnectionHolder];
+                            curSessionDetailsData.Fields.SessionState = columnValue == null ? null : (SessionState?)WebService.SliceAndDice.Converters.SessionStateEnumRev[(Monitoring.Repository.Enums.ConnectionState)columnValue];
                             break;
                         }
                     case SessionField.SessionSupport:
                         {
-                            curSessionDetailsData.Fields.SessionSupport = tempConnectionHolder == null ? null : (SessionSupport?)WebService.SliceAndDice.Converters.SessionSupportEnumRev[(Monitoring.Repository.Enums.SessionSupportCode)tempConnectionHolder];
+                            curSessionDetailsData.Fields.SessionSupport = columnValue == null ? null : (SessionSupport?)WebService.SliceAndDice.Converters.SessionSupportEnumRev[(Monitoring.Repository.Enums.SessionSupportCode)columnValue];
                             break;
                         }
                     case SessionField.StartTime:
                         {
-                            DateTime? tempFromStringToDate = (DateTime?)tempConnectionHolder;
+                            DateTime? time = (DateTime?)columnValue;
 
-                            curSessionDetailsData.Fields.StartTime = DateTimeHelper.ConvertToEpochMilliseconds(tempFromStringToDate);
+                            curSessionDetailsData.Fields.StartTime = DateTimeHelper.ConvertToEpochMilliseconds(time);
 
                             break;
                         }
                     case SessionField.SessionStateChangeTime:
                         {
-                            DateTime? tempFromStringToDate = (DateTime?)tempConnectionHolder;
+                            DateTime? time = (DateTime?)columnValue;
 
-                            curSessionDetailsData.Fields.SessionStateChangeTime = DateTimeHelper.ConvertToEpochMilliseconds(tempFromStringToDate);
+                            curSessionDetailsData.Fields.SessionStateChangeTime = DateTimeHelper.ConvertToEpochMilliseconds(time);
 
                             break;
                         }
                     case SessionField.Anonymous:
                         {
-                            curSessionDetailsData.Fields.Anonymous = (bool?)tempConnectionHolder;
+                            curSessionDetailsData.Fields.Anonymous = (bool?)columnValue;
 
                             break;
                         }

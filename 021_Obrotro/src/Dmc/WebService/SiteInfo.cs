@@ -253,7 +253,7 @@ namespace Obrotro.Dmc.WebService
             var authorizationMap = new Map<AuthorizableAction, bool>();
             // Every entry starts false, and GetAuthorization sets to true only the entries the
             // user is admitted to.
-            var operationNotAuthorizedByDefault = new Dictionary<string, bool>
+            var authorizedByOperation = new Dictionary<string, bool>
             {
                 { "Broker:SendSessionMessage", false },
                 { "Director:ShadowSession", false },
@@ -272,29 +272,29 @@ namespace Obrotro.Dmc.WebService
             foreach (string op in DAOperationConstants.AssignUserToMachine)
             {
                 // Add throws if an assign or unassign operation repeats a key already present.
-                operationNotAuthorizedByDefault.Add(op, false);
+                authorizedByOperation.Add(op, false);
             }
 
             foreach (string op in DAOperationConstants.UnassignUserFromMachine)
             {
-                operationNotAuthorizedByDefault.Add(op, false);
+                authorizedByOperation.Add(op, false);
             }
 
-            GetAuthorization(das, operationNotAuthorizedByDefault);
+            GetAuthorization(das, authorizedByOperation);
 
-            authorizationMap.Add(AuthorizableAction.SendingMessage, operationNotAuthorizedByDefault["Broker:SendSessionMessage"]);
-            authorizationMap.Add(AuthorizableAction.Shadowing, operationNotAuthorizedByDefault["Director:ShadowSession"]);
-            authorizationMap.Add(AuthorizableAction.EndingApplication, operationNotAuthorizedByDefault["Director:KillApplication"]);
-            authorizationMap.Add(AuthorizableAction.EndingProcess, operationNotAuthorizedByDefault["Director:KillProcess"]);
-            authorizationMap.Add(AuthorizableAction.VDiskReset, operationNotAuthorizedByDefault["Director:ResetVDisk"]);
+            authorizationMap.Add(AuthorizableAction.SendingMessage, authorizedByOperation["Broker:SendSessionMessage"]);
+            authorizationMap.Add(AuthorizableAction.Shadowing, authorizedByOperation["Director:ShadowSession"]);
+            authorizationMap.Add(AuthorizableAction.EndingApplication, authorizedByOperation["Director:KillApplication"]);
+            authorizationMap.Add(AuthorizableAction.EndingProcess, authorizedByOperation["Director:KillProcess"]);
+            authorizationMap.Add(AuthorizableAction.VDiskReset, authorizedByOperation["Director:ResetVDisk"]);
             // Each combined action is allowed when either of its underlying operations is allowed.
-            authorizationMap.Add(AuthorizableAction.PowerControl, operationNotAuthorizedByDefault["Broker:NewHostingPowerAction_vdi"] ||
-                                                          operationNotAuthorizedByDefault["Broker:NewHostingPowerAction_rds"]);
-            authorizationMap.Add(AuthorizableAction.SessionControl, operationNotAuthorizedByDefault["Broker:DisconnectSession"] ||
-                                                        operationNotAuthorizedByDefault["Broker:StopSession"]);
-            authorizationMap.Add(AuthorizableAction.ProfileReset, operationNotAuthorizedByDefault["Broker:NewMachineCommand_UserprofilemanagerResetupmprofile"] ||
-                                                    operationNotAuthorizedByDefault["Broker:NewMachineCommand_UserprofilemanagerResetroamingprofile"]);
-            authorizationMap.Add(AuthorizableAction.MaintenanceMode, operationNotAuthorizedByDefault["Broker:SetMachineMaintenanceMode"]);
+            authorizationMap.Add(AuthorizableAction.PowerControl, authorizedByOperation["Broker:NewHostingPowerAction_vdi"] ||
+                                                          authorizedByOperation["Broker:NewHostingPowerAction_rds"]);
+            authorizationMap.Add(AuthorizableAction.SessionControl, authorizedByOperation["Broker:DisconnectSession"] ||
+                                                        authorizedByOperation["Broker:StopSession"]);
+            authorizationMap.Add(AuthorizableAction.ProfileReset, authorizedByOperation["Broker:NewMachineCommand_UserprofilemanagerResetupmprofile"] ||
+                                                    authorizedByOperation["Broker:NewMachineCommand_UserprofilemanagerResetroamingprofile"]);
+            authorizationMap.Add(AuthorizableAction.MaintenanceMode, authorizedByOperation["Broker:SetMachineMaintenanceMode"]);
 
             // Assign is permitted only when every assign operation is admitted; the same rule
             // applies to unassign. An empty list leaves the flag true.
@@ -303,12 +303,12 @@ namespace Obrotro.Dmc.WebService
 
             foreach (string op in DAOperationConstants.AssignUserToMachine)
             {
-                isAssignOperationPermitted = isAssignOperationPermitted && operationNotAuthorizedByDefault[op];
+                isAssignOperationPermitted = isAssignOperationPermitted && authorizedByOperation[op];
             }
 
             foreach (string op in DAOperationConstants.UnassignUserFromMachine)
             {
-                isUnassignOperationPermitted = isUnassignOperationPermitted && operationNotAuthorizedByDefault[op];
+                isUnassignOperationPermitted = isUnassignOperationPermitted && authorizedByOperation[op];
             }
 
             // User management is granted when either the full assign set or the full unassign set
@@ -349,7 +349,7 @@ namespace Obrotro.Dmc.WebService
         {
             var authorizationMap = new Map<AuthorizablePage, bool>();
 
-            var operationNotAuthorizedByDefault = new Dictionary<string, bool>
+            var authorizedByOperation = new Dictionary<string, bool>
             {
                 { "Director:GetDashboard", false },
                 { "Director:GetSliceAndDice", false },
@@ -363,17 +363,17 @@ namespace Obrotro.Dmc.WebService
            
             // Admission to no page at all means the user has no Director access. The map is still
             // fully built first, but the exception below discards it.
-            bool supported = GetAuthorization(das, operationNotAuthorizedByDefault);
+            bool supported = GetAuthorization(das, authorizedByOperation);
 
             // Now construct the authorized actions dictionary for these operations.
-            authorizationMap.Add(AuthorizablePage.Dashboard, operationNotAuthorizedByDefault["Director:GetDashboard"]);
-            authorizationMap.Add(AuthorizablePage.Filters, operationNotAuthorizedByDefault["Director:GetSliceAndDice"]);
-            authorizationMap.Add(AuthorizablePage.HelpDesk, operationNotAuthorizedByDefault["Director:GetHelpDesk"]);
-            authorizationMap.Add(AuthorizablePage.MachineDetails, operationNotAuthorizedByDefault["Director:GetMachineDetails"]);
-            authorizationMap.Add(AuthorizablePage.Trends, operationNotAuthorizedByDefault["Director:GetTrends"]);
-            authorizationMap.Add(AuthorizablePage.UserDetails, operationNotAuthorizedByDefault["Director:GetUserDetails"]);
-            authorizationMap.Add(AuthorizablePage.EndpointHelpDesk, operationNotAuthorizedByDefault["Director:GetClientHelpDesk"]);
-            authorizationMap.Add(AuthorizablePage.EndpointDetails, operationNotAuthorizedByDefault["Director:GetClientDetails"]);
+            authorizationMap.Add(AuthorizablePage.Dashboard, authorizedByOperation["Director:GetDashboard"]);
+            authorizationMap.Add(AuthorizablePage.Filters, authorizedByOperation["Director:GetSliceAndDice"]);
+            authorizationMap.Add(AuthorizablePage.HelpDesk, authorizedByOperation["Director:GetHelpDesk"]);
+            authorizationMap.Add(AuthorizablePage.MachineDetails, authorizedByOperation["Director:GetMachineDetails"]);
+            authorizationMap.Add(AuthorizablePage.Trends, authorizedByOperation["Director:GetTrends"]);
+            authorizationMap.Add(AuthorizablePage.UserDetails, authorizedByOperation["Director:GetUserDetails"]);
+            authorizationMap.Add(AuthorizablePage.EndpointHelpDesk, authorizedByOperation["Director:GetClientHelpDesk"]);
+            authorizationMap.Add(AuthorizablePage.EndpointDetails, authorizedByOperation["Director:GetClientDetails"]);
 
             if (!supported)
             {

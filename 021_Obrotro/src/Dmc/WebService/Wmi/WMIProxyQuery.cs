@@ -77,10 +77,10 @@ namespace Obrotro.Dmc.WebService.Wmi
                 // CodeBase is a file URI, so it is turned into a local path before the directory
                 // is taken. This fallback is used when there is no current session or the session
                 // gives no path.
-                string da_config_path = new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath;
+                string assemblyPath = new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath;
 
-                string dirbin_path = System.IO.Path.GetDirectoryName(da_config_path);
-                wmiProxyConfigFilePath = dirbin_path + wmiProxyConfigFile;
+                string binDirectory = System.IO.Path.GetDirectoryName(assemblyPath);
+                wmiProxyConfigFilePath = binDirectory + wmiProxyConfigFile;
             }
             return wmiProxyConfigFilePath;
         }
@@ -263,8 +263,8 @@ namespace Obrotro.Dmc.WebService.Wmi
 
             if (wmiProxyCommandName != null)
             {
-                byte[] GzipMessage = SerializePayload(payload);
-                byte[] wmiResult = bc.Invoke<byte[]>(i => i.ExecuteSynchronousCommand(machineUid, "WmiProxy", wmiProxyCommandName, GzipMessage, Guid.Empty));
+                byte[] commandData = SerializePayload(payload);
+                byte[] wmiResult = bc.Invoke<byte[]>(i => i.ExecuteSynchronousCommand(machineUid, "WmiProxy", wmiProxyCommandName, commandData, Guid.Empty));
                 WmiCallResultSet replySet = DeserializePayload<WmiCallResultSet>(wmiResult);
                 return replySet;
             }
