@@ -269,20 +269,20 @@ namespace Obrotro.Dmc.WebService
                     // label. Other ticks fall through to dateFormat.
                     if (key.Day < 8)
                     {
-                        string mMM = "MMM";
+                        string monthFormat = "MMM";
                         if (IsJapaneseCulture())
                         {
-                            mMM = "MMMM";
+                            monthFormat = "MMMM";
                         }
                         
                         if (IsChineseCulture())
                         {
-                            mMM = "M月";
+                            monthFormat = "M月";
                         }
                         
                         // key.Day is concatenated without culture formatting, so it is always
                         // plain digits.
-                        return key.Day + "\n" + key.ToString(mMM, CultureInfo.CurrentCulture) + " " + key.Year;
+                        return key.Day + "\n" + key.ToString(monthFormat, CultureInfo.CurrentCulture) + " " + key.Year;
                     }
                 }
                 else if (numberOfHours > 2160 && numberOfHours <= 4296)
@@ -296,26 +296,26 @@ namespace Obrotro.Dmc.WebService
                 }
                 else if (numberOfHours > 4296 && numberOfHours <= 8760)
                 {
-                    string mMM = "MMM";
+                    string monthFormat = "MMM";
                     if (IsJapaneseCulture())
                     {
-                        mMM = "MMMM";
+                        monthFormat = "MMMM";
                     }
                     
                     if (IsChineseCulture())
                     {
-                        mMM = "M月";
+                        monthFormat = "M月";
                     }
                     
                     // January ticks show the year under the month. Every other month shows the
                     // month alone.
                     if (key.Month == 1)
                     {
-                        return key.ToString(mMM, CultureInfo.CurrentCulture) + "\n" + key.ToString("yyy", CultureInfo.CurrentCulture);
+                        return key.ToString(monthFormat, CultureInfo.CurrentCulture) + "\n" + key.ToString("yyy", CultureInfo.CurrentCulture);
                     }
                     else
                     {
-                        return key.ToString(mMM, CultureInfo.CurrentCulture);
+                        return key.ToString(monthFormat, CultureInfo.CurrentCulture);
                     }
                 }
             }

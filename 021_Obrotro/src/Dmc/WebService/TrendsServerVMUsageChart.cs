@@ -325,16 +325,16 @@ namespace Obrotro.Dmc.WebService
                         isNewPage = false;
                     }
 
-                    var tempDic = new Dictionary<string, string>();
-                    tempDic[WebServiceStrings.XDConsoleDao_ExportTrend_DeliverGroup] = ChartHelper.VerifyAndReturnString(usageData.DeliveryGroupName);
+                    var record = new Dictionary<string, string>();
+                    record[WebServiceStrings.XDConsoleDao_ExportTrend_DeliverGroup] = ChartHelper.VerifyAndReturnString(usageData.DeliveryGroupName);
                     // These values are formatted with the thread culture at this point, not with
                     // defaultCulture, which is applied only while the table image is drawn.
-                    tempDic[WebServiceStrings.XDConsoleDao_Export_InUse] = usageData.InUse.ToString(CultureInfo.CurrentCulture);
-                    tempDic[WebServiceStrings.XDConsoleDao_Export_Available] = usageData.Available.ToString(CultureInfo.CurrentCulture);
-                    tempDic[WebServiceStrings.XDConsoleDao_Export_Unavailable] = usageData.Unavailable.ToString(CultureInfo.CurrentCulture);
-                    tempDic[WebServiceStrings.XDConsoleDao_Export_Unregistered] = usageData.Unregistered.ToString(CultureInfo.CurrentCulture);
+                    record[WebServiceStrings.XDConsoleDao_Export_InUse] = usageData.InUse.ToString(CultureInfo.CurrentCulture);
+                    record[WebServiceStrings.XDConsoleDao_Export_Available] = usageData.Available.ToString(CultureInfo.CurrentCulture);
+                    record[WebServiceStrings.XDConsoleDao_Export_Unavailable] = usageData.Unavailable.ToString(CultureInfo.CurrentCulture);
+                    record[WebServiceStrings.XDConsoleDao_Export_Unregistered] = usageData.Unregistered.ToString(CultureInfo.CurrentCulture);
 
-                    serverOsVmUsageStatsPageWise.Add(tempDic);
+                    serverOsVmUsageStatsPageWise.Add(record);
 
                     rowSpaceLeftInPage = rowSpaceLeftInPage - rowCount;
                 }

@@ -453,11 +453,11 @@ namespace Obrotro.Dmc.WebService
                         if (!firstPage)
                         {
                             string imagePath = CreateAndSaveImageOfWPFTable(sessionDetailsStatsPageWise, columnHeaders, WebServiceStrings.XDConsoleDao_ExportSessionTrend_SessionDetails, defaultCulture);
-                            XImage swimlaneImg = XImage.FromFile(imagePath);
+                            XImage tableImage = XImage.FromFile(imagePath);
                             // The horizontal position is the image width in inches (pixels over
                             // resolution), halved. For example, 1920 px at 96 dpi gives 10.
-                            var xr = swimlaneImg.PixelWidth / swimlaneImg.HorizontalResolution / 2;
-                            gfxPDF.DrawImage(swimlaneImg, xr, 20);
+                            var xr = tableImage.PixelWidth / tableImage.HorizontalResolution / 2;
+                            gfxPDF.DrawImage(tableImage, xr, 20);
                         }
 
                         chars = 32;
@@ -487,9 +487,9 @@ namespace Obrotro.Dmc.WebService
                 if (chars >= 0)
                 {
                     string imagePath = CreateAndSaveImageOfWPFTable(sessionDetailsStatsPageWise, columnHeaders, WebServiceStrings.XDConsoleDao_ExportSessionTrend_SessionDetails, defaultCulture);
-                    XImage swimlaneImg = XImage.FromFile(imagePath);
-                    var xr = swimlaneImg.PixelWidth / swimlaneImg.HorizontalResolution / 2;
-                    gfxPDF.DrawImage(swimlaneImg, xr, 20);
+                    XImage tableImage = XImage.FromFile(imagePath);
+                    var xr = tableImage.PixelWidth / tableImage.HorizontalResolution / 2;
+                    gfxPDF.DrawImage(tableImage, xr, 20);
                 }
                 // Saved without closing, so the returned stream stays open for the caller.
                 _PDFDocument.Save(streamToReturn, false);

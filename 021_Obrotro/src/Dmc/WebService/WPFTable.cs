@@ -99,12 +99,12 @@ namespace Obrotro.Dmc.WebService
 
             var image = new JpegBitmapEncoder();
             image.Frames.Add(BitmapFrame.Create(contents));
-            var str = Path.GetTempPath();
+            var tempPath = Path.GetTempPath();
             var currentTime = DateTime.Now;
             // The name carries a 12-hour time to ten-thousandths of a second with no date or
             // AM/PM, so two saves at the same clock time on different half-days overwrite one
             // another.
-            var fileName = str + "TrendsChartData_" + currentTime.ToString("hh_mm_ss_ffff_", CultureInfo.InvariantCulture) + ".jpg";
+            var fileName = tempPath + "TrendsChartData_" + currentTime.ToString("hh_mm_ss_ffff_", CultureInfo.InvariantCulture) + ".jpg";
 
             using (var out1 = new FileStream(fileName, FileMode.Create))
             {

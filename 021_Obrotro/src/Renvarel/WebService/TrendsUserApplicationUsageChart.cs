@@ -472,16 +472,16 @@ namespace Obrotro.Dmc.WebService
                         isFirstPage = false;
                     }
 
-                    var ekeyValuePair = new System.Collections.Generic.Dictionary<string, string>();
+                    var record = new System.Collections.Generic.Dictionary<string, string>();
 
-                    ekeyValuePair[WebServiceStrings.XDConsoleDao_Export_UserName] = ChartHelper.VerifyAndReturnString(appUsage.UserName);
-                    ekeyValuePair[WebServiceStrings.XDConsoleDao_Export_TotalInstances] = appUsage.TotalAppInstances.ToString(CultureInfo.CurrentCulture);
-                    ekeyValuePair[WebServiceStrings.XDConsoleDao_Export_TotalLaunches] = appUsage.TotalAppLaunches.ToString(CultureInfo.CurrentCulture);
-                    ekeyValuePair[WebServiceStrings.XDConsoleDao_Export_TotalUsageDuration] = totalDurationHourDuration;
-                    ekeyValuePair[WebServiceStrings.XDConsoleDao_Export_AverageUsageDuration] = averageDurationHourDuration;
+                    record[WebServiceStrings.XDConsoleDao_Export_UserName] = ChartHelper.VerifyAndReturnString(appUsage.UserName);
+                    record[WebServiceStrings.XDConsoleDao_Export_TotalInstances] = appUsage.TotalAppInstances.ToString(CultureInfo.CurrentCulture);
+                    record[WebServiceStrings.XDConsoleDao_Export_TotalLaunches] = appUsage.TotalAppLaunches.ToString(CultureInfo.CurrentCulture);
+                    record[WebServiceStrings.XDConsoleDao_Export_TotalUsageDuration] = totalDurationHourDuration;
+                    record[WebServiceStrings.XDConsoleDao_Export_AverageUsageDuration] = averageDurationHourDuration;
 
                     // Result Collection to store the temporary result to print
-                    appUsageStatsPageWise.Add(ekeyValuePair);
+                    appUsageStatsPageWise.Add(record);
 
                     heightLeft = heightLeft - heightNeeded;
                 }
