@@ -474,7 +474,7 @@ namespace Obrotro.Dmc.WebService
                 modifier = (dividend - 1) % 26;
                 columnName =
                     Convert.ToChar(65 + modifier).ToString() + columnName;
-                dividend = (int)((dividend - modifier) / 26);
+                dividend = (dividend - modifier) / 26;
             }
 
             return columnName;

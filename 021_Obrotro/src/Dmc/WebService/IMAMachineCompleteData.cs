@@ -84,7 +84,7 @@ namespace Obrotro.Dmc.WebService
         /// </summary>
         private static string GetOSType(Version version, bool? is64Bit, string servicePack)
         {
-            var osType = (string)null;
+            string osType = null;
             var major = version.Major;
             switch (major)
             {

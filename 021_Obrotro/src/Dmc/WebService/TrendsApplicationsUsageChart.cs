@@ -387,7 +387,7 @@ namespace Obrotro.Dmc.WebService
                             PdfSharp.Drawing.XImage image = PdfSharp.Drawing.XImage.FromFile(imagePath);
                             // Image width in inches, halved, used as the left offset, e.g. 1600 px
                             // at 96 dpi gives about 8.33.
-                            double point = ((double)image.PixelWidth / (double)image.HorizontalResolution) / 2;
+                            double point = (image.PixelWidth / image.HorizontalResolution) / 2;
                             graphics.DrawImage(image, point, 20);
                         }
                         pageHeight = 32;
@@ -416,7 +416,7 @@ namespace Obrotro.Dmc.WebService
                 {
                     string imagePath = CreateAndSaveImageOfWPFTable(hostedAppUsageStatsPageWise, columnHeaders, WebServiceStrings.XDConsoleDao_Export_AppBasedUsage, defaultCulture);
                     PdfSharp.Drawing.XImage image = PdfSharp.Drawing.XImage.FromFile(imagePath);
-                    double point = ((double)image.PixelWidth / (double)image.HorizontalResolution) / 2;
+                    double point = (image.PixelWidth / image.HorizontalResolution) / 2;
                     graphics.DrawImage(image, point, 20);
                 }
                 // false leaves tablePdfStream open so the caller can read it.

@@ -417,8 +417,8 @@ namespace Obrotro.Dmc.WebService
                 foreach (var appUsage in appUsageStats)
                 {
                     // Calculate the appInstances Row Height.
-                    var totalDuration = TimeSpan.FromMinutes((int)appUsage.TotalAppUsageDurationInMinutes);
-                    var averageDuration = TimeSpan.FromMinutes((int)appUsage.AverageAppUsageDurationInMinutes);
+                    var totalDuration = TimeSpan.FromMinutes(appUsage.TotalAppUsageDurationInMinutes);
+                    var averageDuration = TimeSpan.FromMinutes(appUsage.AverageAppUsageDurationInMinutes);
 
                     // This uses the same hours:minutes layout as ConvertToHourMin, so PDF cells
                     // match the CSV and Excel output.

@@ -106,7 +106,7 @@ namespace Obrotro.Dmc.WebService.SliceAndDice
             // this base filter.
             filterString.Append("LifecycleState == " + lifeCycleState.ToString(CultureInfo.InvariantCulture));
             filterString.Append(" and ");
-            filterString.Append("DesktopGroup.SessionSupport == " + Convert.ToInt32((SessionSupportCode)SessionSupportCode.SingleSession, CultureInfo.InvariantCulture).ToString());
+            filterString.Append("DesktopGroup.SessionSupport == " + Convert.ToInt32(SessionSupportCode.SingleSession, CultureInfo.InvariantCulture).ToString());
             foreach (SearchCriterion<VDIMachineField> searchCriterion in searchCriterionCollection)
             {
                 // Each criterion adds an AND term, so criteria always narrow the result and never
