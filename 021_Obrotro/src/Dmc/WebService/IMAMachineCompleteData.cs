@@ -85,14 +85,12 @@ namespace Obrotro.Dmc.WebService
         private static string GetOSType(Version version, bool? is64Bit, string servicePack)
         {
             string osType = null;
-            var major = version.Major;
-            switch (major)
+            switch (version.Major)
             {
                 // Each inner switch leaves osType null on an unlisted minor, so that case falls
                 // through to the generic text below.
                 case 4:
-                    var minor1 = version.Minor;
-                    switch (minor1)
+                    switch (version.Minor)
                     {
                         case 0:
                             osType = "Windows NT 4.0";
@@ -106,8 +104,7 @@ namespace Obrotro.Dmc.WebService
                     }
                     break;
                 case 5:
-                    var minor2 = version.Minor;
-                    switch (minor2)
+                    switch (version.Minor)
                     {
                         case 0:
                             osType = "Windows 2000";

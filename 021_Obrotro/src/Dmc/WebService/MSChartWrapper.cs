@@ -706,21 +706,19 @@ namespace Obrotro.Dmc.WebService
         /// <param name="endDate">The end date.</param>
         public void SetFilterNames(string chartAreaName, string filterNames, DateTime startDate, DateTime endDate)
         {
-            var chart1 = chart;
             string timeDuration = ChartHelper.ReturnLanguageFullDateTimeString(startDate) + " - " + ChartHelper.ReturnLanguageFullDateTimeString(endDate);
             // The resource string gets the filter names as argument 0 and the joined start and end
             // text as argument 1.
-            var filtersTitle = chart1.Titles.Add(string.Format(CultureInfo.CurrentCulture, WebServiceStrings.MSChartWrapper_SetFilterNames_TimePeriod, filterNames, timeDuration));
+            var filtersTitle = chart.Titles.Add(string.Format(CultureInfo.CurrentCulture, WebServiceStrings.MSChartWrapper_SetFilterNames_TimePeriod, filterNames, timeDuration));
             
             this.SetFilterProperties(filtersTitle); 
         }
 
        public void SetFilterNames(string chartAreaName, string filterNames)
        {
-           var chart1 = chart;
            // filterNames itself is the format string, with no arguments. Any brace in it must be
            // doubled or string.Format throws FormatException.
-           var filtersTitle = chart1.Titles.Add(string.Format(CultureInfo.CurrentCulture, filterNames));
+           var filtersTitle = chart.Titles.Add(string.Format(CultureInfo.CurrentCulture, filterNames));
            
            this.SetFilterProperties(filtersTitle); 
        }

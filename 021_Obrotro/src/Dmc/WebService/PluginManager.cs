@@ -65,8 +65,6 @@ namespace Obrotro.Dmc.WebService
             {               
                 string[] dllFiles = Directory.GetFiles(dllDirectory, "*.dll");
 
-                object descMembers;
-
                 foreach (string dllFile in dllFiles)
                 {
                     try
@@ -88,11 +86,8 @@ namespace Obrotro.Dmc.WebService
 
                             foreach (Type iface in type.GetInterfaces())
                             {
-                                // MemberInfo implements ICustomAttributeProvider
-                                descMembers = iface;
-
                                 // Plugin interfaces are distinguished by the plugin attribute
-                                if (((MemberInfo)descMembers).GetCustomAttributes(typeof(PluginAttribute), false).Length > 0)
+                                if (iface.GetCustomAttributes(typeof(PluginAttribute), false).Length > 0)
                                 {
                                     // When two public classes implement the same plugin interface,
                                     // the last one seen wins here, while the interface is still

@@ -232,9 +232,7 @@ namespace Obrotro.Dmc.WebService
             // Four rows below the filter and date lines, e.g. 2 lines puts the chart at row 6.
             int chartRow = filtersName.Count() + 4;
 
-            string worksheet = sheetName;
-
-            int chartID = excelFile.CreateChart(worksheet, sheetId, chartColumn, chartRow, chartRowCount, chartColumnCount);
+            int chartID = excelFile.CreateChart(sheetName, sheetId, chartColumn, chartRow, chartRowCount, chartColumnCount);
 
             Dictionary<object, string> chartData = GetAxisData(appsUsageTrends, localTimeOffset);
 

@@ -200,9 +200,7 @@ namespace Obrotro.Dmc.WebService.Wmi
                 knownTypes.Add(typeof(UInt16[]));
 
                 DataContractSerializer deSer = new DataContractSerializer(typeof(T), knownTypes);
-                T inputStringArrayObject = (T)deSer.ReadObject(msOutput);
-
-                return inputStringArrayObject;
+                return (T)deSer.ReadObject(msOutput);
             }
         }
 
