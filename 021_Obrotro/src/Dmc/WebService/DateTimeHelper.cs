@@ -22,9 +22,8 @@ namespace Obrotro.Dmc.WebService
 
         public static DateTime ConvertEpochMillisecondsToDateTime(Int64 milliseconds)
         {
-            DateTime start = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
             // 1000 ms adds 10,000,000 ticks, giving 1970-01-01 00:00:01 UTC.
-            var dateTime = start.Add(new TimeSpan(milliseconds * TimeSpan.TicksPerMillisecond));
+            var dateTime = startOfEpoch.Add(new TimeSpan(milliseconds * TimeSpan.TicksPerMillisecond));
 
             return dateTime;
         }
