@@ -236,7 +236,7 @@ namespace Obrotro.Dmc.WebService
 
             Dictionary<object, string> chartData = GetAxisData(appsUsageTrends, localTimeOffset);
 
-            excelFile.AddLineChartSeries(chartID, WebServiceStrings.TrendsSessionChart_PopulateChart_Peak_Concurrent_Applications_Instances, chartData, 0, 0, "3399FF", true);
+            excelFile.AddLineChartSeries(chartID, WebServiceStrings.TrendsSessionChart_PopulateChart_Peak_Concurrent_Applications_Instances, chartData, 0, 0, ChartHelper.SkyBlue, true);
 
             string horizontalAxisTitle = String.Empty;
             string verticleAxisTitle = String.Empty;

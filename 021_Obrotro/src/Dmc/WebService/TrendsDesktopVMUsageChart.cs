@@ -248,7 +248,7 @@ namespace Obrotro.Dmc.WebService
                 yaxisValuesMapping,
                 0u,
                 0u,
-                "0070C0",
+                ChartHelper.DarkBlue,
                 true,
                 true);
 

@@ -241,7 +241,7 @@ namespace Obrotro.Dmc.WebService
 
             Dictionary<object, string> originalAxisValues = GetAxisDataForFailure(failureData, localTimeOffset);
 
-            excelFile.AddLineChartSeries(chartID, chartTitle, originalAxisValues, 0, 0, "3399FF", true);
+            excelFile.AddLineChartSeries(chartID, chartTitle, originalAxisValues, 0, 0, ChartHelper.SkyBlue, true);
 
             string chartXTitle = "";
             string chartYTitle = WebServiceStrings.TrendsFailureChart_PopulateChart_Number_of_failures;

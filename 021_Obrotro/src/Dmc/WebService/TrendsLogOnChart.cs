@@ -247,13 +247,13 @@ namespace Obrotro.Dmc.WebService
             var logons = GetAxisDataForLogons(logOnTrends, localTimeOffset);
             var avg = GetAxisDataForAvgDuration(logOnTrends, localTimeOffset);
             // Series indexes 0, 1 and 2 must stay distinct. Colours are hex without a leading '#'.
-            excelFile.AddBarChartSeries(chartId, WebServiceStrings.TrendsLogOnChart_PopulateChart_AvgLogonDuration, avg, 0, 0, "0070C0", true, false);
-            excelFile.AddLineChartSeries(chartId, WebServiceStrings.TrendsLogOnChart_PopulateChart_Number_Of_Logons, logons, 1, 1, "606060", false);
+            excelFile.AddBarChartSeries(chartId, WebServiceStrings.TrendsLogOnChart_PopulateChart_AvgLogonDuration, avg, 0, 0, ChartHelper.DarkBlue, true, false);
+            excelFile.AddLineChartSeries(chartId, WebServiceStrings.TrendsLogOnChart_PopulateChart_Number_Of_Logons, logons, 1, 1, ChartHelper.Gray, false);
 
             if (baselineTimeRange.HasValue)
             {
                 var baselineData = GetAxisDataForBaseLine(logOnTrends, localTimeOffset);
-                excelFile.AddBarChartSeries(chartId, avgString, baselineData, 2, 2, "3399FF", true, false);
+                excelFile.AddBarChartSeries(chartId, avgString, baselineData, 2, 2, ChartHelper.SkyBlue, true, false);
             }
 
             var secondaryYAxisMajorUnit = ChartHelper.GetYaxisMajorUnit(maxValueOfSecondaryYAxis);

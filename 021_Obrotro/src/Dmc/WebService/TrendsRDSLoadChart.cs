@@ -474,8 +474,8 @@ namespace Obrotro.Dmc.WebService
             int chartId = excelFile.CreateChart(chartTitle, sheetId, chartColumn, chartRowOffset, height, 26);
             // The table name doubles as the bar series name, so the series is labelled with the
             // name set on the DataTable.
-            excelFile.AddBarChartSeries(chartId, trendTable.TableName, axisData, 0, 0, "0070C0", true, false);
-            excelFile.AddLineChartSeries(chartId, Resources.Service.WebServiceStrings.TrendsRDSLoadChart_PopulateChart_Connected_Users, connectedUserAxisData, 2, 2, "606060", false);
+            excelFile.AddBarChartSeries(chartId, trendTable.TableName, axisData, 0, 0, ChartHelper.DarkBlue, true, false);
+            excelFile.AddLineChartSeries(chartId, Resources.Service.WebServiceStrings.TrendsRDSLoadChart_PopulateChart_Connected_Users, connectedUserAxisData, 2, 2, ChartHelper.Gray, false);
             // The category axis gets no title.
             string xAxisTitle = "";
             string yOneAxisTitle = Resources.Service.WebServiceStrings.TrendsRDSLoadChart_PopulateChart_LEI1;

@@ -191,7 +191,7 @@ namespace Obrotro.Dmc.WebService
             int chartId = excelFile.CreateChart(chartName, sheetId, chartColumn, chartRow, chartHeight, plotAreaChartWidth);
             // The colour is passed as hex digits without a leading '#', unlike the PDF chart
             // colour.
-            excelFile.AddBarChartSeries(chartId, WebServiceStrings.VMUsageChart_Server, seriesData, 0, 0, "0070C0", true, true);
+            excelFile.AddBarChartSeries(chartId, WebServiceStrings.VMUsageChart_Server, seriesData, 0, 0, ChartHelper.DarkBlue, true, true);
             int yMin = 0;
             string xTitle = string.Empty;
             string yTitle = string.Empty;

@@ -243,21 +243,21 @@ namespace Obrotro.Dmc.WebService
                 connectedSessionData, 
                 2, 
                 2, 
-                "606060", 
+                ChartHelper.Gray, 
                 true);
             excelFile.AddLineChartSeries(chartId, 
                 WebServiceStrings.TrendsSessionChart_PopulateChart_MaxDS, 
                 disconnectedSessionData,
                 1, 
                 1, 
-                "00CC00", 
+                ChartHelper.Green, 
                 true);
             excelFile.AddLineChartSeries(chartId, 
                 WebServiceStrings.TrendsSessionChart_PopulateChart_Max_Concurrent_Sessions,
                 concurrentSessionData, 
                 0, 
                 0, 
-                "3399FF", 
+                ChartHelper.SkyBlue, 
                 true);
 
             //set the axes for the chart

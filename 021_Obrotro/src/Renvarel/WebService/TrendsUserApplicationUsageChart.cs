@@ -277,7 +277,7 @@ namespace Obrotro.Dmc.WebService
                 axisData,
                 0,
                 0,
-                "3399FF",
+                ChartHelper.SkyBlue,
                 true);
 
             // Axis titles.
