@@ -14,7 +14,7 @@ set -euo pipefail
 cd "$(dirname "$0")"
 root=$(pwd)
 run="${RUN_DIR:-$root/run}"
-site="$root/016_ObrotroDmcWebUI/site"
+site="$root/Obrotro.Dmc.WebUI/site"
 port="${PORT:-8080}"
 fastcgi_port="${FASTCGI_PORT:-9071}"
 
@@ -53,7 +53,7 @@ stop
 # Build: the site's csproj lays out site/bin, site/Plugin, site/State and site/UserData.
 if [ "${NO_BUILD:-}" != "1" ]; then
   echo "Building..."
-  dotnet build -nologo -v q 016_ObrotroDmcWebUI/Obrotro.Dmc.WebUI.csproj >"$run/build.log" 2>&1 || { tail -30 "$run/build.log"; exit 1; }
+  dotnet build -nologo -v q Obrotro.Dmc.WebUI/Obrotro.Dmc.WebUI.csproj >"$run/build.log" 2>&1 || { tail -30 "$run/build.log"; exit 1; }
   for s in "${standins[@]}"; do
     set -- $s
     dotnet build -nologo -v q "stubs/$1/$1.csproj" >>"$run/build.log" 2>&1 || { tail -30 "$run/build.log"; exit 1; }

@@ -1,4 +1,4 @@
-// Stands in for the delivery controller's broker service (the connector 003's IBrokerAdminService):
+// Stands in for the delivery controller's broker service (the broker connector's IBrokerAdminService):
 // the operations the broker connector calls, answered from and changing the site model: the
 // record queries (GetChbCommon / GroupChbCommon), resources, icons, the session and machine actions
 // (log off, disconnect, message, maintenance mode, power, assign and unassign users, machine

@@ -1,7 +1,7 @@
 // Stands in for the agent plug-ins on a machine (VDA) that the broker's synchronous machine
 // commands reach: the "DirectorPlugin" category (Windows session ids, ICA latency, disk and metric
 // values, running applications and processes, ending them, icons, remote-assistance connection
-// strings; payloads of 012 written with its SerializerUtil) and the "WmiProxy" category (WMI
+// strings; payloads of Obrotro.Dmc.Vda.Command written with its SerializerUtil) and the "WmiProxy" category (WMI
 // selects of the machine's WMI objects and ICA session counters, and method calls answered by them, commands named in the
 // site's Config/WMIProxyConfig.xml), answered from and changing the machine's own state in the site model.
 namespace ControllerStandIn

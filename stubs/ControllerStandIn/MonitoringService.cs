@@ -1,5 +1,5 @@
 // Stands in for the delivery controller's monitoring service (OData, read by the monitoring
-// connector 019 with System.Data.Services.Client): its "data" endpoint (entity sets and the
+// monitoring connector with System.Data.Services.Client): its "data" endpoint (entity sets and the
 // historical-search operations) and its "methods" endpoint (trend and usage operations), over the
 // site model and its monitoring history. System.Data.Services (the OData server) is a stub on Mono,
 // so this part answers over HttpListener and writes the Atom feeds itself.

@@ -145,7 +145,7 @@ namespace ControllerStandIn
             sdk("Monitor", "monitoring SDK", typeof(Obrotro.Dmc.Connector.MonitoringService.Wcf.IMonitor),
                 new MonitoringSdkService(model), Address("Port.MonitoringSdk", "Obrotro/Monitor/v2"), new Uri[0]);
 
-            // The monitoring OData service (019): its data and methods endpoints under one address.
+            // The monitoring OData service: its data and methods endpoints under one address.
             var monitoring = Address("Port.Monitoring", "Obrotro/Monitor/OData/v4");
             registrations.Add(new Registration { ServiceType = "Monitor", InterfaceType = "OData", Address = monitoring });
             parts.Add(new MonitoringService(model, monitoring));

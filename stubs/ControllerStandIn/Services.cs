@@ -1,8 +1,8 @@
 // Stands in for the delivery controller's other services, each on its connector's own contract:
 // the configuration service (004: registered service instances, site, enabled features), delegated
-// administration (006: administrators' rights), configuration logging (005), hosting unit (014),
-// machine creation (017), identity (002) and the monitoring SDK (018), and for the licence server
-// (015, SOAP: it reports its information and refuses every alert request), all answered from the
+// administration (administrators' rights), configuration logging, hosting unit,
+// machine creation, identity and the monitoring SDK, and for the licence server
+// (SOAP: it reports its information and refuses every alert request), all answered from the
 // site model.
 namespace ControllerStandIn
 {

@@ -1,7 +1,7 @@
 // Stands in for System.Windows.Forms.DataVisualization.Charting.Chart (MS Chart). Mono's copy is
 // a WinForms control that needs an X display and whose SaveImage throws; this one is a plain
 // object holding the chart's titles, areas, series and legends, and SaveImage draws them with
-// System.Drawing (see ChartRenderer). Only the members 021's MSChartWrapper calls are declared.
+// System.Drawing (see ChartRenderer). Only the members the web service's MSChartWrapper calls are declared.
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;

@@ -1,6 +1,6 @@
 // Stands in for the element collections of System.Windows.Forms.DataVisualization.Charting
 // (MS Chart): SeriesCollection, ChartAreaCollection, LegendCollection and TitleCollection, with
-// only the members 021's MSChartWrapper uses.
+// only the members the web service's MSChartWrapper uses.
 using System.Collections.Generic;
 
 namespace System.Windows.Forms.DataVisualization.Charting

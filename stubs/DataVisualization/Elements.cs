@@ -1,6 +1,6 @@
 // Stands in for the chart elements of System.Windows.Forms.DataVisualization.Charting (MS Chart):
 // ElementPosition, Title, Legend, ChartArea, Axis, Grid, TickMark and LabelStyle, with only the
-// members 021's MSChartWrapper sets or reads. Positions are percentages of the chart size, as in
+// members the web service's MSChartWrapper sets or reads. Positions are percentages of the chart size, as in
 // MS Chart.
 using System.Drawing;
 

@@ -1,5 +1,5 @@
 // Stands in for the enumerations of System.Windows.Forms.DataVisualization.Charting (MS Chart)
-// that 021's MSChartWrapper uses; only the members it names are declared.
+// that the web service's MSChartWrapper uses; only the members it names are declared.
 namespace System.Windows.Forms.DataVisualization.Charting
 {
     /// <summary>

@@ -1,5 +1,5 @@
 // Stands in for Series, DataPoint and DataPointCollection of
-// System.Windows.Forms.DataVisualization.Charting (MS Chart), with only the members 021's
+// System.Windows.Forms.DataVisualization.Charting (MS Chart), with only the members the web service's
 // MSChartWrapper uses.
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,7 +1,7 @@
 // Stands in for System.DirectoryServices.ActiveDirectory (Domain, Forest, DirectoryContext), which
 // Mono does not implement: domain and forest discovery over the directory data (DirectoryData).
 // This machine, and the security context it runs in, belong to the data file's first domain.
-// Only the members 001's AD connector uses are declared.
+// Only the members the AD connector uses are declared.
 using System.Collections;
 using System.Linq;
 

@@ -2,7 +2,7 @@
 // of the directory data (DirectoryData) named by an ADsPath such as LDAP://lab.local,
 // GC://lab.local or LDAP://lab.local/CN=Alice Martin,OU=Staff,DC=lab,DC=local. As in the framework
 // the path is bound when the properties are first read; RefreshCache loads named attributes,
-// including the constructed tokenGroups. Only the members 001's AD connector uses are declared.
+// including the constructed tokenGroups. Only the members the AD connector uses are declared.
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;

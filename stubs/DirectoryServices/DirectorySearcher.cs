@@ -2,7 +2,7 @@
 // the directory data (DirectoryData) below the search root's object (the whole forest for a GC://
 // root) with the LDAP filter, server-side sort, size limit and attributes to load; results carry
 // their ADsPath and their attributes as the framework gives them (names in lower case, binary
-// values such as objectSid as byte arrays). Only the members 001's AD connector uses are declared.
+// values such as objectSid as byte arrays). Only the members the AD connector uses are declared.
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;

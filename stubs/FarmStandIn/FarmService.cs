@@ -1,5 +1,5 @@
 // Stands in for the farm SDK service (the XA SDK WCF service on a farm server): the operations
-// of the eight service contracts the XA connector (023) calls, answered from the farm model and,
+// of the eight service contracts the XA connector calls, answered from the farm model and,
 // for disconnect, log off (stop), message and end process, changing it.
 namespace FarmStandIn
 {

@@ -1,5 +1,5 @@
 // Stands in for the Windows lookup of an account by SID (LsaLookupSids, behind
-// SecurityIdentifier.Translate) that 001's ADEntry.DomainName asks through its ISecurityIdentifier
+// SecurityIdentifier.Translate) that the AD connector's ADEntry.DomainName asks through its ISecurityIdentifier
 // seam: a SID of the directory data (DIRECTORY_STANDIN_FILE) maps to NETBIOSDOMAIN\sAMAccountName.
 // Other SIDs go to the runtime's own translation (well-known accounts; IdentityNotMappedException
 // for the rest, as Windows gives for an unknown SID).

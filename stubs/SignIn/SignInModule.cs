@@ -1,5 +1,5 @@
 // Plugs the stand-in of the Windows account services into the site: an HTTP module (web.config,
-// system.web/httpModules) whose Init registers DirectorySecurityIdentifier as 001's
+// system.web/httpModules) whose Init registers DirectorySecurityIdentifier as the AD connector's
 // ISecurityIdentifier in Dependencies.Current, which overrides the connector's own registration
 // in Dependencies.Default. Register can be called by any other host of the connector.
 namespace SignInStandIn

@@ -1,5 +1,5 @@
 /*
- * Stands in for the Windows sign-in that 010's NativeMethods calls: LogonUserW of advapi32.dll and
+ * Stands in for the Windows sign-in that Obrotro.Dmc.Common's NativeMethods calls: LogonUserW of advapi32.dll and
  * CloseHandle of kernel32.dll (mapped to this library for Obrotro.Dmc.Common.dll by the dllmap that
  * build.sh writes). LogonUserW checks the user and password against the directory data file named
  * by the environment variable DIRECTORY_STANDIN_FILE (stubs/Directory.xml): the user is found by

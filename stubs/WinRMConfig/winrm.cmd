@@ -1,6 +1,6 @@
 #!/bin/sh
 # Stands in for winrm.cmd, the Windows program that sets the WinRM (Windows Remote Management)
-# configuration of the machine; it does not exist here. The configuration tool (007, DefaultCommand)
+# configuration of the machine; it does not exist here. The configuration tool (DefaultCommand)
 # runs it from PATH as
 #     winrm.cmd s winrm/config/Client @{NetworkDelayms="6000"}
 # (Mono hands the value over without its quotes). Only that form is taken: "s" sets one setting of
