@@ -89,7 +89,7 @@ namespace Obrotro.Dmc.Tests.Service
 
             sent = Provide(handler, new InvalidOperationException("boom"), out status);
             Assert.Equal((int)ExceptionCode.Unknown_exception, sent.Error.ErrorCode);
-            Assert.Equal("boom", sent.Error.Message);
+            Assert.Equal("An unknown error occurred.", sent.Error.Message);
         }
 
         private static DmcServiceFault Provide(RenvarelWebErrorHandler handler, Exception error, out int status)

@@ -56,8 +56,8 @@ namespace Obrotro.Dmc.WebService
             }
             else
             {
-                // Any other exception's message is sent to the client as it stands.
-                serviceFault = new DmcServiceFault(error.Message);
+                // Any other exception is sent as the unknown-error fault, without its own message.
+                serviceFault = new DmcServiceFault(ErrorMessages.UnknownException);
             }
 
             fault = System.ServiceModel.Channels.Message.CreateMessage(version, "", serviceFault, new DataContractJsonSerializer(serviceFault.GetType()));
