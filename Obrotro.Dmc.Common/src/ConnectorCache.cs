@@ -49,9 +49,9 @@ namespace Obrotro.Dmc.Common
                     acts = new Dictionary<ConnectorAddress, IConnector>();
                     this.store.Add(connectorType, acts);
                 }
+
+                acts[address] = connector;
             }
-            // The write to the inner dictionary happens after the lock is released.
-            acts[address] = connector;
         }
 
         /// <summary>
