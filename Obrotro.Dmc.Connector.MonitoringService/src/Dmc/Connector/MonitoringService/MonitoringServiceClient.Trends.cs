@@ -359,9 +359,9 @@ namespace Obrotro.Dmc.Connector.MonitoringService
         /// <param name="endDate">end date of the period (optional)</param>
         /// <param name="intervalInMin">interval (in minutes) in which the trend data is grouped (optional)</param>
         /// <param name="baselineTimeRange">time to display for baseline display</param>
-        public void GetLogonPerformanceTrend(string deliveryGroupsFilter, DateTime startDate, DateTime? endDate, int intervalInMin, int baselineTimeRange)
+        /// <returns>Average logon duration trend</returns>
+        public IEnumerable<GroupedLogOnDurationTrendItem> GetLogonPerformanceTrend(string deliveryGroupsFilter, DateTime startDate, DateTime? endDate, int intervalInMin, int baselineTimeRange)
         {
-            // The list built in this delegate stays local to the method, which returns nothing.
             IEnumerable<GroupedLogOnDurationTrendItem> localMachineTrend = null;
 
             CallMonitoringServiceMethod<ServiceOperationClient>(
@@ -380,6 +380,7 @@ namespace Obrotro.Dmc.Connector.MonitoringService
                         // End of usability fixes
                         Log.TraceMsg("Monitoring Service Method: query executed");
                     });
+            return localMachineTrend;
         }
 
         /// <summary>
