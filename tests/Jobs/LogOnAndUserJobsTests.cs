@@ -126,6 +126,8 @@ namespace Obrotro.Dmc.Tests.Jobs
             Assert.Contains("\"Name\":\"LAB\\\\W10-POOL-01\"", resources);
             Assert.Contains("\"Name\":\"LAB\\\\SRV-APP-01\"", resources);
             Assert.Contains("\"MachineName\":\"XASRV01\",\"RunningApps\":[{", resources);
+            // bob's farm session holds a published desktop and, after it, an app started from it.
+            Assert.Contains("\"IMAPublishedAppsSessions\":[],\"IMAPublishedDesktopSessions\":[{", admin.LoadUserVirtualResources(Sid + "1202"));
 
             Assert.Contains("\"LoadInProgress\":true", admin.Call("GetUserVirtualResources", user));
             Assert.Equal("200 {}", admin.Call("AbortUserVirtualResourcesRetrieval", user));

@@ -223,9 +223,9 @@ namespace Obrotro.Dmc.WebService
                     foreach (IMAVirtualResourceData userSession in userSessions.Values)
                     {
                         // Desktop sessions and app sessions are separated by the catalog type of
-                        // the session's apps. Each matched app overwrites the flag, so the last
-                        // catalog-matched app in RunningApps decides. A session with no apps, or
-                        // none found in the catalog, is filed as an app session.
+                        // the session's apps: one published desktop among them makes it a desktop
+                        // session. A session with no apps, or none found in the catalog, is filed
+                        // as an app session.
                         bool isDesktopOS = false;
                         if (userSession.RunningApps.Count > 0)
                         {
@@ -235,7 +235,7 @@ namespace Obrotro.Dmc.WebService
                                 {
                                     XAApplication application = applications[app.BrowserName];
                                     app.DisplayName = application.DisplayName;
-                                    isDesktopOS = (application.ApplicationType.HasValue && (application.ApplicationType.Value == ApplicationType.ServerDesktop));
+                                    isDesktopOS |= (application.ApplicationType.HasValue && (application.ApplicationType.Value == ApplicationType.ServerDesktop));
                                 }
                             }
 
