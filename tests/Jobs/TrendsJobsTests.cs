@@ -85,10 +85,10 @@ namespace Obrotro.Dmc.Tests.Jobs
         [Fact]
         public void LogonPerformanceCarriesTheBaselineOfEachStepAndExportsAsPdf()
         {
-            string trend = this.Call("GetLogonPerformanceTrend", Range(2, 1440, "\"deliveryGroupId\":null,\"baselineTimeRange\":\"Last7Days\""));
+            string trend = this.Call("GetLogonPerformanceTrend", Range(2, 1440, "\"deliveryGroupId\":null,\"baselineTimeRange\":\"Last24Hours\""));
             Assert.Contains(Regex.Matches(trend, "\"BaselineDurationInMS\":(\\d+),\"Step\"").Cast<Match>(), m => m.Groups[1].Value != "0");
 
-            byte[] pdf = this.DownloadBytes(this.Call("ExportLogonPerformanceTrend", Range(2, 1440, "\"reportName\":\"Logon\",\"format\":\"PDF\",\"deliveryGroupId\":null,\"baselineTimeRange\":\"Last7Days\"")), "application/pdf");
+            byte[] pdf = this.DownloadBytes(this.Call("ExportLogonPerformanceTrend", Range(2, 1440, "\"reportName\":\"Logon\",\"format\":\"PDF\",\"deliveryGroupId\":null,\"baselineTimeRange\":\"Last24Hours\"")), "application/pdf");
             Assert.Equal("%PDF", Encoding.ASCII.GetString(pdf, 0, 4));
         }
 
